@@ -1,0 +1,9 @@
+namespace OBRADEX_SignaturePads
+{
+    public class OBRADEX_SignaturePads
+    {
+        public OBRADEX_SignaturePads()
+        {
+        }
+    }
+}
