@@ -171,5 +171,45 @@ namespace eSign
         void Show();
     }
     #endregion
+
+    #region Event and coclass interfaces
+    /// <summary>Event interface of the control: the provider hands each handler to the connection point.</summary>
+    [ComVisible(false), ComEventInterface(typeof(__eSignControl), typeof(__eSignControl_EventProvider))]
+    public interface __eSignControl_Event
+    {
+        void add_DblClick(__eSignControl_DblClickEventHandler value);
+        void remove_DblClick(__eSignControl_DblClickEventHandler value);
+        void add_MouseDown(__eSignControl_MouseDownEventHandler value);
+        void remove_MouseDown(__eSignControl_MouseDownEventHandler value);
+        void add_MouseMove(__eSignControl_MouseMoveEventHandler value);
+        void remove_MouseMove(__eSignControl_MouseMoveEventHandler value);
+        void add_SignComplete(__eSignControl_SignCompleteEventHandler value);
+        void remove_SignComplete(__eSignControl_SignCompleteEventHandler value);
+    }
+
+    /// <summary>__Signature: the signature card's event source, it declares no events.</summary>
+    [ComImport(), Guid("79BA7289-37E8-11D5-AE5B-0050BAD438CD"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+    public interface __Signature
+    {
+    }
+
+    [ComVisible(false), ComEventInterface(typeof(__Signature), typeof(__Signature_EventProvider))]
+    public interface __Signature_Event
+    {
+    }
+
+    /// <summary>CDocInfo coclass interface</summary>
+    [ComImport(), Guid("12F4A994-21DD-11D4-AE59-0050BAD438CD"), CoClass(typeof(CDocInfoClass))]
+    public interface CDocInfo : IDocInfo
+    {
+    }
+
+    /// <summary>CGrabber coclass interface</summary>
+    [ComImport(), Guid("F7F8162B-91D7-42E9-A7D0-290FC7EEA16C"), CoClass(typeof(CGrabberClass))]
+    public interface CGrabber : IGrabber
+    {
+    }
+    #endregion
     #endregion
 }

@@ -522,8 +522,8 @@ namespace eSign
         ///</summary>
         public void Dispose()
         {
-            this.Finalize();
-            // Cleanup has just run through Finalize, so the garbage collector is told not to run
+            this.Cleanup();
+            // Cleanup has just run, so the garbage collector is told not to run
             // it a second time.
             GC.SuppressFinalize(this);
         }
@@ -598,8 +598,8 @@ namespace eSign
         ///</summary>
         public void Dispose()
         {
-            this.Finalize();
-            // Cleanup has just run through Finalize, so the garbage collector is told not to run
+            this.Cleanup();
+            // Cleanup has just run, so the garbage collector is told not to run
             // it a second time.
             GC.SuppressFinalize(this);
         }
