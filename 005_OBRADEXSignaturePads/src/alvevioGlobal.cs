@@ -17,7 +17,7 @@ namespace OBRADEX_SignaturePads
     using global::System.Xml;
     using global::System.Xml.Serialization;
     using global::Microsoft.VisualBasic.CompilerServices;
-    using global::OBRADEX_Controls.ControlsCode;
+    using static global::OBRADEX_Controls.ControlsCode;
 
     /// <summary>
     /// Module of shared state and helpers; the static fields are read and written by the rest of

@@ -10,7 +10,7 @@ using System.Net;
 using System.Diagnostics;
 
 using OBRADEX_Controls;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using Belsatix.Classes;
 using Belsatix.Forms;
 using Telerik.WinControls;

@@ -11,7 +11,7 @@ using System.IO;
 using Belsatix.Forms;
 using Daltalin3.Forms;
 
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using OBRADEX_SignaturePads;
 using System.Timers;
 using System.Windows;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml;
 using System.IO;
 using System.Windows.Forms;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using System.Net.Http;
 using System.Net;
 using OBRADEX_SignaturePads;

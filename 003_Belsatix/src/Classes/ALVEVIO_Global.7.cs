@@ -5,7 +5,7 @@ using System.Xml;
 using System.Net.Http;
 using OBRADEX_Controls;
 using static Belsatix.ALVEVIO_System;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using VL = Belsatix;
 using System.Drawing;
 

@@ -15,7 +15,7 @@ using AForge.Video;
 using AForge.Video.DirectShow;
 using OBRADEX_SignaturePads;
 using OBRADEX_Controls;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using Belsatix.Forms;
 
 namespace Belsatix.Classes

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Xml;
 
 using Telerik.WinControls.UI;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 
 using Belsatix.Forms;
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 using Telerik.WinControls.UI;
 using OBRADEX_Controls;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using Belsatix.Classes;
 
 namespace Belsatix.Forms

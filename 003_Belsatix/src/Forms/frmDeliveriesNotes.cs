@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 
 using Belsatix.Classes;
 

@@ -1,4 +1,4 @@
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 
 namespace Belsatix.Forms
 {

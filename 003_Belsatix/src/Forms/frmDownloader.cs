@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using OBRADEX_Controls;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using System.Net;
 
 namespace Belsatix.Forms

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Belsatix.Classes;
 using System.Xml;
 using Telerik.WinControls.UI;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 
 namespace Belsatix.Forms
 {
@@ -123,7 +123,7 @@ namespace Belsatix.Forms
 		private void btnClose_Click(object sender, EventArgs e)
 		{
 			// Hide the transparent background before closing this form
-			OBRADEX_Controls.transparentBackground c = ((frmVisitors)(Parent)).transparentBG;
+			OBRADEX_Controls.ControlsCode.TransparentControl c = ((frmVisitors)(Parent)).transparentBG;
 			// The parent's overlay is hidden before Close so it doesn't stay over the parent
 			// window.
 			c.Visible = false;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Belsatix.Classes;
 using Belsatix.DAO;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using static Belsatix.Classes.Constants;
 
 namespace Belsatix.Forms

@@ -4,7 +4,7 @@ using System.Xml;
 using System.Windows.Forms;
 using System.Drawing;
 using Belsatix.Classes;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 
 
 namespace Belsatix.Forms

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Xml;
 using Belsatix.Classes;
 using OBRADEX_Controls;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using Telerik.WinControls.UI;
 
 namespace Belsatix.Forms

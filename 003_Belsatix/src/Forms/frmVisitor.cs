@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 using Belsatix.Classes;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using TreeNode = System.Windows.Forms.TreeNode;
 
 namespace Belsatix.Forms

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using OBRADEX_Controls;
 using static Belsatix.Classes.ALVEVIO_Global;
 using static Belsatix.Classes.ALVEVIO_Visitors;

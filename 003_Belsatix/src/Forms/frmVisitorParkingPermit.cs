@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using Belsatix.Classes;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 
 using static Belsatix.Classes.ALVEVIO_Global;
 

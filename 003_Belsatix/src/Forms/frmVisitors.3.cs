@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Xml;
 using System.Windows.Forms;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Belsatix.Classes;

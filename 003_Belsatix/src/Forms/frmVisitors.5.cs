@@ -3,7 +3,7 @@ using System.Xml;
 using System.Windows.Forms;
 using System.Drawing;
 using Belsatix.Classes;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using Belsatix.Forms;
 using Telerik.WinControls.UI;
 

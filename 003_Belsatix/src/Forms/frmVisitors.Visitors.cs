@@ -3,7 +3,7 @@ namespace Belsatix.Forms {
     using System.Windows.Forms;
     using System.Xml;
     using OBRADEX_Controls;
-    using OBRADEX_Controls.ControlsCode;
+    using static OBRADEX_Controls.ControlsCode;
     using Belsatix.Classes;
     using Telerik.WinControls.UI;
     using Telerik.WinControls;

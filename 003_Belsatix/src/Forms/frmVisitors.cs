@@ -12,7 +12,7 @@ using Belsatix.WebClasses.Controls;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using OBRADEX_Controls;
-using OBRADEX_Controls.ControlsCode;
+using static OBRADEX_Controls.ControlsCode;
 using libZWavedotnet;
 using OBRADEX_Controls.Classes;
 
