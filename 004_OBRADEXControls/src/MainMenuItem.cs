@@ -312,12 +312,7 @@ namespace OBRADEX_Controls
                 // With rounded corners the highlight is 20 pixels narrower than the control, so a
                 // 335-wide item gets a 315-wide highlight with 6x6 corner ellipses.
                 lblHighlight.Size = new Size(this.Width - 20, this.Height);
-                // The region is cut from a native GDI handle; Region.FromHrgn copies it, so the
-                // handle is released right after with DeleteObject to avoid leaking a GDI object
-                // on every resize.
-                IntPtr ptr = CreateRoundRectRgn(0, 0, lblHighlight.Width, lblHighlight.Height, 6, 6);
-                lblHighlight.Region = Region.FromHrgn(ptr);
-                DeleteObject(ptr);
+                lblHighlight.Region = RoundRectRegion(0, 0, lblHighlight.Width, lblHighlight.Height, 6, 6);
             }
             else
             {
@@ -325,9 +320,7 @@ namespace OBRADEX_Controls
                 lblHighlight.Size = new Size(this.Width, this.Height);
                 // Corner ellipse size 0 gives a plain rectangle; the same region call is kept so
                 // both branches replace any earlier rounded region.
-                IntPtr ptr = CreateRoundRectRgn(0, 0, lblHighlight.Width, lblHighlight.Height, 0, 0);
-                lblHighlight.Region = Region.FromHrgn(ptr);
-                DeleteObject(ptr);
+                lblHighlight.Region = RoundRectRegion(0, 0, lblHighlight.Width, lblHighlight.Height, 0, 0);
             }
             iconDuoBack.Height = lblHighlight.Height;
             iconDuoFront.Height = lblHighlight.Height;
@@ -367,11 +360,6 @@ namespace OBRADEX_Controls
             _toolTip.ShowAlways = true;
         }
 
-        [System.Runtime.InteropServices.DllImport("Gdi32.dll")]
-        private static extern IntPtr CreateRoundRectRgn
-        (int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
-        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
-        private static extern bool DeleteObject(IntPtr hObject);
         public event EventHandler<MenuItemClickEventArgs> OnMenuItemClick;
 
         /// <summary>

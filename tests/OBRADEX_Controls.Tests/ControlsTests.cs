@@ -1,0 +1,134 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using OBRADEX_Controls;
+using Xunit;
+
+namespace OBRADEX_Controls.Tests
+{
+    // Clicks a control the way a pointer click on it does: its Click event is raised.
+    class Pointer : Control
+    {
+        public void ClickOn(Control c) => InvokeOnClick(c, EventArgs.Empty);
+    }
+
+    public class ControlsTests
+    {
+        static Form ShowForm(params Control[] controls)
+        {
+            Form form = new Form { Size = new Size(600, 300) };
+            form.Controls.AddRange(controls);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        [Fact]
+        public void StretchedButtonTakesItsWidthFromTheCaptionAtOnce()
+        {
+            ActionButton button = new ActionButton { MinimumSize = new Size(2, 30), MaximumSize = new Size(500, 30), Size = new Size(100, 30), StretchToCaption = true };
+            button.ButtonCaption = "OK";
+            int narrow = button.Width;
+            button.Text = "View Package Details";
+
+            Assert.Equal("View Package Details", button.ButtonCaption);
+            Assert.True(button.Width > narrow + 50, $"{narrow} -> {button.Width}");
+
+            ActionButton fixedButton = new ActionButton { Size = new Size(100, 30) };
+            fixedButton.ButtonCaption = "View Package Details";
+            Assert.Equal(100, fixedButton.Width);
+        }
+
+        [Fact]
+        public void OnlyASelectableButtonShowsTheSelectedColours()
+        {
+            ActionButton tab = new ActionButton { ItemSelectable = true };
+            ActionButton plain = new ActionButton();
+
+            tab.ItemSelected = true;
+            plain.ItemSelected = true;
+            Assert.Equal(ControlsCode._colorButtonSelectedFG, tab.ForeColor);
+            Assert.Equal(ControlsCode._colorButtonNormalFG, plain.ForeColor);
+
+            tab.ItemSelected = false;
+            Assert.Equal(ControlsCode._colorButtonNormalFG, tab.ForeColor);
+        }
+
+        [Fact]
+        public void CountBubbleShowsTheCountAndHidesAtZero()
+        {
+            RoundActionButton messages = new RoundActionButton();
+            using (Form form = ShowForm(messages))
+            {
+                Control bubble = messages.Controls["lblBubble"];
+                Assert.False(bubble.Visible);
+
+                messages.bubbleText = 12;
+                Assert.True(bubble.Visible);
+                Assert.Equal("12", bubble.Text);
+
+                messages.bubbleText = 0;
+                Assert.False(bubble.Visible);
+            }
+        }
+
+        [Fact]
+        public void DisabledOverlayHidesAndLetsClicksThrough()
+        {
+            Panel navigation = new Panel { Size = new Size(250, 200) };
+            Button item = new Button { Location = new Point(10, 10), Size = new Size(100, 30) };
+            navigation.Controls.Add(item);
+            ControlsCode.TransparentControl overlay = new ControlsCode.TransparentControl();
+            using (Form form = ShowForm(navigation))
+            {
+                overlay.Parent = navigation;
+                overlay.Location = new Point(0, 0);
+                overlay.Size = navigation.Size;
+                overlay.BringToFront();
+                // A click goes to the topmost control shown at its point; a disabled but shown
+                // overlay would still take it on Mono.
+                Point onItem = new Point(20, 20);
+                Assert.Same(overlay, navigation.GetChildAtPoint(onItem, GetChildAtPointSkip.Invisible));
+
+                overlay.Enabled = false;
+                Assert.False(overlay.Visible);
+                Assert.Same(item, navigation.GetChildAtPoint(onItem, GetChildAtPointSkip.Invisible));
+
+                overlay.Enabled = true;
+                Assert.Same(overlay, navigation.GetChildAtPoint(onItem, GetChildAtPointSkip.Invisible));
+
+                // An overlay hidden by its owner stays hidden when it is enabled again.
+                overlay.Visible = false;
+                overlay.Enabled = false;
+                overlay.Enabled = true;
+                Assert.False(overlay.Visible);
+            }
+        }
+
+        [Fact]
+        public void ClickOnMenuItemRaisesItsEventWithTheTarget()
+        {
+            MainMenuItem menuItem = new MainMenuItem { Width = 250, Height = 45 };
+            menuItem.MenuItemCaption = "Deliveries";
+            menuItem.MenuItemCaptionID = 4569;
+            menuItem.MenuItemTarget = "deliveries";
+            menuItem.MenuItemTargetType = "form";
+            object sender = null;
+            MenuItemClickEventArgs clicked = null;
+            menuItem.OnMenuItemClick += (s, e) => { sender = s; clicked = e; };
+
+            using (Form form = ShowForm(menuItem))
+            {
+                // The overlay covers the whole item, so a pointer click lands on it.
+                Control overlay = menuItem.Controls.OfType<ControlsCode.TransparentControl>().Single();
+                new Pointer().ClickOn(overlay);
+            }
+
+            Assert.Same(menuItem, sender);
+            Assert.Equal("deliveries", clicked.menuTarget);
+            Assert.Equal("form", clicked.menuTargetType);
+            Assert.Equal(4569, clicked.menuCaptionID);
+        }
+    }
+}
