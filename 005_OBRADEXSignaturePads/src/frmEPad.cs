@@ -134,7 +134,7 @@ namespace OBRADEX_SignaturePads
                 }
             }
 
-            AxeSignControl1.HashType = _HashType.eALG_NONE;
+            AxeSignControl1.HashType = _HashType.None;
             AxeSignControl1.HashData = "";
         }
     }
