@@ -170,7 +170,7 @@ namespace Welrivio.Driver
                 m_bytesReceived = 0;
             }
 
-            Socket udpSocket;
+            System.Net.Sockets.Socket udpSocket;
             Thread threadReceive;
             // This is the multicast group the receive sockets join. Its address family decides
             // which local interfaces get a socket in CreateUDPSocket.
@@ -314,7 +314,7 @@ namespace Welrivio.Driver
                 }
                 m_threadReceives.Clear();
 
-                foreach (Socket udpSocket in m_udpSockets)
+                foreach (System.Net.Sockets.Socket udpSocket in m_udpSockets)
                 {
                     // Closing the socket also ends a blocked ReceiveFrom, for any thread that the
                     // abort did not reach.
@@ -376,7 +376,7 @@ namespace Welrivio.Driver
 public void ReceiveConnections(object obj)
         {
             Welrivio.Log.Logger.LogMessage("RAPID", "ConnectionDiscovery:ReceiveConnections()");
-            Socket udpSocket  = (Socket)obj;
+            System.Net.Sockets.Socket udpSocket  = (System.Net.Sockets.Socket)obj;
             IPAddress addr = IPAddress.Parse(m_listenIpAddress);
             EndPoint rdr;
             // Replies longer than 1024 bytes are cut to the buffer size by ReceiveFrom, or make it
@@ -478,7 +478,7 @@ private void SendRequest(string fInfoStr, string dest)
             // readers on every attached network see it.
             foreach (IPAddress ipAddr in ipHostEntry.AddressList)
             {
-                Socket udpSocket = CreateUDPSocket(ipAddr, destIpAddr);
+                System.Net.Sockets.Socket udpSocket = CreateUDPSocket(ipAddr, destIpAddr);
 
                 if (udpSocket != null)
                 {
@@ -512,7 +512,7 @@ private void SendRequest(string fInfoStr, string dest)
         ///
         /// <param name="sock">  [in,out] The socket.</param>
         /// <param name="ipAddr">The IP address.</param>
-private void SetupConnection(ref Socket sock,IPAddress ipAddr)
+private void SetupConnection(ref System.Net.Sockets.Socket sock,IPAddress ipAddr)
         {
             Welrivio.Log.Logger.LogMessage("RAPID", "ConnectionDiscovery:SetupConnection(socket, ipaddress)");
             try
@@ -541,7 +541,9 @@ private void SetupConnection(ref Socket sock,IPAddress ipAddr)
                 }
                 else
                 {
-                    sock.SetSocketOption(SocketOptionLevel.Udp, SocketOptionName.Debug, 1);
+                    // Mono refuses this option at the UDP level; the group is joined without it.
+                    try { sock.SetSocketOption(SocketOptionLevel.Udp, SocketOptionName.Debug, 1); }
+                    catch (SocketException) { }
                     sock.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastTimeToLive, 0);
                     // The group is joined on this socket's own interface, so each receive socket
                     // hears replies on its own network.
@@ -590,9 +592,9 @@ private void Init(string listenIpAddress)
         /// <param name="remoteAddress">The remote address.</param>
         ///
         /// <returns> The new udp socket. </returns>
-private Socket CreateUDPSocket(IPAddress localAddress, IPAddress remoteAddress)
+private System.Net.Sockets.Socket CreateUDPSocket(IPAddress localAddress, IPAddress remoteAddress)
         {
-            Socket sock = null;
+            System.Net.Sockets.Socket sock = null;
             String str = localAddress.ToString();
             // The family is chosen by testing for a colon in the text form. A null return means
             // the local and remote families differ, and callers skip that address.
@@ -604,7 +606,7 @@ private Socket CreateUDPSocket(IPAddress localAddress, IPAddress remoteAddress)
                 }
                 else
                 {
-                    sock = new Socket(AddressFamily.InterNetworkV6, SocketType.Dgram, ProtocolType.Udp);
+                    sock = new System.Net.Sockets.Socket(AddressFamily.InterNetworkV6, SocketType.Dgram, ProtocolType.Udp);
                 }
             }
             else // IPV4
@@ -615,7 +617,7 @@ private Socket CreateUDPSocket(IPAddress localAddress, IPAddress remoteAddress)
                 }
                 else
                 {
-                    sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                    sock = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 }
             }
             return sock;

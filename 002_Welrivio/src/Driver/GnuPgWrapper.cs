@@ -15,7 +15,7 @@ namespace Welrivio.Driver
 		private const string GNUPG_DECRYPT_OPTIONS = "--homedir . -da --batch -r Engineer";
 
 		static private string s_dirLocation = Assembly.GetExecutingAssembly().Location.Substring(0,
-			Assembly.GetExecutingAssembly().Location.LastIndexOf("\\")) ?? "";
+			Assembly.GetExecutingAssembly().Location.LastIndexOf(System.IO.Path.DirectorySeparatorChar)) ?? "";
 
 		private Process m_process;
 		private string m_output;
@@ -55,7 +55,7 @@ namespace Welrivio.Driver
 
 				// gpg.exe is looked up next to this assembly, and "--homedir ." makes gpg resolve
 				// its keyring relative to the working directory, which is not set here.
-				ProcessStartInfo info = new ProcessStartInfo(s_dirLocation + @"\gpg.exe", options);
+				ProcessStartInfo info = new ProcessStartInfo(System.IO.Path.Combine(s_dirLocation, "gpg.exe"), options);
 
 				info.CreateNoWindow = true;
 				info.UseShellExecute = false;

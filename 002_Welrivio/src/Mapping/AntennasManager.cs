@@ -2,7 +2,6 @@ using System ;
 using Welrivio.Log ;
 using Welrivio.Data ;
 using Welrivio.Driver ;
-using SmartReader.API ;
 
 namespace Welrivio.Mapping 
 {

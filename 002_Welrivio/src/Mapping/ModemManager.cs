@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using Welrivio.Data;
-using Welrivio.Trace;
 using Welrivio.Driver;
 
 namespace Welrivio.Mapping

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Diagnostics;
 
-namespace Welrivio.VB.Mapping
+namespace Welrivio.Mapping
 {
     #region TagResponse
 

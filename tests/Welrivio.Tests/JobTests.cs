@@ -1,0 +1,597 @@
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using Welrivio.Data;
+using Welrivio.Driver;
+using Welrivio.Mapping;
+using Welrivio.Mapping.Modem;
+using Welrivio.Mapping.Tag;
+using Xunit;
+
+namespace Welrivio.Tests
+{
+    // One test a job of the library, each through DataManager and the managers against a stand-in reader of its own.
+    public class JobTests
+    {
+        const string Tag1 = "0x300011112222333344440001";
+        const string Tag2 = "0x300011112222333344440002";
+        const string Visitor = "0x300011112222333344440003";
+        const string IsobTag = "0xE004010012345678";
+
+        static string TempFile(string name, string content)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "welrivio-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string path = Path.Combine(dir, name);
+            File.WriteAllText(path, content);
+            return path;
+        }
+
+        [Fact]
+        public void DiscoveryFindsTheReaderAndReaddressesIt()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                ConnectionDiscovery discovery = new ConnectionDiscovery(reader.Address);
+                try
+                {
+                    discovery.FindConnections(reader.Address);
+                    Assert.True(StandIn.Eventually(() => discovery.ReaderList.Count == 1));
+                    ConnectionInfoArgs found = discovery.ReaderList[0];
+                    Assert.Equal(reader.Address, found.IpAddress);
+                    Assert.Equal("reader-1", found.Hostname);
+                    Assert.Equal("4.0.1", found.Version);
+
+                    // The update names the reader by MAC and, for this software, carries an admin login.
+                    found.Hostname = "dock-reader";
+                    found.IpAddress = "127.0.0.77";
+                    found.Login = "admin";
+                    found.Password = "readeradmin";
+                    Assert.True(discovery.Update(found, reader.Address));
+                    ComManager com = new ComManager(reader.Connect());
+                    Assert.True(StandIn.Eventually(() => com.NetworkHostname == "dock-reader"));
+                    Assert.StartsWith("127.0.0.77", com.NetworkIpAddress);
+                    Assert.True(discovery.BytesSent > 0);
+                }
+                finally
+                {
+                    discovery.Stop();
+                }
+            }
+        }
+
+        [DllImport("libc")] static extern int posix_openpt(int flags);
+        [DllImport("libc")] static extern int grantpt(int fd);
+        [DllImport("libc")] static extern int unlockpt(int fd);
+        [DllImport("libc")] static extern IntPtr ptsname(int fd);
+        [DllImport("libc")] static extern int close(int fd);
+
+        [Fact]
+        public void ConnectsOverTcpTlsAndEmButNotOverSerialHere()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager tcp = reader.Connect(false);
+                Assert.True(tcp.Live);
+                Assert.Equal("4.0.1", tcp.Get("version.sw"));
+                tcp.Close();
+                Assert.False(tcp.Live);
+
+                using (DataManager tls = new DataManager(DataManager.ConnectionTypes.SECURED, reader.Address, 5000))
+                {
+                    tls.OpenConnection();
+                    Assert.Equal("SIM0000001", tls.Get("info.serial_number"));
+                    BlockingCollection<EventInfo> events = new BlockingCollection<EventInfo>();
+                    string id = tls.GetEventChannel((s, e) => events.Add(e));
+                    tls.RegisterEvent(id, "event.dio.in.1");
+                    Assert.True(new ReaderManager(tls).EventsTrigger("'event.dio.in.1 value=1'"));
+                    Assert.Equal("1", StandIn.Next(events, e => e.Type == EventInfo.EventTypes.DIO_IN_1).GetParameter("value"));
+                }
+
+                NameValueCollection em = new NameValueCollection { { "type", "socketem" }, { "ipaddress", reader.Address + "/reader-1" }, { "timeout", "5000" } };
+                using (DataManager emReader = new DataManager(em))
+                {
+                    emReader.OpenConnection();
+                    Assert.Equal("R4", emReader.Get("info.model"));
+                }
+            }
+
+            // Mono refuses a pseudo-terminal ("Inappropriate ioctl for device") and nothing else here
+            // has a reader behind it, so a serial connection ends in ConnectionException at Open.
+            int master = posix_openpt(2 | 0x100);
+            grantpt(master);
+            unlockpt(master);
+            NameValueCollection serial = new NameValueCollection { { "type", "serial" }, { "portname", Marshal.PtrToStringAnsi(ptsname(master)) }, { "baudrate", "115200" }, { "timeout", "500" } };
+            DataManager line = new DataManager(serial);
+            Assert.Throws<ConnectionException>(() => line.OpenConnection());
+            Assert.False(line.Live);
+            Assert.Null(line.GetEventChannel((s, e) => { }));
+            close(master);
+            Assert.Throws<ConnectionException>(() => new DataManager(new NameValueCollection { { "type", "usb" } }));
+        }
+
+        [Fact]
+        public void RawCommandsGetSetAndExec()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager guest = reader.Connect(false);
+                Assert.Equal("ok 4.0.1\r\n\r\n", guest.Send("version.sw"));
+                Assert.Equal("error.parser.permission_failure", Assert.Throws<ReaderException>(() => guest.Set("info.location", "dock 2")).ErrorMessage);
+
+                DataManager dm = reader.Connect();
+                dm.Set("info.location", "dock 2");
+                Assert.Equal("dock 2", guest.Get("info.location"));
+                Assert.Equal("ADMIN", dm.Exec("reader.who_am_i", (string)null)["value"]);
+                Hashtable check = dm.Exec("reader.check_service", new NameValueCollection { { "program", "httpd" }, { "unused", " " } });
+                Assert.Equal("running", check["status"]);
+                Assert.Equal("running", dm.Exec("reader.check_service", "program=sshd")["status"]);
+                ReaderException unknown = Assert.Throws<ReaderException>(() => dm.Get("info.colour"));
+                Assert.Equal("Command contained an unknown variable", unknown.ErrorDescription);
+            }
+        }
+
+        [Fact]
+        public void TagEventsArriveAndDepartOnARegisteredChannel()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager dm = reader.Connect();
+                ReaderManager manager = new ReaderManager(dm);
+                BlockingCollection<EventInfo> events = new BlockingCollection<EventInfo>();
+                string id = dm.GetEventChannel((s, e) => events.Add(e));
+                dm.RegisterEvent(id, EventInfo.GetEventName(EventInfo.EventTypes.TAG_ARRIVE));
+                Assert.True(manager.EventsRegister(id, EventInfo.EventTypes.TAG_DEPART));
+                Assert.Equal("event.tag.arrive event.tag.depart", manager.EventsListRegistered(id)["value"]);
+
+                EventInfo arrive = StandIn.Next(events, e => e.Type == EventInfo.EventTypes.TAG_ARRIVE && e.GetParameter("tag_id") == Visitor);
+                Assert.Equal(Visitor, arrive.GetParameter("tag_id"));
+                Assert.Equal(reader.Address, arrive.IPAddress);
+                EventInfo depart = StandIn.Next(events, e => e.Type == EventInfo.EventTypes.TAG_DEPART);
+                Assert.Equal(Visitor, depart.GetParameter("tag_id"));
+                Assert.NotNull(depart.GetParameter("repeat"));
+
+                Assert.True(manager.EventsUnregister(id, EventInfo.EventTypes.TAG_ARRIVE));
+                Assert.True(manager.EventsBind(id));
+                Assert.Equal(id, manager.EventsQueryBind());
+                Assert.Throws<ReaderException>(() => dm.RegisterEvent("99", "event.tag.arrive"));
+            }
+        }
+
+        [Fact]
+        public void LoginPasswordsAndLogout()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                ReaderManager manager = new ReaderManager(reader.Connect(false));
+                Assert.Equal("GUEST", manager.WhoAmI());
+                Assert.False(manager.Login("admin", "nope"));
+                Assert.StartsWith("error.parser.permission_failure", manager.LastErrorMessage);
+                Assert.True(manager.Login("admin", "readeradmin"));
+                Assert.Equal("ADMIN", manager.WhoAmI());
+                Assert.True(manager.SetPwd("admin", "readeradmin", "n3w"));
+                Assert.True(manager.Logout());
+                Assert.Equal("GUEST", manager.WhoAmI());
+                Assert.False(manager.Login("admin", "readeradmin"));
+                Assert.True(manager.Login("admin", "n3w"));
+            }
+        }
+
+        [Fact]
+        public void HealthServicesLogsAndReboot()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager dm = reader.Connect();
+                ReaderManager manager = new ReaderManager(dm);
+                Assert.True(manager.IsAlive());
+                Assert.Equal(new[] { "modem", "antennas", "network", "services" }, manager.CheckStatus().GetValues("component"));
+                Assert.True(manager.StopService("httpd", "false"));
+                Assert.Equal("stopped", manager.CheckService("httpd")["status"]);
+                Assert.Equal("false", manager.CheckService("httpd")["autostart"]);
+                Assert.Null(manager.CheckService("nosuch"));
+                Assert.Contains("unknown service", manager.LastErrorMessage);
+                Hashtable log = manager.ViewLog("reader_error_log");
+                Assert.Contains("unknown service", (string)log["value"]);
+
+                Assert.True(manager.CreateCsd());
+                string csd = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csd");
+                dm.TransferFileFromReader("reader.csd", csd);
+                Assert.Contains("info.name=reader-1", File.ReadAllText(csd));
+                File.Delete(csd);
+
+                manager.Reboot();
+                Assert.Throws<ConnectionException>(() => dm.Get("version.sw"));
+                Assert.Equal("ok", reader.Connect(false).Send("reader.is_alive()").Trim());
+            }
+        }
+
+        [Fact]
+        public void TagDatabaseListsAcknowledgesAndPurges()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                TagManager tags = new TagManager(reader.Connect());
+                Assert.True(StandIn.Eventually(() => tags.DbGet(null, null).Count == 4));
+                TagResponseList all = tags.DbGet(null, null);
+                TagResponse first = all.Cast<TagResponse>().First(t => t.TagId == Tag1);
+                Assert.Equal("ISOC", first.Type);
+                Assert.Equal("1", first.Antenna);
+                Assert.NotNull(first.First);
+
+                TagResponseList one = tags.DbGet(IsobTag, null);
+                Assert.Equal("ISOB", one[0].Type);
+                Assert.Equal(1, one.Count);
+
+                Assert.True(tags.DbSetAcknowledged("true", null));
+                Assert.Equal(0, tags.DbGet(null, null, "false", null).Count);
+
+                Assert.True(tags.DbGetAndPurge().Count >= 3);
+                TagResponseList scan = tags.DbScanTags("300", "true", "2");
+                Assert.Equal(IsobTag, scan[0].TagId);
+                Assert.True(tags.DbPurge());
+                Assert.Equal(0, tags.DbGet(IsobTag, "1").Count);
+            }
+        }
+
+        [Fact]
+        public void TagReadWriteLockAndKill()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                TagManager tags = new TagManager(reader.Connect());
+                Assert.Equal(Tag1, tags.ReadId("1"));
+                Assert.Equal("0xE280113020000002", tags.ReadTid(Tag2, null, "1"));
+                Assert.Equal("0x4849", tags.ReadUserData(Tag2, null, "1").Substring(0, 6));
+
+                Assert.True(tags.WriteUserData("0xCAFE", null, Tag1, null, "1"));
+                TagResponse read = tags.Read("tag_id user_data", Tag1, null, "1");
+                Assert.StartsWith("0xCAFE0000", read.UserData);
+                Assert.False(tags.WriteTid("0x1234", null, Tag1, null, "1"));
+                Assert.Equal("error.tag.access_denied", tags.LastErrorMessage);
+
+                // With an access password and the user data SECURED, writing needs the password.
+                Assert.True(tags.WriteAccessPwd("0x0000BEEF", null, Tag1, null, "1"));
+                Assert.True(tags.LockUserData("SECURED", Tag1, "0x0000BEEF", "1"));
+                Assert.False(tags.WriteUserData("0x0001", null, Tag1, null, "1"));
+                tags.ReportingReportWriteVerify = "true";
+                Assert.True(tags.WriteUserData("0x0001", null, Tag1, "0x0000BEEF", "1"));
+                Assert.StartsWith("0x00010000", tags.WriteVerifyData);
+
+                Assert.True(tags.WriteId("0x3000AAAA", null, Tag2, null, "1"));
+                Assert.Equal("0x3000AAAA", tags.Read(null, "0x3000AAAA", null, "1").TagId);
+
+                // No kill with a zero kill password; once one is written the tag leaves the field.
+                Assert.False(tags.Kill("0x3000AAAA", "0", "1"));
+                Assert.True(tags.WriteKillPwd("0x00001111", null, "0x3000AAAA", null, "1"));
+                Assert.True(tags.Kill("0x3000AAAA", "0x00001111", "1"));
+                Assert.Null(tags.ReadTid("0x3000AAAA", null, "1"));
+                Assert.Equal("error.tag.no_tag_in_field", tags.LastErrorMessage);
+            }
+        }
+
+        [Fact]
+        public void ProtocolCommandsWorkOnTagMemory()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager dm = reader.Connect();
+                ProtocolIsoc isoc = new ProtocolIsoc(dm);
+                Assert.Equal("0x30001111", isoc.Read(Tag1, null, "1", "0", "2", "1"));
+                Assert.True(isoc.Write(Tag1, null, "3", "2", "0xABCD1234", "1"));
+                Assert.Equal("0xABCD1234", isoc.Read(Tag1, null, "3", "2", "2", "1"));
+                Assert.True(isoc.BlockPermalock(Tag1, null, "3", "0", "1", "1", "0x2000", "1"));
+                Assert.False(isoc.Write(Tag1, null, "3", "2", "0x0000", "1"));
+                Assert.Equal("error.tag.protocol.isoc.memory_locked", isoc.LastErrorMessage);
+                Assert.True(isoc.BlockErase(Tag1, null, "3", "3", "1", "1"));
+                Assert.Equal("0xABCD0000", isoc.Read(Tag1, null, "3", "2", "2", "1"));
+                Assert.Null(isoc.Read(Tag1, null, "2", "3", "4", "1"));
+                Assert.Equal("error.tag.protocol.isoc.memory_overrun", isoc.LastErrorMessage);
+                Assert.True(isoc.CmdSeqStart(Tag2, "1", "100"));
+                Assert.True(isoc.CmdSeqEnd("1"));
+                Assert.False(isoc.CmdSeqEnd("1"));
+
+                ProtocolIsob isob = new ProtocolIsob(dm);
+                Assert.True(isob.Write(IsobTag, "16", "0102030405060708", "2"));
+                Assert.Equal("0x0102030405060708", isob.Read(IsobTag, "16", "1", "2"));
+                Assert.True(isob.Lock(IsobTag, "16", "2"));
+                Assert.Equal("locked", isob.QueryLock(IsobTag, "16", "2"));
+                Assert.False(isob.Write(IsobTag, "16", "FF", "2"));
+
+                ProtocolEasalarm eas = new ProtocolEasalarm(dm);
+                Assert.Equal("0", eas.Alarm("1"));
+                Assert.True(eas.ChangeEas(Tag2, null, "SET_EAS", "1"));
+                Assert.Equal("1", eas.Alarm("1"));
+            }
+        }
+
+        [Fact]
+        public void SecureTagsKeepUserDataEncrypted()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager dm = reader.Connect();
+                TagSecurity security = new TagSecurity(dm);
+                Assert.Null(security.ReadUserData(Tag1, "1", "0", "1"));
+                Assert.StartsWith("error.tag.security_operation_failed", security.LastErrorMessage);
+                Assert.False(security.SecureReaderLogin("guess"));
+                Assert.True(security.SecureReaderLogin("secure"));
+                Assert.True(security.KeyMgmtImportKeys(null, "true", "000102030405060708090A0B0C0D0E0F", "F0E0D0C0B0A090807060504030201000"));
+                Assert.True(security.WriteUserData("0x1234ABCD", Tag1, "1", "0"));
+                Assert.Equal("0x1234ABCD", security.ReadUserData(Tag1, "1", "0", "2"));
+                Assert.NotEqual("0x1234ABCD", new TagManager(dm).ReadUserData(Tag1, null, "1").Substring(0, 10));
+
+                security.SetTagSecurityVariable("1", "num_blocks", "8");
+                Assert.Equal("8", security.GetTagSecurityVariable("1", "num_blocks"));
+                Assert.True(security.TagTypeClear("1"));
+                Assert.Equal("4", security.GetTagSecurityVariable("1", "num_blocks"));
+            }
+        }
+
+        [Fact]
+        public void FiltersAndReportingShapeWhatTheReaderReports()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                TagManager tags = new TagManager(reader.Connect());
+                tags.Filter1Pattern = "300011112222333344440002";
+                tags.Filter1Inclusive = "false";
+                tags.Filter1Enabled = "true";
+                tags.ReportingTaglistFields = "tag_id type antenna repeat tid";
+                TagResponseList seen = tags.DbScanTags("200", "true", "1");
+                Assert.DoesNotContain(seen.Cast<TagResponse>(), t => t.TagId == Tag2);
+                Assert.Equal("0xE280113020000001", seen.Cast<TagResponse>().First(t => t.TagId == Tag1).Tid);
+
+                tags.Filter1Mask = "FF";
+                tags.Filter1Pattern = "E0";
+                tags.Filter1Inclusive = "true";
+                Assert.Equal(new[] { IsobTag }, tags.DbScanTags("200", "true", null).Cast<TagResponse>().Select(t => t.TagId));
+                Assert.Equal("tag_id type antenna repeat tid", tags.ReportingTaglistFields);
+            }
+        }
+
+        [Fact]
+        public void AntennasPowerMuxAndCheck()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager dm = reader.Connect();
+                AntennasManager antennas = new AntennasManager(dm);
+                antennas.ConductedPower1 = "250";
+                Assert.Equal("250", antennas.GetAntennaVariable("1", "conducted_power"));
+                Assert.Equal("error.parser.value_out_of_range", Assert.Throws<ReaderException>(() => antennas.SetAntennaVariable("2", "conducted_power", "400")).ErrorMessage);
+                Assert.Equal("4", antennas.PortCount);
+
+                antennas.MuxSequence = "1";
+                Assert.DoesNotContain(new TagManager(dm).DbScanTags("200", "true", null).Cast<TagResponse>(), t => t.Antenna == "2");
+                Assert.Equal("1:ANTENNA_NORMAL 2:ANTENNA_NORMAL 3:ANTENNA_ABNORMAL 4:ANTENNA_ABNORMAL", new General(dm).AntennasPerformCheck());
+            }
+        }
+
+        [Fact]
+        public void DigitalOutputsFollowAndInputsAreReadOnly()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DioManager dio = new DioManager(reader.Connect());
+                Assert.Equal("1", dio.In2);
+                dio.Out1 = "1";
+                dio.SetDioVariable("3", "out", "1");
+                Assert.Equal("5", dio.OutAll);
+                dio.OutAll = "2";
+                Assert.Equal("0", dio.Out1);
+                Assert.Equal("1", dio.GetDioVariable("2", "out"));
+                Assert.Throws<ReaderException>(() => dio.SetDioVariable("1", "in", "1"));
+                Assert.Throws<ReaderException>(() => dio.Out4 = "7");
+            }
+        }
+
+        [Fact]
+        public void SetupRegionModeAndProtocols()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager dm = reader.Connect();
+                SetupManager setup = new SetupManager(dm);
+                Assert.Equal(SetupManager.OperatingModeTypes.ACTIVE, setup.OperatingMode);
+                setup.Region = "etsi";
+                setup.SubRegion = "en302208";
+                Assert.Equal("etsi", setup.Region);
+                Assert.Equal("error.parser.illegal_value", Assert.Throws<ReaderException>(() => setup.Region = "mars").ErrorMessage);
+                setup.OperatingMode = SetupManager.OperatingModeTypes.STANDBY;
+                Assert.Equal(SetupManager.OperatingModeTypes.STANDBY, setup.OperatingMode);
+                setup.TagVolume = SetupManager.TagVolumeTypes.T8_16;
+                Assert.Equal(SetupManager.TagVolumeTypes.T8_16, setup.TagVolume);
+
+                setup.Protocols = SetupManager.ProtocolsTypes.ISOC;
+                Assert.Equal(SetupManager.ProtocolsTypes.ISOC, setup.Protocols);
+                Assert.DoesNotContain(new TagManager(dm).DbScanTags("200", "true", null).Cast<TagResponse>(), t => t.Type == "ISOB");
+            }
+        }
+
+        [Fact]
+        public void NetworkSerialAndWiegandSettings()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager dm = reader.Connect();
+                ComManager com = new ComManager(dm);
+                Assert.True(com.NetworkPing("127.0.0.1"));
+                Assert.False(com.NetworkPing("198.51.100.7"));
+                Assert.Equal("error.network.address_not_reachable", com.LastErrorMessage);
+                Hashtable table = com.NetworkConnectionTable();
+                Assert.Equal("ESTABLISHED", table["state"]);
+                Assert.StartsWith(reader.Address + ":50007", (string)table["local"]);
+                Assert.True(com.NetworkSet("STATIC", reader.Address, "255.255.0.0", "127.0.0.1", null, null, null));
+                Assert.Equal("255.255.0.0", com.NetworkSubnetMask);
+                Assert.False(com.NetworkSet("BOOTP", null, null, null, null, null, null));
+
+                Assert.True(com.SerialSet("57600", "8", "1", "even", "false", "false"));
+                Assert.Equal("57600", com.SerialBaudrate);
+                Assert.Equal("EVEN", com.SerialParity);
+                Assert.False(com.SerialSet("12345", null, null, null, null, null));
+
+                com.SetWiegandVariable("1", ComManager.WiegandVariables.PhysicalTpw, "150");
+                Assert.Equal("150", com.WiegandPhysicalTpw1);
+                Assert.True(com.WiegandReset());
+                Assert.Equal("100", com.WiegandPhysicalTpw1);
+                Assert.True(com.WiegandImportTable(TempFile("table.txt", "1 0x3000\n2 0x3001\n")));
+                Assert.True(com.WiegandExportTable());
+                string exported = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+                dm.TransferFileFromReader("wiegand_table", exported);
+                Assert.Contains("2 0x3001", File.ReadAllText(exported));
+                File.Delete(exported);
+            }
+        }
+
+        [Fact]
+        public void IdentityTimeAndVersion()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager dm = reader.Connect();
+                InfoManager info = new InfoManager(dm);
+                Assert.Equal("R4", info.Model);
+                info.Name = "gate-reader";
+                Assert.Equal("gate-reader", info.Name);
+                info.Time = "2030-01-02T03:04:05";
+                Assert.StartsWith("2030-01-02T03:04", info.Time);
+                Assert.Contains("Europe/Paris", info.ListTimeZones("Europe").Split(' '));
+                Assert.Null(info.ListTimeZones("Atlantis"));
+
+                VersionManager version = new VersionManager(dm);
+                Assert.Equal("4.0.1", version.Sw);
+                Assert.Equal("3.9.7", version.Rollback);
+                Assert.Equal("2.1", version.Hw);
+            }
+        }
+
+        [Fact]
+        public void RadioSurveyAndDiagnostics()
+        {
+            // The visiting tag stays away, so each round reads the three others.
+            using (StandIn reader = new StandIn(3600000))
+            {
+                DataManager dm = reader.Connect();
+                NameValueCollection survey = new Radio(dm).RfSurvey("50khz", "640k", "false", "915000", null);
+                string[] freqs = survey.GetValues("freq");
+                string[] powers = survey.GetValues("power1");
+                Assert.Equal(13, freqs.Length);
+                Assert.Equal("915000", freqs[Array.IndexOf(powers, powers.OrderBy(p => double.Parse(p, System.Globalization.CultureInfo.InvariantCulture)).Last())]);
+
+                General general = new General(dm);
+                new SetupManager(dm).OperatingMode = SetupManager.OperatingModeTypes.STANDBY;
+                long before = long.Parse(general.TagsRead);
+                Assert.True(general.ControlInventoryPerformRounds("3", "true"));
+                Assert.Equal(before + 9, long.Parse(general.TagsRead));
+                Assert.NotNull(general.Uptime);
+                Assert.NotNull(general.CurrentTemperature);
+            }
+        }
+
+        [Fact]
+        public void ProfilesAndApps()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager dm = reader.Connect();
+                ReaderManager manager = new ReaderManager(dm);
+                new SetupManager(dm).Region = "japan";
+                Assert.True(manager.ProfileSave("site"));
+                Assert.True(manager.ProfileResetFactoryDefault());
+                Assert.Equal("fcc", dm.Get("setup.region"));
+                Assert.True(manager.ProfileLoad("site"));
+                Assert.Equal("japan", dm.Get("setup.region"));
+                Assert.Equal("site", manager.ProfileActive);
+                Assert.Equal("factory site", manager.ProfileList());
+                Assert.True(manager.ProfileDelete("site"));
+                Assert.False(manager.ProfileLoad("site"));
+
+                dm.UploadApp(TempFile("blink.py", "print('blink')\n"));
+                Assert.Equal("blink.py", manager.AppsList());
+                string pid = manager.AppsStartPython("blink.py", "--fast", "false");
+                Assert.Equal(pid + ":blink.py", manager.AppsListRunning());
+                Assert.Contains("--fast", manager.AppsViewLog(pid));
+                Assert.True(manager.AppsStop(pid));
+                Assert.False(manager.AppsStop(pid));
+                Assert.True(manager.AppsDelete("blink.py"));
+                Assert.Null(manager.AppsStartPython("blink.py", null, null));
+            }
+        }
+
+        [Fact]
+        public void FirmwareLicenceAndFileTransfer()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager dm = reader.Connect();
+                ReaderManager manager = new ReaderManager(dm);
+                VersionManager version = new VersionManager(dm);
+                Assert.True(manager.UpgradeFirmware(TempFile("4.2.0.bin", "image")));
+                Assert.Equal("4.2.0", version.Sw);
+                Assert.True(manager.RollbackFirmware());
+                Assert.Equal("4.0.1", version.Sw);
+                Assert.True(manager.UpdateComponent(TempFile("modem.bin", "image")));
+
+                Assert.False(manager.LicenseImport(TempFile("reader.lic", "FEATURE all")));
+                Assert.Contains("error.license.not_found", manager.LastErrorMessage);
+                Assert.Equal(new[] { "not_licensed", "not_licensed" }, manager.LicenseStatus().GetValues("status"));
+
+                string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+                dm.TransferFileFromReader("update_log", log);
+                Assert.Contains("modem.bin", File.ReadAllText(log));
+                Assert.Contains("Error", Assert.Throws<ConnectionException>(() => dm.TransferFileFromReader("nothing.bin", log + "2")).Message);
+                Assert.False(File.Exists(log + "2"));
+                File.Delete(log);
+            }
+        }
+
+        [Fact]
+        public void ConfigurationBackupAndRestore()
+        {
+            using (StandIn reader = new StandIn())
+            {
+                DataManager dm = reader.Connect();
+                ConfigurationManager config = new ConfigurationManager(dm);
+                Assert.True(config.GetConfigurationFromReader());
+                Assert.Equal("fcc", config.GetProperty("setup.region"));
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+                config.SaveConfigurationToFile(file);
+
+                dm.Set("setup.region", "etsi");
+                dm.Set("info.location", "yard");
+                config.LoadConfiguration(file);
+                Assert.Equal("fcc", dm.Get("setup.region"));
+                Assert.Equal("dock 1", dm.Get("info.location"));
+
+                Assert.Contains("permissions", Assert.Throws<ConnectionException>(() => new ConfigurationManager(reader.Connect(false)).LoadConfiguration(file)).Message);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void LoggingWritesTheLibrarysCallsWhenTheIniFileTurnsItOn()
+        {
+            string dir = Path.GetDirectoryName(typeof(DataManager).Assembly.Location);
+            string ini = Path.Combine(dir, "welrivio_log.ini");
+            string log = Path.Combine(dir, "RAPID.log");
+            File.WriteAllText(ini, "RAPID 1\n");
+            try
+            {
+                using (StandIn reader = new StandIn())
+                {
+                    reader.Connect(false).Get("version.sw");
+                }
+                Assert.Contains("DataManager:Get(version.sw)", File.ReadAllText(log));
+            }
+            finally
+            {
+                File.Delete(ini);
+            }
+        }
+    }
+}
