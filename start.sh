@@ -1,5 +1,21 @@
 #!/usr/bin/env bash
-# Builds and starts the program.
+# Builds, starts the back-office stand-in on 127.0.0.1 (port: the Port setting in
+# stubs/BackOffice/App.config) and then the program, on $DISPLAY or, where there is none, on Xvfb.
+# On the first run the program asks for its server: type the URL the stand-in prints.
+set -u
 cd "$(dirname "$0")"
-echo "The program (003_Belsatix) has no start yet: it is not in the build." >&2
-exit 1
+. ./scripts/setup.sh
+dotnet build Belsatix.sln -nologo -v q -clp:ErrorsOnly || exit 1
+export MONO_IOMAP=all
+
+mono stubs/BackOffice/bin/Debug/net48/BackOffice.exe &
+backoffice=$!
+trap 'kill $backoffice 2>/dev/null' EXIT
+sleep 2
+
+cd 003_Belsatix/bin/Debug/net48
+if [ -n "${DISPLAY:-}" ]; then
+  mono Belsatix.exe
+else
+  xvfb-run -a -s "-screen 0 1600x1000x24" mono Belsatix.exe
+fi

@@ -3,6 +3,7 @@ SUDO=""; [ "$(id -u)" -ne 0 ] && SUDO="sudo"
 need=()
 command -v mono >/dev/null || need+=(mono-complete)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
+command -v xdotool >/dev/null || need+=(xdotool)
 # The forms are laid out in Roboto; without it the fallback font is wider and scales every form.
 fc-list 2>/dev/null | grep -q "Roboto" || need+=(fonts-roboto)
 if [ ${#need[@]} -gt 0 ]; then

@@ -161,7 +161,7 @@ namespace Belsatix
             if (ALVEVIO_Global._isServerOK)
                 ALVEVIO_Global.downloadFile(ALVEVIO_Global.getServerPathString("graphics/mainMenu") + "menuBackground.jpg", ALVEVIO_Global._offlineDir + "menuBackground.jpg");
             if (File.Exists(ALVEVIO_Global._offlineDir + "menuBackground.jpg"))
-                picBGMenu.Load(ALVEVIO_Global._offlineDir + "menuBackground.jpg");
+                picBGMenu.Load((ALVEVIO_Global._offlineDir + "menuBackground.jpg").Replace('\\', '/'));
 
             picBGMenu.SizeMode = PictureBoxSizeMode.Zoom;
             picBGMenu.SendToBack();

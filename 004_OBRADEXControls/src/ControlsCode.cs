@@ -352,19 +352,28 @@ namespace OBRADEX_Controls
 
             /// <summary>
             /// Paints a control at the given offset, clipped to its bounds and region, and with
-            /// withChildren its children too, lowest first.
+            /// withChildren its children too, lowest first. Each control is painted into a bitmap of
+            /// its own first: Mono paints a transparent control's background by painting its parents
+            /// again, and that resets the clip of the Graphics it is given.
             /// </summary>
             private void paintBeneath(Graphics g, Control c, Point offset, bool withChildren)
             {
-                GraphicsState state = g.Save();
-                g.TranslateTransform(offset.X, offset.Y);
-                g.IntersectClip(new Rectangle(0, 0, c.Width, c.Height));
-                if (c.Region != null)
-                    g.IntersectClip(c.Region);
-                using (PaintEventArgs pe = new PaintEventArgs(g, new Rectangle(0, 0, c.Width, c.Height)))
+                if (c.Width <= 0 || c.Height <= 0)
+                    return;
+                using (Bitmap image = new Bitmap(c.Width, c.Height))
                 {
-                    InvokePaintBackground(c, pe);
-                    InvokePaint(c, pe);
+                    using (Graphics ig = Graphics.FromImage(image))
+                    using (PaintEventArgs pe = new PaintEventArgs(ig, new Rectangle(0, 0, c.Width, c.Height)))
+                    {
+                        InvokePaintBackground(c, pe);
+                        InvokePaint(c, pe);
+                    }
+                    GraphicsState state = g.Save();
+                    g.TranslateTransform(offset.X, offset.Y);
+                    if (c.Region != null)
+                        g.IntersectClip(c.Region);
+                    g.DrawImageUnscaled(image, 0, 0);
+                    g.Restore(state);
                 }
                 if (withChildren)
                 {
@@ -372,10 +381,9 @@ namespace OBRADEX_Controls
                     {
                         Control child = c.Controls[i];
                         if (child.Visible)
-                            paintBeneath(g, child, child.Location, true);
+                            paintBeneath(g, child, new Point(offset.X + child.Left, offset.Y + child.Top), true);
                     }
                 }
-                g.Restore(state);
             }
         }
     }

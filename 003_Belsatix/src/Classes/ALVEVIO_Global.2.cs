@@ -275,7 +275,7 @@ namespace Belsatix.Classes
             }
             return defaultValue;
         }
-        public static string GetAttribute(XmlNode node, string attribute, string defValue)
+        public static string GetAttribute(XmlNode node, string attribute, string defValue = "")
         {
             // The value is passed through encodeString before it is returned; the default value is
             // not.

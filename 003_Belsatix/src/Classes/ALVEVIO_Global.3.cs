@@ -11,14 +11,11 @@ using System.Security.Principal;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using Aql;
 using AForge.Video.DirectShow;
 using Microsoft.Win32;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Belsatix.Forms;
-using Belsatix.UserControls;
-using Belsatix.Dialogs;
 
 namespace Belsatix.Classes
 {
@@ -546,6 +543,16 @@ namespace Belsatix.Classes
             cell.CellElement.ForeColor = _colorColumnHeaderFG;
         }
 
+        public static void showCellTextAsToolTip(object sender, ToolTipTextNeededEventArgs e)
+        {
+            //---- The whole text of the cell under the pointer, for columns too narrow to show it
+            GridDataCellElement cell = sender as GridDataCellElement;
+            if (cell != null && cell.Value != null)
+            {
+                e.ToolTipText = cell.Value.ToString();
+            }
+        }
+
         public static void formatGridViewColumnHeader(RowFormattingEventArgs cell)
         {
             cell.RowElement.BorderBoxStyle = BorderBoxStyle.SingleBorder;
@@ -676,7 +683,7 @@ namespace Belsatix.Classes
             }
         }
 
-        public static string getAppRegistry(string section, string entry, string defaultValue)
+        public static string getAppRegistry(string section, string entry, string defaultValue = "")
         {
             string result = defaultValue;
             // The value is read from the section key, and when it is absent the key is created
@@ -732,7 +739,7 @@ namespace Belsatix.Classes
         }
 
         public static void setupGridColumn(string module, string grid, GridViewColumn col, ContentAlignment align,
-            int width)
+            int width = 0)
         {
             // The saved width is applied first. A positive width argument then overrides it and
             // fixes the column at that size. Otherwise the column can be resized, down to 50.

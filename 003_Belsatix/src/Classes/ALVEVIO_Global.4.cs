@@ -9,10 +9,8 @@ using Telerik.WinControls.UI;
 using System.Runtime.InteropServices;
 using System.IO;
 using Belsatix.Forms;
-using Daltalin3.Forms;
 
 using static OBRADEX_Controls.ControlsCode;
-using OBRADEX_SignaturePads;
 using System.Timers;
 using System.Windows;
 using Microsoft.Web.WebView2.WinForms;
@@ -726,7 +724,7 @@ namespace Belsatix.Classes
         {
             int retValue;
 
-            return InternetGetConnectedState(out retValue, 0);
+            return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
         }
         public static bool isServerOnline(bool getAppTitle, string thisServerURL = "")
         {
@@ -777,7 +775,7 @@ namespace Belsatix.Classes
 
             return (_isInternetOK && _isServerOK);
         }
-        public static string encryptString(string stringToEncrypt, bool useToken)
+        public static string encryptString(string stringToEncrypt, bool useToken = false)
         {
             int i = 0;
             string finalString = "";

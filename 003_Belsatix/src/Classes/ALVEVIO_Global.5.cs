@@ -15,7 +15,7 @@ namespace Belsatix.Classes
 	public static partial class ALVEVIO_Global
 	{
 		#region "Encryption" 
-		public static string deencryptString(string stringToDeencrypt, bool useToken) 
+		public static string deencryptString(string stringToDeencrypt, bool useToken = false) 
 		{	
 			int i = 0;
 			string deencryptedString = "";
@@ -167,7 +167,7 @@ namespace Belsatix.Classes
 					
 		#endregion encryption
 
-		public static DateTime getDateFromXMLDate(string xmlDate, bool dateTo)
+		public static DateTime getDateFromXMLDate(string xmlDate, bool dateTo = false)
 		{
 			string day = "01";
 			string month = "01";

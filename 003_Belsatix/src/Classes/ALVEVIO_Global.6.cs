@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using static OBRADEX_Controls.ControlsCode;
 using System.Net.Http;
 using System.Net;
-using OBRADEX_SignaturePads;
 
 namespace Belsatix.Classes
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Net.Http;
 using OBRADEX_Controls;
-using static Belsatix.ALVEVIO_System;
 using static OBRADEX_Controls.ControlsCode;
 using VL = Belsatix;
 using System.Drawing;

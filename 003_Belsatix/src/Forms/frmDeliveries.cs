@@ -307,6 +307,11 @@ namespace Belsatix.Forms
             }
         }
 
+        private void lvwPackages_ToolTipTextNeeded(object sender, ToolTipTextNeededEventArgs e)
+        {
+            ALVEVIO_Global.showCellTextAsToolTip(sender, e);
+        }
+
         private void lvwPackages_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
         {
             // Width changes made during loading are not saved.

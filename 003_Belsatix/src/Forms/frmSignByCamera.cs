@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Belsatix.Classes;
-using Belsatix.DAO;
 using static OBRADEX_Controls.ControlsCode;
 using static Belsatix.Classes.Constants;
 

@@ -48,7 +48,7 @@ namespace Belsatix.Forms
             printBadge();
         }
         //--------------------------------------------------------------------------------------------
-        public void loadBadgeData(long visitorID, Boolean showAccompanied, String visitorType, String visitorName, String visitingPerson, String visitingComplex, String visitingUnit, String companyName, Boolean deleteAfter)
+        public void loadBadgeData(long visitorID, Boolean showAccompanied, String visitorType, String visitorName, String visitingPerson, String visitingComplex, String visitingUnit, String companyName, Boolean deleteAfter = false)
         {
             String visiting = "";
             this.lblMustBeAccompanied.Visible = showAccompanied;

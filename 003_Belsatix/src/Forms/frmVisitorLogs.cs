@@ -222,6 +222,11 @@ namespace Belsatix.Forms
 
         }
 
+        private void lvwLogs_ToolTipTextNeeded(object sender, Telerik.WinControls.ToolTipTextNeededEventArgs e)
+        {
+            ALVEVIO_Global.showCellTextAsToolTip(sender, e);
+        }
+
         private void lvwLogs_RowFormatting(object sender, RowFormattingEventArgs e)
         {
             try

@@ -738,5 +738,10 @@ namespace Belsatix.Forms {
             }
 
         } //private void lvwVisitors_CurrentRowChanged(object sender, CurrentRowChangedEventArgs e) {
+
+        private void lvwVisitors_ToolTipTextNeeded(object sender, Telerik.WinControls.ToolTipTextNeededEventArgs e)
+        {
+            ALVEVIO_Global.showCellTextAsToolTip(sender, e);
+        }
     }
 }

@@ -2,23 +2,14 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Belsatix.Classes;
-using Belsatix.Classes.DataServices;
-using Belsatix.Controls;
-using Belsatix.Controls.DataServices;
-using Belsatix.Controls.Storage;
 using Belsatix.Forms;
-using Belsatix.Properties;
-using Belsatix.WebClasses.Controls;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using OBRADEX_Controls;
 using static OBRADEX_Controls.ControlsCode;
-using libZWavedotnet;
-using OBRADEX_Controls.Classes;
 
 using System.Xml;
 using Microsoft.VisualBasic;
-using WebClasses;
 
 namespace Belsatix.Forms {
     public partial class frmVisitors : System.Windows.Forms.Form {
@@ -186,8 +177,6 @@ namespace Belsatix.Forms {
         string _selectedResident = "";
         Boolean blnShowWhileIamAway = false;
         Boolean blnUsesVisitorParkingPasses = false;
-
-        private System.ComponentModel.IContainer components = null;
 
         public frmVisitors() {
             InitializeComponent();

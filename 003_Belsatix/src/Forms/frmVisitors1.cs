@@ -458,18 +458,5 @@ namespace Belsatix.Forms
 			String name = Convert.ToString((char)e.KeyData);
 			findFirstVisitorNameStartingWith(name);
 		}
-
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 	}
 }

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BackOffice;
+using Belsatix;
+using Belsatix.Classes;
+using Belsatix.Forms;
+using Xunit;
+
+namespace Belsatix.Tests
+{
+    /// <summary>
+    /// The program's surroundings for a test: the back-office stand-in on a free loopback port with a
+    /// fresh store, the program's folder in a temporary place, and the registry (test.sh gives each run
+    /// its own HOME) pointed at the stand-in, as the first run leaves it.
+    /// </summary>
+    public class Desk : IDisposable
+    {
+        public readonly BackOfficeServer Server = new BackOfficeServer();
+        public readonly string AppDir = Path.Combine(Path.GetTempPath(), "belsatix-" + Guid.NewGuid().ToString("N")) + "/";
+
+        public Desk()
+        {
+            Server.SeedFolder = Path.Combine(Path.GetDirectoryName(typeof(Desk).Assembly.Location), "BackOfficeSeed");
+            Server.Start(0, AppDir + "store");
+            ALVEVIO_Global._mainAppDir = AppDir;
+            ALVEVIO_Global.setAppRegistry("Communities\\_default", "serverURL", Server.Url);
+        }
+
+        public void Dispose()
+        {
+            CloseAll();
+            Server.Stop();
+        }
+
+        /// <summary>Closes what a test left open, as if the program ended.</summary>
+        public void CloseAll()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                form.Dispose();
+            Ui.Pump(100);
+        }
+
+        /// <summary>Starts the program as Program.Main does and logs in through frmLogin; returns the main window.</summary>
+        public frmMain LogIn(string user = "frontdesk", string password = "desk123", bool remember = false)
+        {
+            frmLogin login = new frmLogin();
+            login.Show();
+            Ui.Pump();
+            Ui.Field<TextBox>(login, "txtUsername").Text = user;
+            Ui.Field<TextBox>(login, "txtPassword").Text = password;
+            Ui.Field<CheckBox>(login, "chkRememberCredential").Checked = remember;
+            Ui.Click(Ui.Field<Control>(login, "btnLogin"));
+            Ui.Pump();
+            return Application.OpenForms.OfType<frmMain>().FirstOrDefault();
+        }
+    }
+
+    [CollectionDefinition("desk")]
+    public class DeskCollection : ICollectionFixture<Desk> { }
+
+    /// <summary>Drives forms as a user does: clicks raise the controls' own events; modal messages are answered.</summary>
+    public static class Ui
+    {
+        public static void Pump(int milliseconds = 300)
+        {
+            DateTime until = DateTime.Now.AddMilliseconds(milliseconds);
+            do
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            } while (DateTime.Now < until);
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs an action during which each form of type T that shows (a modal dialog too) is handed
+        /// to the user's part, once.
+        /// </summary>
+        public static void When<T>(Action<T> user, Action action) where T : Form
+        {
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (T form in Application.OpenForms.OfType<T>().Where(f => f.Visible && seen.Add(f)).ToList())
+                    user(form);
+            };
+            timer.Start();
+            try { action(); Pump(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>
+        /// Runs an action that may open the program's message boxes; each one is answered with the
+        /// button named (btnOK, btnYes, btnNo...; else its first one), and its text is handed back.
+        /// </summary>
+        public static List<string> Answering(Action action, string button = "btnOK")
+        {
+            List<string> messages = new List<string>();
+            When<frmMessageBox>(box =>
+            {
+                messages.Add(string.Join(" ", Texts(box)));
+                Click(Buttons(box).FirstOrDefault(b => b.Name == button) ?? Buttons(box).First());
+            }, action);
+            return messages;
+        }
+
+        /// <summary>Clicks a side or session menu item as the pointer does: on the overlay that covers it.</summary>
+        public static void Click(OBRADEX_Controls.MainMenuItem item)
+        {
+            Click(item.Controls.OfType<OBRADEX_Controls.ControlsCode.TransparentControl>().Single());
+        }
+
+        static IEnumerable<string> Texts(Control c)
+        {
+            if (c is Label && c.Visible && c.Text.Trim() != "") yield return c.Text.Trim();
+            foreach (Control child in c.Controls)
+                foreach (string t in Texts(child)) yield return t;
+        }
+
+        static IEnumerable<Control> Buttons(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is OBRADEX_Controls.ActionButton && child.Visible) yield return child;
+                foreach (Control b in Buttons(child)) yield return b;
+            }
+        }
+    }
+}

@@ -1,0 +1,194 @@
+using System.Linq;
+using System.Windows.Forms;
+using Belsatix.Classes;
+using Belsatix.Forms;
+using OBRADEX_Controls;
+using Xunit;
+
+namespace Belsatix.Tests
+{
+    [Collection("desk")]
+    public class StartTests : System.IDisposable
+    {
+        readonly Desk desk;
+        public StartTests(Desk desk) { this.desk = desk; }
+
+        public void Dispose()
+        {
+            desk.CloseAll();
+            ALVEVIO_Global.setAppRegistry("Communities\\_default", "serverURL", desk.Server.Url);
+        }
+
+        static void FirstRun()
+        {
+            ALVEVIO_Global.deleteAppRegistryKey("Belsatix\\Communities", "_default");
+        }
+
+        static void Type(frmServerURL dialog, string url, string button)
+        {
+            Ui.Field<TextBox>(dialog, "txtServerURL").Text = url;
+            Ui.Click(Ui.Field<Control>(dialog, button));
+        }
+
+        [Fact]
+        public void FirstRunAsksForTheServerAndKeepsIt()
+        {
+            FirstRun();
+            bool online = false;
+            Ui.When<frmServerURL>(d => Type(d, desk.Server.Url.TrimEnd('/'), "btnSave"), () => online = ALVEVIO_Global.appSetup());
+
+            Assert.True(online);
+            Assert.Equal(desk.Server.Url, ALVEVIO_Global.getAppRegistry("Communities\\_default", "serverURL"));
+            Assert.Equal("1", ALVEVIO_Global.getAppRegistry("Login", "First Time"));
+        }
+
+        [Fact]
+        public void FirstRunWithAServerThatDoesNotAnswerWorksOffline()
+        {
+            FirstRun();
+            bool online = true;
+            Ui.When<frmServerURL>(d => Type(d, "http://127.0.0.1:9/", "btnSave"), () => online = ALVEVIO_Global.appSetup());
+
+            Assert.False(online);
+            Assert.False(ALVEVIO_Global._isServerOK);
+            Assert.Equal("http://127.0.0.1:9/", ALVEVIO_Global.getAppRegistry("Communities\\_default", "serverURL"));
+        }
+
+        [Fact]
+        public void CancellingTheFirstRunEndsTheProgram()
+        {
+            // It ends the process (Environment.Exit), so the program runs as its own process here,
+            // on its first run, and the pointer clicks Cancel on the dialog's window.
+            string home = desk.AppDir + "firstrun";
+            System.IO.Directory.CreateDirectory(home);
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "Belsatix.exe") { UseShellExecute = false, WorkingDirectory = System.IO.Path.GetDirectoryName(typeof(frmMain).Assembly.Location) };
+            start.EnvironmentVariables["HOME"] = home;
+            using (var program = System.Diagnostics.Process.Start(start))
+            {
+                try
+                {
+                    string window = Xdotool("search --sync --onlyvisible --name ^Server$").Split('\n').First();
+                    System.Threading.Thread.Sleep(1000);
+                    // Cancel, below the border Mono draws round the dialog
+                    Xdotool("mousemove --window " + window + " 412 182 click 1");
+
+                    Assert.True(program.WaitForExit(20000));
+                    Assert.Equal(1, program.ExitCode);
+                }
+                finally
+                {
+                    if (!program.HasExited)
+                        program.Kill();
+                }
+            }
+            Assert.DoesNotContain("http", System.IO.File.ReadAllText(home + "/.mono/registry/CurrentUser/software/jaldador/belsatix/communities/_default/values.xml"));
+        }
+
+        static string Xdotool(string arguments)
+        {
+            var run = new System.Diagnostics.ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = System.Diagnostics.Process.Start(run))
+            {
+                string output = p.StandardOutput.ReadToEnd().Trim();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
+        [Fact]
+        public void LoginOpensTheMainWindowWithTheServersMenuAndTheFirstModule()
+        {
+            frmMain main = desk.LogIn();
+            // the messaging timer's first tick
+            main.GetType().GetMethod("getMessages", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { null, System.EventArgs.Empty });
+
+            Assert.NotNull(main);
+            Assert.False(Application.OpenForms.OfType<frmLogin>().Single().Visible);
+            string[] menu = Ui.Field<Control>(main, "mainMenu").Controls.Cast<MainMenuItem>().Select(i => i.MenuItemCaption).ToArray();
+            Assert.Equal(new[] { "Visitors", "Deliveries", "Valet", "Residents" }, menu);
+            Assert.Equal(21207L, Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmVisitors>().Single().Tag);
+            Assert.Equal("Online", Ui.Field<Label>(main, "lblOnline").Text);
+            Assert.Equal(1, Ui.Field<RoundActionButton>(main, "btnMessages").bubbleText);
+            Assert.Equal(1, Ui.Field<RoundActionButton>(main, "btnShiftNotes").bubbleText);
+        }
+
+        [Fact]
+        public void AWrongPasswordIsRefused()
+        {
+            frmMain main = null;
+            var messages = Ui.Answering(() => main = desk.LogIn(password: "wrong"));
+
+            Assert.Null(main);
+            Assert.Contains(messages, m => m.Contains(ALVEVIO_Global.getLiteral(104)));
+        }
+
+        [Fact]
+        public void SearchGoesToTheOpenModule()
+        {
+            frmMain main = desk.LogIn();
+            Ui.Field<TextBox>(main, "txtSearch").Text = "perez";
+            Ui.Pump(2000);
+
+            var residents = Ui.Field<Telerik.WinControls.UI.RadGridView>(main.Controls.Find("lvwResidents", true).Single().FindForm(), "lvwResidents");
+            Assert.Equal(new[] { "Perez" }, residents.Rows.Select(r => r.Cells["lastname"].Value.ToString()).Distinct().ToArray());
+            Assert.Subset(residents.Rows.Select(r => r.Cells["name"].Value.ToString()).ToHashSet(), new[] { "Ana", "Luis" }.ToHashSet());
+        }
+
+        [Fact]
+        public void RememberedCredentialsAreThereAfterLogOff()
+        {
+            frmLogin login = null;
+            frmMain main = desk.LogIn(remember: true);
+            login = Application.OpenForms.OfType<frmLogin>().Single();
+            Ui.Click(SessionItem(main, "logoff"));
+            Ui.Pump();
+
+            Assert.True(main.IsDisposed || !main.Visible);
+            Assert.True(login.Visible);
+            Assert.Equal("frontdesk", Ui.Field<TextBox>(login, "txtUsername").Text);
+            Assert.Equal("desk123", Ui.Field<TextBox>(login, "txtPassword").Text);
+        }
+
+        [Fact]
+        public void ExitClosesTheProgram()
+        {
+            frmMain main = desk.LogIn();
+            Ui.Click(SessionItem(main, "exit"));
+            Ui.Pump();
+
+            Assert.Empty(Application.OpenForms.OfType<frmLogin>().Where(f => f.Visible));
+            Assert.Empty(Application.OpenForms.OfType<frmMain>().Where(f => f.Visible));
+        }
+
+        [Fact]
+        public void ChoosingAProjectPointsTheLoginAtIts()
+        {
+            ALVEVIO_Global.setAppRegistry("Communities\\2002", "projectID", "2002");
+            ALVEVIO_Global.setAppRegistry("Communities\\2002", "community", "Bay Towers");
+            ALVEVIO_Global.setAppRegistry("Communities\\2002", "serverURL", "http://127.0.0.1:9/");
+            try
+            {
+                frmLogin login = new frmLogin();
+                login.Show();
+                Ui.Pump();
+                ComboBox projects = Ui.Field<ComboBox>(login, "lstProjects");
+                Assert.True(projects.Visible);
+                projects.SelectedItem = projects.Items.Cast<ALVEVIO_Global.item>().Single(i => i.Id == 2002);
+
+                Assert.Equal(2002, ALVEVIO_Global._communityID);
+                Assert.Equal("http://127.0.0.1:9/", ALVEVIO_Global._serverURL);
+            }
+            finally
+            {
+                ALVEVIO_Global.deleteAppRegistryKey("Belsatix\\Communities", "2002");
+            }
+        }
+
+        static MainMenuItem SessionItem(frmMain main, string target)
+        {
+            Ui.Click(Ui.Field<Control>(main, "btnLoggedUser"));
+            Ui.Pump();
+            return Ui.Field<Control>(main, "pnlSessionMenu").Controls.Cast<MainMenuItem>().Single(i => i.MenuItemTarget == target);
+        }
+    }
+}
