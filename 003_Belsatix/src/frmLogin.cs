@@ -149,6 +149,9 @@ namespace Belsatix
 
                 rememberCredentials();
             }
+            // A dialog shown while the form loads (the server URL, working offline) leaves it
+            // disabled under Mono.
+            Enabled = true;
         }
 
         private bool newVersionAvailable()

@@ -34,12 +34,14 @@ namespace Belsatix.Tests
         public void FirstRunAsksForTheServerAndKeepsIt()
         {
             FirstRun();
-            bool online = false;
-            Ui.When<frmServerURL>(d => Type(d, desk.Server.Url.TrimEnd('/'), "btnSave"), () => online = ALVEVIO_Global.appSetup());
+            frmLogin login = new frmLogin();
+            Ui.When<frmServerURL>(d => Type(d, desk.Server.Url.TrimEnd('/'), "btnSave"), () => login.Show());
 
-            Assert.True(online);
+            Assert.True(ALVEVIO_Global._isServerOK);
+            Assert.True(login.Enabled);
             Assert.Equal(desk.Server.Url, ALVEVIO_Global.getAppRegistry("Communities\\_default", "serverURL"));
-            Assert.Equal("1", ALVEVIO_Global.getAppRegistry("Login", "First Time"));
+            // a first run offers to fetch the projects
+            Assert.True(Ui.Field<Control>(login, "btnSynchProjects").Visible);
         }
 
         [Fact]
@@ -69,8 +71,8 @@ namespace Belsatix.Tests
                 {
                     string window = Xdotool("search --sync --onlyvisible --name ^Server$").Split('\n').First();
                     System.Threading.Thread.Sleep(1000);
-                    // Cancel, below the border Mono draws round the dialog
-                    Xdotool("mousemove --window " + window + " 412 182 click 1");
+                    // the middle of Cancel, as Mono places the dialog's title bar window
+                    Xdotool("mousemove --window " + window + " 392 185 click 1");
 
                     Assert.True(program.WaitForExit(20000));
                     Assert.Equal(1, program.ExitCode);

@@ -125,7 +125,6 @@ namespace Belsatix.Forms
             this.MinimizeBox = false;
             this.Name = "frmServerURL";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Server";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
