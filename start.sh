@@ -12,6 +12,9 @@ mono stubs/BackOffice/bin/Debug/net48/BackOffice.exe &
 backoffice=$!
 trap 'kill $backoffice 2>/dev/null' EXIT
 sleep 2
+# The registration server that Synch Projects asks (the program's Registration\serverURL setting) is the stand-in too.
+port=$(sed -n 's/.*key="Port" value="\([0-9]*\)".*/\1/p' stubs/BackOffice/bin/Debug/net48/BackOffice.exe.config)
+csharp -e "Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@\"SOFTWARE\JALDADOR\Belsatix\Registration\").SetValue(\"serverURL\", \"http://127.0.0.1:$port/\");"
 
 cd 003_Belsatix/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then

@@ -171,12 +171,13 @@ namespace Belsatix
                 ALVEVIO_Global.setAppRegistry("Version", "Server", serverVersion.ToString());
 
                 //Version is less when compared to the server, we will show a message to open the browser and DL the new version
-                if (serverVersion.Major > localVersion.Major || serverVersion.Minor > localVersion.Minor)
+                if (serverVersion.Major > localVersion.Major || (serverVersion.Major == localVersion.Major && serverVersion.Minor > localVersion.Minor))
                 {
                     ALVEVIO_Global.deleteV4Installer();
                     if (ALVEVIO_Global.showMessageBox(ControlsCode.iconImage.Information, ALVEVIO_Global.getLiteral(4606), ALVEVIO_Global.getLiteral(4607), MessageBoxButtons.OK) == DialogResult.OK)
                     {
-                        Process.Start(ALVEVIO_Global._serverURL + @"backoffice/updates/downloader.html");
+                        // Where no browser opens the page (Mono finds none here) the program still closes, as the message says.
+                        try { Process.Start(ALVEVIO_Global._serverURL + @"backoffice/updates/downloader.html"); } catch (System.ComponentModel.Win32Exception) { }
                         return true;
                     }
                 }
@@ -189,7 +190,7 @@ namespace Belsatix
                         ALVEVIO_Global.deleteV4Installer();
                         if (ALVEVIO_Global.showMessageBox(ControlsCode.iconImage.Information, ALVEVIO_Global.getLiteral(4606), ALVEVIO_Global.getLiteral(4617), MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
-                            Process.Start(ALVEVIO_Global._serverURL + @"backoffice/updates/downloader.html");
+                            try { Process.Start(ALVEVIO_Global._serverURL + @"backoffice/updates/downloader.html"); } catch (System.ComponentModel.Win32Exception) { }
                             return true;
                         }
                     }

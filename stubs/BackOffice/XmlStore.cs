@@ -13,6 +13,7 @@ namespace BackOffice
     public class XmlStore
     {
         private readonly Dictionary<string, XmlDocument> tables = new Dictionary<string, XmlDocument>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, DateTime> readAt = new Dictionary<string, DateTime>(StringComparer.OrdinalIgnoreCase);
 
         public XmlStore(string folder)
         {
@@ -41,15 +42,17 @@ namespace BackOffice
         public XmlDocument Table(string table)
         {
             XmlDocument doc;
-            if (!tables.TryGetValue(table, out doc))
+            string path = PathOf(table);
+            // A table file edited by hand while the server runs (e.g. clientVersion in community.xml) is read again.
+            if (!tables.TryGetValue(table, out doc) || File.GetLastWriteTimeUtc(path) != readAt[table])
             {
                 doc = new XmlDocument();
-                string path = PathOf(table);
                 if (File.Exists(path))
                     doc.Load(path);
                 else
                     doc.AppendChild(doc.CreateElement(table));
                 tables[table] = doc;
+                readAt[table] = File.GetLastWriteTimeUtc(path);
             }
             return doc;
         }
@@ -99,6 +102,7 @@ namespace BackOffice
             var settings = new XmlWriterSettings { Indent = true, Encoding = new System.Text.UTF8Encoding(false) };
             using (XmlWriter writer = XmlWriter.Create(PathOf(table), settings))
                 Table(table).Save(writer);
+            readAt[table] = File.GetLastWriteTimeUtc(PathOf(table));
         }
 
         /// <summary>When the table last changed: its file's write time.</summary>

@@ -68,12 +68,12 @@ namespace Belsatix.Forms
             frmDown.Close();
 
             if (blnUpdate)
-                Hide();
+                Close();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            Hide();
+            Close();
         }
     }
 }

@@ -29,13 +29,13 @@ namespace Belsatix.Forms
             if (e.Cancelled || e.Error != null)
             {
                 blnCompleted = false;
-                Hide();
+                Close();
                 return;
             }
             if (Belsatix.Classes.ALVEVIO_Global.showMessageBox(iconImage.iconException, Belsatix.Classes.ALVEVIO_Global.getLiteral(4606), Belsatix.Classes.ALVEVIO_Global.getLiteral(2696), MessageBoxButtons.OK) == DialogResult.OK)
             {
                 blnCompleted = true;
-                Hide();
+                Close();
             }
         }
 
@@ -50,7 +50,7 @@ namespace Belsatix.Forms
             {
                 wc.CancelAsync();
                 blnCompleted = false;
-                Hide();
+                Close();
             }
         }
 

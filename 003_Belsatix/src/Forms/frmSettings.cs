@@ -124,12 +124,12 @@ namespace Belsatix.Forms
             ALVEVIO_Global.vehicleLicenseCam = getDeviceValue(txtVehicleLicenseCam);
             ALVEVIO_Global.blnHasVehicleLicenseCam = (ALVEVIO_Global.vehicleLicenseCam != "0");
 
-            Hide();
+            Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            Hide();
+            Close();
         }
     }
 }

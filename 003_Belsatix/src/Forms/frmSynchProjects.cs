@@ -68,7 +68,7 @@ namespace Belsatix.Forms
 			{
 				getProjectsList();
 				lblTotalAvailableProjects.Text = ALVEVIO_Global.getLiteral(3479) + ": " + lvwAvailableProjects.Items.Count;
-				btnSynch.Enabled = (lvwLocalProjects.Items.Count > 0);
+				btnSynch.Enabled = (lvwAvailableProjects.Items.Count > 0);
 			}
 			this.Enabled = true;
 			this.Cursor = Cursors.Default;
@@ -104,7 +104,7 @@ namespace Belsatix.Forms
 
 			XmlReaderSettings settings = new XmlReaderSettings();
 			settings.DtdProcessing = DtdProcessing.Ignore;
-			using(XmlReader reader = XmlReader.Create("https://register.provider.example/validateCorpUser.asp?usr=" + Uri.EscapeDataString(strUser) + "&pwd=" + Uri.EscapeDataString(strPass), settings))
+			using(XmlReader reader = XmlReader.Create(ALVEVIO_Global.getAppRegistry("Registration", "serverURL", "https://register.provider.example/") + "validateCorpUser.asp?usr=" + Uri.EscapeDataString(strUser) + "&pwd=" + Uri.EscapeDataString(strPass), settings))
 			{
 				doc.Load(reader);
 			}
@@ -289,7 +289,7 @@ namespace Belsatix.Forms
 
 		private void btnClose_Click(object sender, System.EventArgs e)
 		{
-			this.Hide();
+			this.Close();
 		}
 
 		private void btnSynch_Click(object sender, System.EventArgs e)
@@ -304,7 +304,8 @@ namespace Belsatix.Forms
 
 				if(defaultProjectID > 0)
 				{
-					this.Hide();
+					// Ends the dialog while the form is disabled (Mono ignores Close then).
+					this.DialogResult = DialogResult.OK;
 				}
 			}
 			this.Enabled = true;

@@ -250,7 +250,7 @@ namespace Belsatix.Forms
                 selectedVisitorLastname = item.SubItems[1].Text;
                 selectedVisitorDL = scannedDL;
                 blnCancelled = false;
-                Hide();
+                Close();
             }
         }
 
@@ -261,13 +261,13 @@ namespace Belsatix.Forms
             selectedVisitorLastname = scannedLastname;
             selectedVisitorDL = scannedDL;
             blnCancelled = false;
-            Hide();
+            Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             blnCancelled = true;
-            Hide();
+            Close();
         }
     }
 }
