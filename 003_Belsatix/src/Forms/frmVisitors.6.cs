@@ -30,7 +30,8 @@ public partial class frmVisitors : Form
             string cellPhone = "";
             string officeTel = "";
             string otherPhone = "";
-            bool isProvider = (bool)lvwResidents.CurrentRow.Cells["isProvider"].Value;
+            // Only the visitors grid has an isProvider column; a resident's row has none.
+            bool isProvider = lvwResidents.CurrentRow.Cells["isProvider"] != null && (bool)lvwResidents.CurrentRow.Cells["isProvider"].Value;
 
             if ((string)lvwResidents.CurrentRow.Cells["phone"].Value != "")
             {
