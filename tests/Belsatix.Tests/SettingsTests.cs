@@ -1,0 +1,291 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Belsatix.Classes;
+using Belsatix.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Belsatix.Tests
+{
+    /// <summary>Settings, About and updates, project synch, ID scan.</summary>
+    [Collection("desk")]
+    public class SettingsTests : IDisposable
+    {
+        readonly Desk desk;
+        public SettingsTests(Desk desk) { this.desk = desk; }
+
+        public void Dispose()
+        {
+            desk.CloseAll();
+            ClientVersion("0.0.0.0");
+            ALVEVIO_Global.deleteAppRegistryKey("Belsatix", "Peripherals");
+            ALVEVIO_Global.deleteAppRegistryKey("Belsatix\\Communities", "2002");
+        }
+
+        /// <summary>The version the back office publishes in backoffice/updates/version4.xml.</summary>
+        void ClientVersion(string version)
+        {
+            lock (desk.Server.Store)
+                desk.Server.Store.Rows("community")[0].SetAttribute("clientVersion", version);
+        }
+
+        static string Peripheral(string entry) => ALVEVIO_Global.getAppRegistry("Peripherals", entry);
+
+        static Control Button(Form form, string name) => Ui.Field<Control>(form, name);
+
+        [Fact]
+        public void SettingsKeepThePeripheralsInTheRegistryAndTheProgramUsesThem()
+        {
+            frmMain main = desk.LogIn("admin", "admin123");
+            Assert.True(Button(main, "btnSettings").Visible);
+            Ui.When<frmSettings>(s =>
+            {
+                Assert.Equal(PrinterCount() + 1, Ui.Field<ComboBox>(s, "lstPackageLabelPrinter").Items.Count);
+                Ui.Field<TextBox>(s, "txtVisitorCam").Text = "Front door camera";
+                Ui.Field<ComboBox>(s, "lstSignatureDeviceType").SelectedIndex = ALVEVIO_Global.SIGNATURE_DEVICE_PAD;
+                Ui.Field<TextBox>(s, "txtSignatureDevice").Text = "ePad";
+                Ui.Field<CheckBox>(s, "chkIDScanner").Checked = true;
+                Ui.Click(Button(s, "btnSave"));
+            }, () => Ui.Click(Button(main, "btnSettings")));
+
+            Assert.Equal(new[] { "Front door camera", "0", "1", "ePad", "1", "0" },
+                new[] { "Visitor Cam", "Vehicle License Cam", "Package Signature Device Type", "Package Signature Device", "ID Scanner", "Package Label Printer" }.Select(Peripheral));
+            Assert.True(main.Enabled);
+            // a package signed for now asks the pad
+            bool padShown = false;
+            string signer = "";
+            Ui.When<OBRADEX_SignaturePads.frmEPad>(pad => { padShown = true; Ui.Click(Button(pad, "_btnCancel")); },
+                () => ALVEVIO_Global.getSignatureFromUser(main, "packages", "7", "Front Desk", "Ana Perez", "packagesSignature", "", ref signer, ""));
+            Assert.True(padShown);
+            Assert.Equal("Front door camera", ALVEVIO_Global.visitorCam);
+        }
+
+        static int PrinterCount() => System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count;
+
+        [Fact]
+        public void PeripheralsAreReadBackAtStart()
+        {
+            ALVEVIO_Global.setAppRegistry("Peripherals", "Package Label Printer", "Label printer 2");
+            ALVEVIO_Global.setAppRegistry("Peripherals", "Vehicle License Cam", "Gate camera");
+            // a signature pad chosen without naming the device counts as none
+            ALVEVIO_Global.setAppRegistry("Peripherals", "Package Signature Device Type", "1");
+            ALVEVIO_Global.setAppRegistry("Peripherals", "Package Signature Device", "");
+            frmMain main = desk.LogIn("admin", "admin123");
+
+            Assert.True(ALVEVIO_Global.blnHasPackageLabelPrinter);
+            Assert.Equal("Label printer 2", ALVEVIO_Global.packageLabelPrinter);
+            Assert.True(ALVEVIO_Global.blnHasVehicleLicenseCam);
+            Assert.False(ALVEVIO_Global.blnHasVisitorCam);
+            Assert.False(ALVEVIO_Global.blnHasPackageSignatureDevice);
+            // a stored printer that is not installed stays chosen in the settings
+            string shown = null;
+            Ui.When<frmSettings>(s => { shown = (string)Ui.Field<ComboBox>(s, "lstPackageLabelPrinter").SelectedItem; Ui.Click(Button(s, "btnCancel")); },
+                () => Ui.Click(Button(main, "btnSettings")));
+            Assert.Equal("Label printer 2", shown);
+        }
+
+        [Fact]
+        public void AboutShowsBothVersionsAndDownloadsTheServersNewerOne()
+        {
+            ClientVersion("1.0.1.0");
+            List<string> asked = Ui.Answering(() => desk.LogIn("admin", "admin123"), "btnNo");
+            Assert.Contains(asked, m => m.Contains(ALVEVIO_Global.getLiteral(4617)));
+            string installer = desk.AppDir + "store/files/backoffice/Belsatix.msi";
+            string downloaded = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads", "Belsatix.msi");
+
+            // the server has no installer: nothing is downloaded and the program goes on
+            File.Move(installer, installer + ".away");
+            frmAboutUs about = Update(out string[] versions, out List<string> messages);
+            File.Move(installer + ".away", installer);
+            Assert.Equal(new[] { "1.0.0.0", "1.0.1.0" }, versions);
+            Assert.False(about.blnUpdate);
+            Assert.Empty(messages);
+
+            about = Update(out versions, out messages);
+            Assert.True(about.blnUpdate);
+            Assert.Contains(ALVEVIO_Global.getLiteral(2696), Assert.Single(messages));
+            Assert.Equal(File.ReadAllText(installer), File.ReadAllText(downloaded));
+        }
+
+        /// <summary>Opens About as the version label does and presses Update (then Close, if it is still open).</summary>
+        static frmAboutUs Update(out string[] versions, out List<string> messages)
+        {
+            frmAboutUs about = new frmAboutUs();
+            string[] shown = null;
+            messages = Ui.Answering(() => Ui.When<frmAboutUs>(a =>
+            {
+                shown = new[] { Ui.Field<Label>(a, "lblVersion").Text, Ui.Field<Label>(a, "lblServerVersion").Text };
+                Ui.Click(Button(a, "btnUpdate"));
+                if (a.Visible)
+                    Ui.Click(Button(a, "btnClose"));
+            }, () => about.ShowDialog()));
+            versions = shown;
+            return about;
+        }
+
+        [Fact]
+        public void ANewerVersionAtLoginIsAnnouncedAndTheProgramCloses()
+        {
+            // It ends the process, so the program runs as its own process, pointed at the stand-in.
+            ClientVersion("2.0.0.0");
+            string home = desk.AppDir + "update";
+            string key = home + "/.mono/registry/CurrentUser/software/jaldador/belsatix/communities/_default";
+            Directory.CreateDirectory(key);
+            File.WriteAllText(key + "/values.xml", "<values><value name=\"serverURL\" type=\"string\">" + desk.Server.Url + "</value></values>");
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "Belsatix.exe") { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(typeof(frmMain).Assembly.Location) };
+            start.EnvironmentVariables["HOME"] = home;
+            using (var program = System.Diagnostics.Process.Start(start))
+            {
+                try
+                {
+                    Xdotool("search --sync --onlyvisible --name \"^A new version is available\"");
+                    string ok = Xdotool("search --sync --onlyvisible --name ^OK$").Split('\n').First();
+                    System.Threading.Thread.Sleep(500);
+                    Xdotool("mousemove --window " + ok + " 5 5 click 1");
+
+                    Assert.True(program.WaitForExit(20000));
+                    Assert.Equal(1, program.ExitCode);
+                }
+                finally
+                {
+                    if (!program.HasExited)
+                        program.Kill();
+                }
+            }
+            Assert.Contains(">2.0.0.0<", File.ReadAllText(home + "/.mono/registry/CurrentUser/software/jaldador/belsatix/version/values.xml"));
+        }
+
+        static string Xdotool(string arguments)
+        {
+            var run = new System.Diagnostics.ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = System.Diagnostics.Process.Start(run))
+            {
+                string output = p.StandardOutput.ReadToEnd().Trim();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
+        [Fact]
+        public void OnlyANewerServerVersionStopsTheLogin()
+        {
+            frmLogin login = new frmLogin();
+            MethodInfo newVersionAvailable = typeof(frmLogin).GetMethod("newVersionAvailable", BindingFlags.Instance | BindingFlags.NonPublic);
+            string forced = ALVEVIO_Global.getLiteral(4607), optional = ALVEVIO_Global.getLiteral(4617);
+            // the program is 1.0.0.0; a newer Major or Minor must be installed, a newer build may be declined
+            foreach (var c in new[] { ("2.0.0.0", true, forced), ("1.1.0.0", true, forced), ("1.0.1.0", false, optional),
+                                      ("1.0.0.0", false, null), ("0.5.0.0", false, null) })
+            {
+                ClientVersion(c.Item1);
+                bool stops = false;
+                List<string> messages = Ui.Answering(() => stops = (bool)newVersionAvailable.Invoke(login, null), "btnNo");
+                Assert.Equal(c.Item2, stops);
+                if (c.Item3 == null)
+                    Assert.Empty(messages);
+                else
+                    Assert.Contains(c.Item3, Assert.Single(messages));
+                Assert.Equal(c.Item1, ALVEVIO_Global.getAppRegistry("Version", "Server"));
+            }
+        }
+
+        [Fact]
+        public void SynchProjectsListsTheCorporateUsersProjectsForLogin()
+        {
+            ALVEVIO_Global.setAppRegistry("Registration", "serverURL", desk.Server.Url);
+            ALVEVIO_Global.setAppRegistry("Login", "First Time", "1");
+            frmLogin login = new frmLogin();
+            login.Show();
+            Ui.Pump();
+            Control synch = Button(login, "btnSynchProjects");
+            Assert.True(synch.Visible);
+
+            bool synchAfterWrongPassword = true;
+            string[] available = null;
+            List<string> messages = Ui.Answering(() => Ui.When<frmSynchProjects>(d =>
+            {
+                Ui.Click(Button(d, "btnLogin"));
+                LogIn(d, "corporate", "wrong");
+                synchAfterWrongPassword = Button(d, "btnSynch").Enabled;
+                LogIn(d, "corporate", "corp123");
+                available = Ui.Field<ListView>(d, "lvwAvailableProjects").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                Ui.Click(Button(d, "btnSynch"));
+            }, () => Ui.Click(synch)));
+
+            Assert.Equal(2, messages.Count);
+            Assert.Contains(ALVEVIO_Global.getLiteral(3474), messages[0]);
+            Assert.Contains(ALVEVIO_Global.getLiteral(104), messages[1]);
+            Assert.False(synchAfterWrongPassword);
+            // the project still on the older program is left out
+            Assert.Equal(new[] { "South Florida - Harbor Point", "West Florida - Bay Towers" }, available);
+            Assert.Equal(desk.Server.Url, ALVEVIO_Global.getAppRegistry("Communities\\2002", "serverURL"));
+            ComboBox projects = Ui.Field<ComboBox>(login, "lstProjects");
+            Assert.True(projects.Visible && login.Enabled);
+            Assert.Equal(new long[] { 1001, 2002 }, projects.Items.Cast<ALVEVIO_Global.item>().Select(i => i.Id).OrderBy(i => i));
+        }
+
+        static void LogIn(frmSynchProjects dialog, string user, string password)
+        {
+            Ui.Field<TextBox>(dialog, "txtUser").Text = user;
+            Ui.Field<TextBox>(dialog, "txtPassword").Text = password;
+            Ui.Click(Button(dialog, "btnLogin"));
+        }
+
+        [Fact]
+        public void ScanningAnIdEndsInTheScannerMessageAndAScannedNewVisitorCanBeAdded()
+        {
+            ALVEVIO_Global.setAppRegistry("Peripherals", "ID Scanner", "1");
+            frmMain main = desk.LogIn();
+            frmVisitors visitors = Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmVisitors>().Single();
+            Ui.Field<TextBox>(main, "txtSearch").Text = "perez";
+            Ui.Pump(2000);
+            Ui.Field<RadGridView>(visitors, "lvwResidents").Rows[0].IsCurrent = true;
+            Control scan = Button(visitors, "btnScan");
+            Assert.True(scan.Visible && scan.Enabled);
+
+            string message = null;
+            Ui.When<frmMessageBox>(box =>
+            {
+                message = Ui.Field<Label>(box, "lblMessage").Text;
+                // behind the licence check: the name and licence a scan hands on
+                frmVisitorScan scanForm = Application.OpenForms.OfType<frmVisitorScan>().Single();
+                scanForm.BeginInvoke((Action)(() =>
+                {
+                    scanForm.loadScannedData("Eva", "Stone", "x9876543");
+                    Ui.Click(Button(scanForm, "btnNewVisitor"));
+                }));
+                Ui.Click(Button(box, "btnOK"));
+            }, () => Ui.Click(scan));
+
+            Assert.Equal("Scanner not valid. Please check the connection to the scanner.", message);
+            frmVisitor added = visitors.Controls.OfType<frmVisitor>().Single();
+            Assert.Equal(new[] { "Eva", "Stone", "X9876543" }, new[] { "txtName", "txtLastname", "txtLicense" }.Select(t => Ui.Field<TextBox>(added, t).Text));
+        }
+
+        [Fact]
+        public void AScannedIdFindsTheUnitsVisitorsByLicenceFirstThenByName()
+        {
+            desk.LogIn();
+            frmVisitorScan scan = new frmVisitorScan(1, 101, "101", 21, "Ana Perez", "", true);
+            Ui.Answering(() => scan.Show());
+
+            // John Smith's licence (the server keeps its last 5 characters) and Maria Lopez's name
+            scan.loadScannedData("maria", "LOPEZ", "d99945678");
+            ListView found = Ui.Field<ListView>(scan, "lvwVisitors");
+            Assert.Equal(new[] { "John Smith", "Maria Lopez" }, found.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text));
+            Ui.Click(Button(scan, "btnLogIn"));
+            Assert.Equal(1, scan.selectedVisitorID);
+            Assert.Equal("D99945678", scan.selectedVisitorDL);
+
+            scan = new frmVisitorScan(1, 101, "101", 21, "Ana Perez", "", false);
+            Ui.Answering(() => scan.Show());
+            scan.loadScannedData("Eva", "Stone", "");
+            Assert.True(Ui.Field<Label>(scan, "lblNoMatch").Visible);
+            // only a desk that may edit visitors starts a new one
+            Assert.False(Button(scan, "btnNewVisitor").Enabled);
+        }
+    }
+}
