@@ -203,8 +203,8 @@ namespace Belsatix.Forms
         private void btnAbort_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.Abort;
-            // The choice is reported through retValue, not DialogResult. Closed, not hidden: under
-            // Mono only a closed dialog enables again the forms it disabled.
+            // The choice is reported through retValue, not DialogResult. Close ends the dialog as
+            // Hide does; under Mono only a closed dialog enables the forms it disabled again.
             this.Close();
         }
 
