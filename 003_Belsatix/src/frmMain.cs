@@ -836,8 +836,8 @@ namespace Belsatix
 
                         ctrl.BringToFront();
                         // In this branch the cached visitorsForm, deliveriesForm and valetForm are
-                        // assumed to be the forms found by Tag. Anything else found is treated as
-                        // a frmWebBrowser2.
+                        // assumed to be the forms found by Tag. Anything else found is a
+                        // frmWebBrowser2, or frmGateAccess, which has nothing to restore.
                         switch (contentTarget)
                         {
                             case "visitors":
@@ -853,6 +853,8 @@ namespace Belsatix
                                 txtSearch.Text = (valetForm.textToSearch == "" ? LIT_SEARCH_TITLE : valetForm.textToSearch);
                                 break;
                             default:
+                                if (ctrl is frmGateAccess)
+                                    break;
                                 if (ALVEVIO_Global._isServerOK)
                                 {
                                     frmWebBrowser2 webBrowserForm = (frmWebBrowser2)ctrl;

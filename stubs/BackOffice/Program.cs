@@ -1,6 +1,6 @@
 // Stand-in for the web back office that 003_Belsatix talks to: the console program.
-//   mono BackOffice.exe [port] [dataFolder]
-// The port and the data folder default to the Port and DataFolder settings in BackOffice.exe.config.
+//   mono BackOffice.exe [port] [dataFolder] [httpsPort]
+// They default to the Port, DataFolder and HttpsPort settings in BackOffice.exe.config.
 using System;
 using System.Configuration;
 using System.IO;
@@ -17,9 +17,12 @@ namespace BackOffice
             if (!Path.IsPathRooted(dataFolder))
                 dataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dataFolder);
 
+            int httpsPort = int.Parse(args.Length > 2 ? args[2] : ConfigurationManager.AppSettings["HttpsPort"] ?? "8443");
+
             var server = new BackOfficeServer { Log = Console.Out };
             server.Start(port, dataFolder);
-            Console.WriteLine("Back office stand-in serving " + server.Url);
+            server.StartHttps(httpsPort);
+            Console.WriteLine("Back office stand-in serving " + server.Url + " and " + server.HttpsUrl + " (web pages: https only)");
             Console.WriteLine("Data folder: " + Path.GetFullPath(dataFolder));
 
             var stop = new ManualResetEvent(false);

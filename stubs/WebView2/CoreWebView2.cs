@@ -1,6 +1,7 @@
 // Stand-in for the WebView2 engine's core objects (Microsoft.Web.WebView2.Core): the Edge engine behind
 // them exists only on Windows, so the environment holds nothing, navigation is done
-// by the WebView2 control over plain HTTP and scripts are not run.
+// by the WebView2 control over HTTP(S) and scripts are not run, except the few page statements the
+// control knows (WebView2.RunScript).
 using System;
 using System.Threading.Tasks;
 
@@ -43,12 +44,12 @@ namespace Microsoft.Web.WebView2.Core
         }
 
         /// <summary>
-        /// No script engine is here: nothing runs and the result is the JSON "null", as for a script
-        /// whose value is undefined.
+        /// No script engine is here: only the control's few page statements are done; anything else
+        /// gives the JSON "null", as for a script whose value is undefined.
         /// </summary>
         public Task<string> ExecuteScriptAsync(string javaScript)
         {
-            return Task.FromResult("null");
+            return Task.FromResult(host.RunScript(javaScript));
         }
     }
 

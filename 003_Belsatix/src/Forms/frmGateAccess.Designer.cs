@@ -55,6 +55,7 @@ namespace Belsatix.Forms
             this.Name = "frmGateAccess";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
+            this.Shown += new System.EventHandler(this.frmGateAccess_Shown);
             this.ResumeLayout(false);
             this.PerformLayout();
 

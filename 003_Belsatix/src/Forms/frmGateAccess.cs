@@ -14,5 +14,11 @@ namespace Belsatix.Forms
 		{
 			InitializeComponent();
 		}
+
+		private void frmGateAccess_Shown(object sender, System.EventArgs e)
+		{
+			// As every screen the main window hosts: its wait panel goes once the screen shows.
+			((frmMain)this.Parent.Parent).activatePanels();
+		}
 	}
 }

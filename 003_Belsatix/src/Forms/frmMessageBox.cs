@@ -203,44 +203,45 @@ namespace Belsatix.Forms
         private void btnAbort_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.Abort;
-            // The choice is reported through retValue, not DialogResult.
-            this.Hide();
+            // The choice is reported through retValue, not DialogResult. Close ends the dialog as
+            // Hide does; under Mono only a closed dialog enables the forms it disabled again.
+            this.Close();
         }
 
         private void btnRetry_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.Retry;
-            this.Hide();
+            this.Close();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.OK;
-            this.Hide();
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.Cancel;
-            this.Hide();
+            this.Close();
         }
 
         private void btnNo_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.No;
-            this.Hide();
+            this.Close();
         }
 
         private void btnIgnore_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.Ignore;
-            this.Hide();
+            this.Close();
         }
 
         private void btnYes_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.Yes;
-            this.Hide();
+            this.Close();
         }
 
         private void frmMessageBox_KeyUp(object sender, KeyEventArgs e)

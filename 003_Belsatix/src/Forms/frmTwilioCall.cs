@@ -69,9 +69,10 @@ namespace Belsatix.Forms
         private void btnHangUp_Click(object sender, EventArgs e)
         {
             wbCall.CoreWebView2.ExecuteScriptAsync("f_hangup();");
-            // Hides the form rather than closing it, right after asking the page to hang up,
-            // without waiting for the script to finish.
-            this.Hide();
+            // Ends the dialog right after asking the page to hang up, without waiting for the
+            // script to finish. Close, not Hide: under Mono only a closed dialog enables the
+            // forms it disabled again.
+            this.Close();
         }
 
         private void frmTwilioCall_Load(object sender, EventArgs e)
