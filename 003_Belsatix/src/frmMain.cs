@@ -854,7 +854,10 @@ namespace Belsatix
                                 break;
                             default:
                                 if (ctrl is frmGateAccess)
+                                {
+                                    txtSearch.Text = LIT_SEARCH_TITLE;
                                     break;
+                                }
                                 if (ALVEVIO_Global._isServerOK)
                                 {
                                     frmWebBrowser2 webBrowserForm = (frmWebBrowser2)ctrl;

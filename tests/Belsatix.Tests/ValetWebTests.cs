@@ -216,6 +216,7 @@ namespace Belsatix.Tests
             Ui.Click(Item(main, "visitors"));
             Ui.Click(Item(main, "gateaccess"));
             Assert.Same(gate, Ui.Field<Control>(main, "pnlContent").Tag);
+            Assert.Equal("Search in Gate Access...", Ui.Field<TextBox>(main, "txtSearch").Text);
         }
 
         // ---------------------------------------------------------------- rules
