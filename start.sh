@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Builds, starts the back-office stand-in on 127.0.0.1 (port: the Port setting in
 # stubs/BackOffice/App.config) and then the program, on $DISPLAY or, where there is none, on Xvfb.
-# On the first run the program asks for its server: type the URL the stand-in prints.
+# On the first run the program asks for its server: type a URL the stand-in prints (the https one,
+# port HttpsPort, for the web modules: the program opens its web pages over https only).
 set -u
 cd "$(dirname "$0")"
 . ./scripts/setup.sh

@@ -47,7 +47,13 @@ namespace BackOffice
             Store = new XmlStore(dataFolder);
             endpoints = new Endpoints(Store);
 
-            port = port == 0 ? FreePort() : port;
+            if (port == 0)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
             Port = port;
             Url = "http://127.0.0.1:" + port + "/";
             listener = new HttpListener();
@@ -55,15 +61,6 @@ namespace BackOffice
             listener.Start();
             loop = new Thread(Listen) { IsBackground = true, Name = "BackOffice" };
             loop.Start();
-        }
-
-        private static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
         }
 
         /// <summary>
@@ -81,7 +78,11 @@ namespace BackOffice
             foreach (string file in Directory.GetFiles(folder, "*.0"))
                 File.Copy(file, Path.Combine(trust, Path.GetFileName(file)), true);
 
-            tlsInnerPort = FreePort();
+            // the listener answers the requests that come through TLS on a port of their own
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            tlsInnerPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
             listener.Prefixes.Add("http://127.0.0.1:" + tlsInnerPort + "/");
             tls = new TcpListener(IPAddress.Loopback, port);
             tls.Start();
