@@ -100,8 +100,9 @@ namespace BackOffice
         public void Save(string table)
         {
             var settings = new XmlWriterSettings { Indent = true, Encoding = new System.Text.UTF8Encoding(false) };
+            XmlDocument doc = Table(table);
             using (XmlWriter writer = XmlWriter.Create(PathOf(table), settings))
-                Table(table).Save(writer);
+                doc.Save(writer);
             readAt[table] = File.GetLastWriteTimeUtc(PathOf(table));
         }
 
