@@ -149,9 +149,6 @@ namespace Belsatix
 
                 rememberCredentials();
             }
-            // A dialog shown while the form loads (the server URL, working offline) leaves it
-            // disabled under Mono.
-            Enabled = true;
         }
 
         private bool newVersionAvailable()

@@ -30,13 +30,13 @@ namespace Belsatix.Forms
             //---- Every page is appended to the URL, so it must end with '/'
             strServerURL = url.EndsWith("/") ? url : url + "/";
             blnCancelled = false;
-            Hide();
+            Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             blnCancelled = true;
-            Hide();
+            Close();
         }
 
         private void txtServerURL_KeyDown(object sender, KeyEventArgs e)
