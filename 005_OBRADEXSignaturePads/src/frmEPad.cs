@@ -103,14 +103,14 @@ namespace OBRADEX_SignaturePads
                 }
 
                 blnSignedOK = true;
-                Hide();
+                Close();
             }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             blnSignedOK = false;
-            Hide();
+            Close();
         }
 
         /// <summary>

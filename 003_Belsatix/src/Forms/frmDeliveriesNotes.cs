@@ -17,8 +17,8 @@ namespace Belsatix.Forms
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // The form is hidden rather than closed, so the caller can still read strDescription.
-            Hide();
+            // Closing a dialog only hides it, so the caller can still read strDescription.
+            Close();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -52,7 +52,7 @@ namespace Belsatix.Forms
                 }
             }
 
-            this.Hide();
+            this.Close();
         }
 
         private void frmDeliveriesNotes_Load(object sender, EventArgs e)

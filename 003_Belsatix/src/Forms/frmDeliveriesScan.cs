@@ -27,7 +27,7 @@ namespace Belsatix.Forms
             // The window is only hidden, so the caller must assign a form again before reuse.
             transfersForm = null;
             deliveriesForm = null;
-            this.Hide();
+            this.Close();
         }
 
         private void scanFocus_Tick(object sender, EventArgs e)

@@ -194,9 +194,9 @@ namespace Belsatix.Forms
             this.blnSelected = false;
             this.blnCancelled = true;
 
-            // The form is hidden, not closed, so the caller can still read blnSelected,
+            // Closing a dialog only hides it, so the caller can still read blnSelected,
             // blnCancelled and the selected IDs.
-            this.Hide();
+            this.Close();
         }
         void BtnSelect_Click(object sender, System.EventArgs e)
         {
@@ -217,7 +217,7 @@ namespace Belsatix.Forms
             this.blnCancelled = false;
 
             // The caller reads the three IDs only when blnSelected is true.
-            this.Hide();
+            this.Close();
         }
         private static string xpathLiteral(string value)
         {

@@ -75,7 +75,7 @@ namespace Belsatix.Forms
             // The caller reads blnCancelled after the form is hidden to know that nothing was
             // saved.
             blnCancelled = true;
-            this.Hide();
+            this.Close();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -116,9 +116,9 @@ namespace Belsatix.Forms
                         signerName = txtReceivedBy.Text.ToUpper().Trim();
                         // Finally, I hide the form, flagging that it was not cancelled
                         this.blnCancelled = false;
-                        // The form is hidden, not closed, so the caller can still read signerName
+                        // Closing a dialog only hides it, so the caller can still read signerName
                         // and blnCancelled afterwards. signerName is upper-cased and trimmed.
-                        this.Hide();
+                        this.Close();
                     }
                     else
                         Console.WriteLine("Cannot take picture if the camera isn't capturing image!");
@@ -145,7 +145,7 @@ namespace Belsatix.Forms
                             signerName = txtReceivedBy.Text.ToUpper().Trim();
                             // Finally, I hide the form, flagging that it was not cancelled
                             this.blnCancelled = false;
-                            this.Hide();
+                            this.Close();
                         }
                         else
                             ALVEVIO_Global.showMessageBox(iconImage.warning, windowTitleBar1.WindowTitle, "File could not be copied!", MessageBoxButtons.OK);
