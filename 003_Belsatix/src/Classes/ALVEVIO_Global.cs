@@ -448,6 +448,8 @@ namespace Belsatix.Classes
                 if (packToID != "") ALVEVIO_Global.SetAttribute(xmlDoc, node, "userID", packToID);
                 if (packFrom != "") ALVEVIO_Global.SetAttribute(xmlDoc, node, "from", packFrom.Replace("&", "and"));
                 if (packSize != "") ALVEVIO_Global.SetAttribute(xmlDoc, node, "size", packSize);
+                if (tracking != "") ALVEVIO_Global.SetCData(xmlDoc, node, "tracking", tracking.Replace("&", "and"));
+                ALVEVIO_Global.SetAttribute(xmlDoc, node, "perishable", isPerishable ? "1" : "0");
                 if (signatureFile != "") ALVEVIO_Global.SetAttribute(xmlDoc, node, "signature", signatureFile.Replace("&", "and"));
                 if (signatureName != "") ALVEVIO_Global.SetCData(xmlDoc, node, "signatureName", signatureName.Replace("&", "and"));
                 if (storageLocationID != "") ALVEVIO_Global.SetAttribute(xmlDoc, node, "storageLocationID", storageLocationID);

@@ -278,17 +278,17 @@ namespace Belsatix.Forms
         }
 
         private OBRADEX_Controls.ActionButton btnCancel;
-        private OBRADEX_Controls.ActionButton btnDeliver;
-        private Telerik.WinControls.UI.RadGridView lvwPending;
-        private Telerik.WinControls.UI.RadGridView lvwDelivered;
+        protected OBRADEX_Controls.ActionButton btnDeliver;
+        protected Telerik.WinControls.UI.RadGridView lvwPending;
+        protected Telerik.WinControls.UI.RadGridView lvwDelivered;
         private OBRADEX_Controls.ActionButton btnAdd;
         private OBRADEX_Controls.ActionButton btnAddAll;
         private OBRADEX_Controls.ActionButton btnRemove;
         private OBRADEX_Controls.ActionButton btnRemoveAll;
         private OBRADEX_Controls.ActionButton btnScan;
-        private System.Windows.Forms.Label lblDeliveringTo;
-        private System.Windows.Forms.Label lblVisitors;
-        private Telerik.WinControls.UI.RadGridView lvwVisitors;
-        private OBRADEX_Controls.WindowTitleBar windowTitleBar1;
+        protected System.Windows.Forms.Label lblDeliveringTo;
+        protected System.Windows.Forms.Label lblVisitors;
+        protected Telerik.WinControls.UI.RadGridView lvwVisitors;
+        protected OBRADEX_Controls.WindowTitleBar windowTitleBar1;
     }
 }

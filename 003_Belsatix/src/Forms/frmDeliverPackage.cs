@@ -18,8 +18,8 @@ namespace Belsatix.Forms
             InitializeComponent();
         }
 
-        private BindingList<package> pendingPackagesList = new BindingList<package>();
-        private BindingList<package> deliveredPackagesList = new BindingList<package>();
+        protected BindingList<package> pendingPackagesList = new BindingList<package>();
+        protected BindingList<package> deliveredPackagesList = new BindingList<package>();
         private BindingList<visitor> visitorsList = new BindingList<visitor>();
 
         public XmlDocument xmlPackagesInboundPending = new XmlDocument();
@@ -286,7 +286,7 @@ namespace Belsatix.Forms
         }
 
         
-        private void btnDeliver_Click(object sender, EventArgs e)
+        protected virtual void btnDeliver_Click(object sender, EventArgs e)
         {
             bool moreThanTen = false;
             // Ten or more packages need a Yes from the user before delivering. Under ten, delivery
@@ -520,7 +520,7 @@ namespace Belsatix.Forms
             packsList = null;
         }
 
-        private void populatePackagesBindingList(XmlNodeList packsList, ref BindingList<package> packagesList)
+        protected void populatePackagesBindingList(XmlNodeList packsList, ref BindingList<package> packagesList)
         {
             // The complex name is only shown in "from" when the registry lists more than one
             // complex; the default is "1".

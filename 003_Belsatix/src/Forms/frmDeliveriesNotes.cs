@@ -28,7 +28,7 @@ namespace Belsatix.Forms
 
             if (txtNewNotes.Text.Trim() != "")
             {
-                strDescription = strDescription + dt.ToString("yyyy/MM/dd") + ": " + txtNewNotes.Text.Trim();
+                strDescription = (strDescription != "" ? strDescription + "||" : "") + dt.ToString("yyyy/MM/dd") + ": " + txtNewNotes.Text.Trim();
             }
 
             //---- Get rid of any line breaks and replace them with '||' (placeholder so we maintain them)
@@ -69,8 +69,6 @@ namespace Belsatix.Forms
             // label from it.
             lblSpaceLeft.Tag = ALVEVIO_Global.getLiteral(2628); //<CHARS> characters left
             lblSpaceLeft.Text = lblSpaceLeft.Tag.ToString().Replace("<CHARS>", "4000");
-
-            txtNewNotes.Text = strDescription;
         }
 
         private void txtNewNotes_TextChanged(object sender, EventArgs e)

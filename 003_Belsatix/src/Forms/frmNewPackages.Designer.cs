@@ -46,6 +46,7 @@ namespace Belsatix.Forms
             this.lvwPackages = new Telerik.WinControls.UI.RadGridView();
             this.btnSave = new OBRADEX_Controls.ActionButton();
             this.btnClose = new OBRADEX_Controls.ActionButton();
+            this.lblInfo = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.lvwPackages)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lvwPackages.MasterTemplate)).BeginInit();
             this.SuspendLayout();
@@ -335,6 +336,13 @@ namespace Belsatix.Forms
             this.lvwPackages.Size = new System.Drawing.Size(876, 126);
             this.lvwPackages.TabIndex = 25;
             // 
+            // lblInfo
+            // 
+            this.lblInfo.Location = new System.Drawing.Point(12, 266);
+            this.lblInfo.Name = "lblInfo";
+            this.lblInfo.Size = new System.Drawing.Size(650, 15);
+            this.lblInfo.TabIndex = 28;
+            // 
             // btnSave
             // 
             this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
@@ -381,6 +389,7 @@ namespace Belsatix.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 440);
             this.ControlBox = false;
+            this.Controls.Add(this.lblInfo);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.lvwPackages);
@@ -453,5 +462,6 @@ namespace Belsatix.Forms
         private Telerik.WinControls.UI.RadGridView lvwPackages;
         private OBRADEX_Controls.ActionButton btnSave;
         private OBRADEX_Controls.ActionButton btnClose;
+        private System.Windows.Forms.Label lblInfo;
     }
 }

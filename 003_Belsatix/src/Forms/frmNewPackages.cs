@@ -15,6 +15,10 @@ namespace Belsatix.Forms
         // its grid lists after the refresh.
         public XmlDocument xmlInboundPackages = new XmlDocument();
         public XmlDocument xmlOutboundPackages = new XmlDocument();
+        // The package being edited (frmEditPackage), as frmDeliveries found it; null while
+        // receiving. A delivered package is only shown.
+        public XmlNode thisPackage = null;
+        private string oldStorageLocationID = "0";
 
         // The package notes as they are stored: dated notes joined by "||" (see frmDeliveriesNotes).
         private string strDescription = "";
@@ -111,6 +115,72 @@ namespace Belsatix.Forms
             int complexes = 1;
             lvwPackages.Columns["complex"].IsVisible = ALVEVIO_Global.isCommunityMultiComplex(ref complexes);
             lvwPackages.DataSource = newPackagesList;
+            lblInfo.Text = "";
+        }
+
+        /// <summary>
+        /// Shows thisPackage for editing. frmDeliveries calls it once the form is shown, so the
+        /// lists are already filled. A delivered package is shown but cannot be changed.
+        /// </summary>
+        public void loadPackageData()
+        {
+            bool blnDelivered = ALVEVIO_Global.GetAttribute(thisPackage, "status", "0") != "0";
+            oldStorageLocationID = ALVEVIO_Global.GetAttribute(thisPackage, "storageLocationID", "0");
+            windowTitleBar1.WindowTitle = (blnDelivered ? ALVEVIO_Global.getLiteral(4611) : ALVEVIO_Global.getLiteral(204)) + " - " + ALVEVIO_Global.GetAttribute(thisPackage, "newPackageID", ""); //View Package / Edit Package
+            // The direction decides the list the package is kept in, so it stays as it is.
+            optInbound.Checked = ALVEVIO_Global.GetAttribute(thisPackage, "Inbound", "0") != "0";
+            optOutbound.Checked = !optInbound.Checked;
+            optInbound.Enabled = optOutbound.Enabled = false;
+            optDirection_CheckedChanged(optInbound, null);
+            lvwPackages.Visible = false;
+            Height -= lvwPackages.Height - lblInfo.Height;
+            ALVEVIO_Global.centerMe((Form)this.Parent, this);
+            btnClose.ButtonCaption = ALVEVIO_Global.getLiteral(187); //Cancel
+
+            // A location package may have no complex; the user's complex then lists the locations.
+            if (!selectItem(lstComplexes, long.Parse(ALVEVIO_Global.GetAttribute(thisPackage, "complexID", "0"))) &&
+                !selectItem(lstComplexes, ALVEVIO_Global._complexID) && lstComplexes.Items.Count > 0)
+            {
+                lstComplexes.SelectedIndex = 0;
+            }
+            long unitID = long.Parse(ALVEVIO_Global.GetAttribute(thisPackage, "unitID", "0"));
+            // Locations stand in the units list with their IDs negated.
+            selectItem(lstUnits, unitID > 0 ? unitID : long.Parse(ALVEVIO_Global.GetAttribute(thisPackage, "locationID", "0")) * -1);
+            if (!selectItem(lstResidents, long.Parse(ALVEVIO_Global.GetAttribute(thisPackage, "userID", "0"))))
+            {
+                lstResidents.Text = ALVEVIO_Global.GetAttribute(thisPackage, "to", "");
+            }
+            txtFrom.Text = ALVEVIO_Global.GetAttribute(thisPackage, "from", "");
+            selectItem(lstCouriers, long.Parse(ALVEVIO_Global.GetAttribute(thisPackage, "courierID", "0")));
+            string packSize = ALVEVIO_Global.GetAttribute(thisPackage, "size", "");
+            string shortName = "";
+            foreach (ALVEVIO_Global.item size in lstSizes.Items)
+            {
+                ALVEVIO_Global.getPackageSizeFullName((int)size.Id, ref shortName);
+                if (shortName == packSize) lstSizes.SelectedItem = size;
+            }
+            chkPerishable.Checked = ALVEVIO_Global.GetAttribute(thisPackage, "perishable", "0") == "1";
+            long storageLocationID;
+            long.TryParse(oldStorageLocationID, out storageLocationID);
+            selectItem(lstStorageLocations, storageLocationID);
+            txtTracking.Text = ALVEVIO_Global.GetChildNodeValue(thisPackage, "tracking", "");
+            strDescription = ALVEVIO_Global.GetChildNodeValue(thisPackage, "description", "");
+            txtNotes.Text = strDescription.Replace("||", Environment.NewLine);
+
+            DateTime auxDate = ALVEVIO_Global.getDateFromXMLDate(ALVEVIO_Global.GetAttribute(thisPackage, "date", ""));
+            lblInfo.Text = ALVEVIO_Global.getLiteral(236) + ": " + auxDate.ToString("MM/dd/yyyy hh:mm tt"); //Date
+            if (blnDelivered)
+            {
+                auxDate = ALVEVIO_Global.getDateFromXMLDate(ALVEVIO_Global.GetAttribute(thisPackage, "deliveredDate", ""));
+                lblInfo.Text += " - " + ALVEVIO_Global.getLiteral(2354) + ": " + auxDate.ToString("MM/dd/yyyy hh:mm tt") //Delivered on
+                              + " - " + ALVEVIO_Global.getLiteral(213) + ": " + ALVEVIO_Global.GetChildNodeValue(thisPackage, "signatureName", ""); //Received by
+                foreach (Control c in Controls)
+                {
+                    if (c is ComboBox || c is CheckBox || c == btnResidents || c == btnNotes || c == btnSave) c.Enabled = false;
+                }
+                txtFrom.ReadOnly = txtTracking.ReadOnly = true;
+                btnClose.ButtonCaption = ALVEVIO_Global.getLiteral(235); //Close
+            }
         }
 
         private void viewRowFormatting(object sender, RowFormattingEventArgs e)
@@ -173,14 +243,11 @@ namespace Belsatix.Forms
         private void btnNotes_Click(object sender, EventArgs e)
         {
             frmDeliveriesNotes notesForm = new frmDeliveriesNotes();
+            // The dialog adds the new dated note after the package's notes.
+            notesForm.strDescription = strDescription;
             notesForm.ShowDialog(this);
-            // The dialog gives back the new dated note only; it is added after the notes already
-            // taken.
-            if (notesForm.strDescription != "")
-            {
-                strDescription = (strDescription != "" ? strDescription + "||" : "") + notesForm.strDescription;
-                txtNotes.Text = strDescription.Replace("||", Environment.NewLine);
-            }
+            strDescription = notesForm.strDescription;
+            txtNotes.Text = strDescription.Replace("||", Environment.NewLine);
             notesForm.Close();
             notesForm.Dispose();
         }
@@ -253,13 +320,24 @@ namespace Belsatix.Forms
 
             long tmpID = 0;
             string retError = "";
-            string newPackageID = ALVEVIO_Global.GetNextPackageID(ref tmpID);
-            string saved = ALVEVIO_Global.saveOfflinePackage(ref packsXML, xmlName, 0, newPackageID, "0", "", strUnitID, strUnit, strLevelID, strLevel, strComplexID, strComplex, strLocationID, strLocation,
-                                                             txtFrom.Text.Trim(), toID.ToString(), strTo, strCourierID, strCourier, txtTracking.Text.Trim(), strSize, chkPerishable.Checked, ALVEVIO_Global._loggedUserFullName,
-                                                             isInbound, strStorageLocationID, strStorageLocation, "", "0", "0", "", strDescription, false, false, false, ref retError);
+            bool isNew = thisPackage == null;
+            string newPackageID = isNew ? ALVEVIO_Global.GetNextPackageID(ref tmpID) : ALVEVIO_Global.GetAttribute(thisPackage, "newPackageID", "");
+            // An edited package keeps its status and who received it; a new storage location is a
+            // transfer, which the syncher logs as such.
+            bool blnTransferred = !isNew && (ALVEVIO_Global.GetAttribute(thisPackage, "transferred", "0") == "1" || strStorageLocationID != oldStorageLocationID);
+            bool blnMarkAsNotified = !isNew && ALVEVIO_Global.GetAttribute(thisPackage, "markAsNotified", "0") == "1";
+            string saved = ALVEVIO_Global.saveOfflinePackage(ref packsXML, xmlName, isNew ? 0 : long.Parse(ALVEVIO_Global.GetAttribute(thisPackage, "packageID", "0")), newPackageID, isNew ? "0" : "", "", strUnitID, strUnit, strLevelID, strLevel, strComplexID, strComplex, strLocationID, strLocation,
+                                                             txtFrom.Text.Trim(), toID.ToString(), strTo, strCourierID, strCourier, txtTracking.Text.Trim(), strSize, chkPerishable.Checked, isNew ? ALVEVIO_Global._loggedUserFullName : "",
+                                                             isInbound, strStorageLocationID, strStorageLocation, "", isNew ? "0" : "", isNew ? "0" : "", "", strDescription, blnTransferred, false, blnMarkAsNotified, ref retError);
             if (saved == "")
             {
                 ALVEVIO_Global.showMessageBox(iconImage.Error, windowTitleBar1.WindowTitle, ALVEVIO_Global.getLiteral(60105) + (retError != "" ? Environment.NewLine + retError : ""), MessageBoxButtons.OK); //The package could not be saved!
+                return;
+            }
+            if (!isNew)
+            {
+                ((frmDeliveries)this.Parent).updateListOfPackages(true, newPackageID);
+                this.Close();
                 return;
             }
             // GetNextPackageID does not keep the counter; it moves on once the package is on file.
