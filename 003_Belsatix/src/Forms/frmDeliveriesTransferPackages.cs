@@ -30,6 +30,8 @@ namespace Belsatix.Forms
             lblDeliveringTo.Text = ALVEVIO_Global.getLiteral(591); //Storage Location
             lblVisitors.Visible = false;
             lvwVisitors.Visible = false;
+            Height -= lvwVisitors.Bottom - lvwPending.Bottom;
+            ALVEVIO_Global.centerMe((Form)this.Parent, this);
             lstStorageLocations.DropDownStyle = ComboBoxStyle.DropDownList;
             lstStorageLocations.DisplayMember = "Name";
             lstStorageLocations.ValueMember = "Id";
@@ -38,8 +40,11 @@ namespace Belsatix.Forms
             Controls.Add(lstStorageLocations);
             ALVEVIO_Global.loadStorageLocationsList(ref lstStorageLocations, 0);
 
-            lvwPending.MasterTemplate.Columns.Add("location", ALVEVIO_Global.getLiteral(591), "StorageLocation");
-            lvwDelivered.MasterTemplate.Columns.Add("location", ALVEVIO_Global.getLiteral(591), "StorageLocation");
+            foreach (RadGridView grid in new[] { lvwPending, lvwDelivered })
+            {
+                grid.MasterTemplate.Columns.Add("location", ALVEVIO_Global.getLiteral(591), "StorageLocation");
+                grid.Columns["location"].Width = 25;
+            }
             // Every package still waiting in the offline pending lists, inbound and outbound.
             foreach (string xmlName in new[] { "xmlPackagesInboundPending.xml", "xmlPackagesOutboundPending.xml" })
             {

@@ -102,7 +102,7 @@ namespace Belsatix.Forms
                         // Always written as a JPEG named after signatureFileName, and it
                         // overwrites any earlier file of that name. An empty signatureFileName
                         // gives a file named ".jpg".
-                        bmp.Save(graphicDirString + string.Format("\\{0}.jpg", signatureFileName), System.Drawing.Imaging.ImageFormat.Jpeg);
+                        bmp.Save((graphicDirString + string.Format("\\{0}.jpg", signatureFileName)).Replace('\\', '/'), System.Drawing.Imaging.ImageFormat.Jpeg);
                         // Then, I need to upload it to the server
                         // Package images must not be uploaded
                         String tmpError = "";
