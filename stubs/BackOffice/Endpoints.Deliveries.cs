@@ -18,11 +18,11 @@ namespace BackOffice
 
         private void RegisterDeliveries()
         {
-            On("system/getCouriers", (rq, rp) => Rows(rp, "couriers", "COURIERSLIST", "courier"));
-            On("interfaces/concierge_portal/getPackagesLocations", (rq, rp) => Rows(rp, "locations", "getPackagesLocations", "location"));
-            On("system/getPackagesStorageLocations", (rq, rp) => Rows(rp, "storageLocations", "getPackagesStorageLocations", "location"));
-            On("system/getMobileDevices", (rq, rp) => Rows(rp, "mobileDevices", "MOBILEDEVICES", "device"));
-            On("system/getPackagesLogs", (rq, rp) => Rows(rp, "packageLogs", "getPackagesLogs", "log"));
+            On("system/getCouriers", (rq, rp) => ListRows(rp, "couriers", "COURIERSLIST", "courier"));
+            On("interfaces/concierge_portal/getPackagesLocations", (rq, rp) => ListRows(rp, "locations", "getPackagesLocations", "location"));
+            On("system/getPackagesStorageLocations", (rq, rp) => ListRows(rp, "storageLocations", "getPackagesStorageLocations", "location"));
+            On("system/getMobileDevices", (rq, rp) => ListRows(rp, "mobileDevices", "MOBILEDEVICES", "device"));
+            On("system/getPackagesLogs", (rq, rp) => ListRows(rp, "packageLogs", "getPackagesLogs", "log"));
             On("system/getUnits", GetUnits);
             On("interfaces/concierge_portal/getPackageReminder", GetPackageReminder);
             On("interfaces/concierge_portal/getLastPackageIDFromServer", GetLastPackageIDFromServer);
@@ -33,7 +33,7 @@ namespace BackOffice
         }
 
         /// <summary>Every row of a table, renamed, under a root carrying success="1".</summary>
-        private void Rows(Reply rp, string table, string root, string rowName)
+        private void ListRows(Reply rp, string table, string root, string rowName)
         {
             XmlDocument doc = NewReply(root);
             foreach (XmlElement row in store.Rows(table))
