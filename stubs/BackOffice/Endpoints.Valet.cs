@@ -66,7 +66,11 @@ namespace BackOffice
             XmlElement row = field == null ? null : store.First(map[2], map[1], rq.Get("IDValue"));
             if (row != null)
             {
-                row.SetAttribute(field.Split('=')[1], rq.Params["fieldValue"] ?? "");
+                // a long text is kept as the row's child element, a short value as an attribute
+                if (row.SelectSingleNode(field.Split('=')[1]) != null || (map[2] == "packages" && packageTexts.Contains(field.Split('=')[1])))
+                    SetText(row, field.Split('=')[1], rq.Params["fieldValue"] ?? "");
+                else
+                    row.SetAttribute(field.Split('=')[1], rq.Params["fieldValue"] ?? "");
                 store.Save(map[2]);
             }
             Send(rp, NewReply("updateFieldValue", row != null));

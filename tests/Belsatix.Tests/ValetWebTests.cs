@@ -250,9 +250,9 @@ namespace Belsatix.Tests
             frmValet valet = Open<frmValet>(main, "valet");
 
             Press(valet, 1, "btnRepark");
-            XmlElement mail = Row("outbox", "to", "carl@example.test");
-            Assert.Equal(ALVEVIO_Global.getLiteral(4754), mail.GetAttribute("subject"));
-            Assert.Equal(ALVEVIO_Global.getLiteral(4755), mail.SelectSingleNode("body").InnerText);
+            XmlElement mail = Row("outbox", "emailToAddresses", "carl@example.test");
+            Assert.Equal(ALVEVIO_Global.getLiteral(4754), mail.GetAttribute("emailSubject"));
+            Assert.Equal(ALVEVIO_Global.getLiteral(4755), mail.SelectSingleNode("emailBody").InnerText);
 
             Assert.Contains(ALVEVIO_Global.getLiteral(4757), Press(valet, 2, "btnRepark").Single());
             Assert.Single(desk.Server.Store.Rows("outbox"));

@@ -17,8 +17,8 @@ namespace Belsatix.Forms
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // The form is hidden rather than closed, so the caller can still read strDescription.
-            Hide();
+            // Closing a dialog only hides it, so the caller can still read strDescription.
+            Close();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -28,7 +28,7 @@ namespace Belsatix.Forms
 
             if (txtNewNotes.Text.Trim() != "")
             {
-                strDescription = strDescription + dt.ToString("yyyy/MM/dd") + ": " + txtNewNotes.Text.Trim();
+                strDescription = (strDescription != "" ? strDescription + "||" : "") + dt.ToString("yyyy/MM/dd") + ": " + txtNewNotes.Text.Trim();
             }
 
             //---- Get rid of any line breaks and replace them with '||' (placeholder so we maintain them)
@@ -52,7 +52,7 @@ namespace Belsatix.Forms
                 }
             }
 
-            this.Hide();
+            this.Close();
         }
 
         private void frmDeliveriesNotes_Load(object sender, EventArgs e)
@@ -69,8 +69,6 @@ namespace Belsatix.Forms
             // label from it.
             lblSpaceLeft.Tag = ALVEVIO_Global.getLiteral(2628); //<CHARS> characters left
             lblSpaceLeft.Text = lblSpaceLeft.Tag.ToString().Replace("<CHARS>", "4000");
-
-            txtNewNotes.Text = strDescription;
         }
 
         private void txtNewNotes_TextChanged(object sender, EventArgs e)
