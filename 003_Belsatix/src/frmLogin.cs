@@ -294,6 +294,14 @@ namespace Belsatix
                     // only user that logged in this machine can continue working offline
                     if (currentUsername == lastusersUsername && currentPassword == lastusersPassword)
                     {
+                        // the user as verifyLogin kept it on the last login online
+                        ALVEVIO_Global._username = currentUsername;
+                        ALVEVIO_Global._userID = long.Parse(ALVEVIO_Global.getAppRegistry("Login", "userID", "0"));
+                        ALVEVIO_Global._unitID = long.Parse(ALVEVIO_Global.getAppRegistry("Login", "unitID", "0"));
+                        ALVEVIO_Global._complexID = long.Parse(ALVEVIO_Global.getAppRegistry("Login", "complexID", "0"));
+                        ALVEVIO_Global._firstname = ALVEVIO_Global.getAppRegistry("Login", "Firstname", "");
+                        ALVEVIO_Global._lastname = ALVEVIO_Global.getAppRegistry("Login", "Lastname", "");
+                        ALVEVIO_Global._loggedUserFullName = ALVEVIO_Global._firstname + " " + ALVEVIO_Global._lastname;
                         Hide();
                         frmMain frmM = new frmMain();
                         frmM.Show();
