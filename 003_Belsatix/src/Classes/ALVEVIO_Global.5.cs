@@ -335,6 +335,7 @@ namespace Belsatix.Classes
 
                         url = communityURL + "system/getComplexes.aspx";
                         loop2Count = 0;
+                        xmlComplexes = new XmlDocument();
                         if (getXMLFromServer(url, ref xmlComplexes, false, "", ref blank))
                         {
                             complexNodes = xmlComplexes.SelectNodes("//complexes/complex");

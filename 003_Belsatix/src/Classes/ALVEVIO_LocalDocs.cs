@@ -467,7 +467,9 @@ namespace Belsatix.Classes
                     //converting xmlVisitors.xml to a node to be appended into xmlCommunities with all communities in a community group
                     xmlU = null;
                     xmlU = new XmlDocument();
-                    xmlU.Load(filePath + "getXMLAllVisitors.xml");
+                    // The first cycle does not fetch the visitors list (see updateLocalDocs).
+                    if (System.IO.File.Exists(filePath + "getXMLAllVisitors.xml"))
+                        xmlU.Load(filePath + "getXMLAllVisitors.xml");
                     nodeU = null;
                     nodeU = xmlU.SelectSingleNode("//VISITORSLIST");
                     if (nodeU != null)
