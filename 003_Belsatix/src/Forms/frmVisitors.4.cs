@@ -141,6 +141,7 @@ public partial class frmVisitors : Form
 
     private void loadVisitorPasses()
     {
+        loadMultiCommunityDataXML();
         xmlVisitorPasses = new XmlDocument();
         if (!ALVEVIO_Global._isServerOK)
         {
@@ -208,7 +209,9 @@ public partial class frmVisitors : Form
             }
             // The merged result replaces the offline copy, so the offline branch above reads
             // passes from every community with their projectURL tags.
-            xmlVisitorPasses.Save(ALVEVIO_Global._offlineDir + "getVisitorPass.xml");
+            // Before the offline cache has listed the communities (the first login) no pass came.
+            if (xmlVisitorPasses.DocumentElement != null)
+                xmlVisitorPasses.Save(ALVEVIO_Global._offlineDir + "getVisitorPass.xml");
             ALVEVIO_Global.setCurrentMultiCommunityID(currentCommunityID);
             ALVEVIO_Global.setCurrentMultiCommunityURL(currentCommunityURL);
         }
