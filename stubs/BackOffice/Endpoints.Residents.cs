@@ -2,6 +2,9 @@
 // community. Residents (users living in a unit; staff logins are left out), their partners,
 // children, pets, guests and vehicles, unit notes, common areas, the residents' concierge fields
 // and their notification preferences. Unit, level and complex names come from the units table.
+// Also the residents' contact fields the desk edits (updateFieldValue: the client's table and
+// field names mapped to the store's).
+using System;
 using System.Linq;
 using System.Xml;
 
@@ -21,6 +24,31 @@ namespace BackOffice
             On("system/getUnitGuests", GetUnitGuests);
             On("modules/valet/getVehicles", GetVehicles);
             On("system/getUserNotification", GetUserNotification);
+            On("system/updateFieldValue", UpdateFieldValue);
+        }
+
+        // client table, its ID field, the store table, and client field = store attribute pairs (a
+        // partner's "other" number is sent as homeFax and read back as pager)
+        private static readonly string[][] updatableFields =
+        {
+            new[] { "sys_Users", "userID", "users", "telephone=phone", "cellPhone=cellPhone", "officeTel=officeTel", "pager=pager", "email=email" },
+            new[] { "sys_ChildInfo", "childID", "children", "telephone1=phone1", "telephone2=phone2", "email=email" },
+            new[] { "sys_PartnerSpouseInfo", "partnerID", "partners", "homeTel=homeTel", "mobilePhone=mobilePhone", "officeTel=officeTel", "homeFax=pager", "email=email" },
+        };
+
+        /// <summary>One field of one row, when the client's table and field are in the list above.</summary>
+        private void UpdateFieldValue(Request rq, Reply rp)
+        {
+            string[] map = updatableFields.FirstOrDefault(m => m[0].Equals(rq.Get("tableName"), StringComparison.OrdinalIgnoreCase)
+                && m[1].Equals(rq.Get("IDField"), StringComparison.OrdinalIgnoreCase));
+            string field = map?.Skip(3).FirstOrDefault(f => f.Split('=')[0].Equals(rq.Get("fieldName"), StringComparison.OrdinalIgnoreCase));
+            XmlElement row = field == null ? null : store.First(map[2], map[1], rq.Get("IDValue"));
+            if (row != null)
+            {
+                row.SetAttribute(field.Split('=')[1], rq.Get("fieldValue"));
+                store.Save(map[2]);
+            }
+            Send(rp, NewReply("updateFieldValue", row != null));
         }
 
         /// <summary>A resident as the client reads it: the user row with its place, without login data.</summary>

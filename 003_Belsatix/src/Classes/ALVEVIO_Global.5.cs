@@ -435,6 +435,8 @@ namespace Belsatix.Classes
             string error = "";
             url = getServerPathString("/modules/valet") + "getVisitorParkingPass.aspx?forToday=1&flag=" + System.DateTime.Now;
             blnVisitorParkingPassesLoaded = getXMLFromServer(url, ref xmlVisitorsParkingPasses, true, "getVisitorParkingPass.xml", ref error);
+            // the spaces the passes take, listed in the parking pass forms
+            blnVisitorParkingSpacesLoaded = getXMLFromServer(getServerPathString("modules/valet") + "getParkingSpaces.aspx", ref xmlVisitorParkingSpaces, true, "getParkingSpaces.xml", ref error);
         }
 
         public static XmlNode getParkingPassNodeForVisitorID(long visitorID)

@@ -52,9 +52,9 @@ namespace Belsatix.Forms
             btnCancel.ButtonCaption = ALVEVIO_Global.getLiteral(187);
             btnSave.ButtonCaption = ALVEVIO_Global.getLiteral(215);
 
-            // The directory name also picks the camera: "users" and "visitors" use the visitor
-            // camera, and "visitorsLicense" uses the plate camera.
-            if(_imageDirectory == "users" || _imageDirectory == "visitors")
+            // The directory name also picks the camera: "users" (with its children and spouses
+            // folders) and "visitors" use the visitor camera, and "visitorsLicense" the plate camera.
+            if(_imageDirectory.StartsWith("users") || _imageDirectory == "visitors")
             {
                 videoCaptureDevice = new AForge.Video.DirectShow.VideoCaptureDevice(ALVEVIO_Global.visitorCam);
             }
@@ -86,7 +86,7 @@ namespace Belsatix.Forms
             }
 
             blnCancelled = true;
-            Hide();
+            Close();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -120,9 +120,11 @@ namespace Belsatix.Forms
                                                //src x, y, width, height
                                                new Rectangle(resizedImage.Width / 2, 0, resizedImage.Width, resizedImage.Height),
                                                GraphicsUnit.Pixel);
-                            resizedImage.Save(_tempImageDir + _photoFileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                            resizedImage.Save((_tempImageDir + _photoFileName).Replace('\\', '/'), System.Drawing.Imaging.ImageFormat.Jpeg);
                         }
                     }
+                    // a failed upload keeps the form open, so it must not paint the disposed bitmap
+                    imgCamera.Image = null;
 
                     if(_uploadPhoto)
                     {
@@ -142,7 +144,7 @@ namespace Belsatix.Forms
                 }
 
                 blnCancelled = false;
-                Hide();
+                Close();
             }
             else
             {

@@ -81,7 +81,7 @@ namespace Belsatix.Forms
             }
 
             blnCancelled = true;
-            Hide();
+            Close();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -112,9 +112,11 @@ namespace Belsatix.Forms
                                             new Rectangle(0, 0, resizedImage.Width, resizedImage.Height),
                                             GraphicsUnit.Pixel);
 
-                        resizedImage.Save(_tempImageDir + _photoFileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        resizedImage.Save((_tempImageDir + _photoFileName).Replace('\\', '/'), System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                 }
+                // a failed upload keeps the form open, so it must not paint the disposed bitmap
+                imgCamera.Image = null;
 
                 if (_uploadPhoto)
                     {
@@ -129,7 +131,7 @@ namespace Belsatix.Forms
                     }              
 
                 blnCancelled = false;
-                Hide();
+                Close();
             }
             else
             {

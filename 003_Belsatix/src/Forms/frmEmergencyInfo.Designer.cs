@@ -102,6 +102,7 @@ namespace Belsatix.Forms
             this.lvwContacts.Size = new System.Drawing.Size(777, 71);
             this.lvwContacts.TabIndex = 0;
             this.lvwContacts.UseCompatibleStateImageBehavior = false;
+            this.lvwContacts.View = System.Windows.Forms.View.Details;
             // 
             // grpHome
             // 

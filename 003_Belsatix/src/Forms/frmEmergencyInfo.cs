@@ -209,9 +209,9 @@ namespace Belsatix.Forms
 				nodesContacts = docContacts.SelectNodes("//*/contact");
 				foreach (XmlNode nodeContact in nodesContacts)
 				{
-					// The empty first argument is the item key, and the name becomes the item's
-					// text in the first column. Missing attributes default to an empty string.
-					item = lvwContacts.Items.Add("", ALVEVIO_Global.GetAttribute(nodeContact, "name", "").Trim());
+					// The name is the item's text in the first column. Missing attributes default
+					// to an empty string.
+					item = lvwContacts.Items.Add(ALVEVIO_Global.GetAttribute(nodeContact, "name", "").Trim());
 					// Add the other columns
 					item.SubItems.Add(ALVEVIO_Global.GetAttribute(nodeContact, "address", "").Trim());
 					// Phone numbers are trimmed before formatting, so surrounding spaces don't

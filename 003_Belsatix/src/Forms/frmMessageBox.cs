@@ -204,43 +204,43 @@ namespace Belsatix.Forms
         {
             retValue = DialogResult.Abort;
             // The choice is reported through retValue, not DialogResult.
-            this.Hide();
+            this.Close();
         }
 
         private void btnRetry_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.Retry;
-            this.Hide();
+            this.Close();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.OK;
-            this.Hide();
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.Cancel;
-            this.Hide();
+            this.Close();
         }
 
         private void btnNo_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.No;
-            this.Hide();
+            this.Close();
         }
 
         private void btnIgnore_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.Ignore;
-            this.Hide();
+            this.Close();
         }
 
         private void btnYes_Click(object sender, EventArgs e)
         {
             retValue = DialogResult.Yes;
-            this.Hide();
+            this.Close();
         }
 
         private void frmMessageBox_KeyUp(object sender, KeyEventArgs e)

@@ -50,7 +50,7 @@ namespace Belsatix.Forms
         private void btnCancel_Click(object sender, EventArgs e)
         {
             blnCancelled = true;
-            this.Hide();
+            this.Close();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -80,7 +80,7 @@ namespace Belsatix.Forms
                 if (ALVEVIO_Visitors.logVisitorOut(visitorID, ref retMsg))
                 {
                     blnCancelled = false;
-                    this.Hide();
+                    this.Close();
                 }
             }
             

@@ -281,6 +281,7 @@ namespace Belsatix.Forms
             this.lstParkingSpace.Name = "lstParkingSpace";
             this.lstParkingSpace.Size = new System.Drawing.Size(466, 23);
             this.lstParkingSpace.TabIndex = 30;
+            this.lstParkingSpace.SelectedIndexChanged += new System.EventHandler(this.lstParkingSpace_SelectedIndexChanged);
             // 
             // lblTitleLastEntries
             // 

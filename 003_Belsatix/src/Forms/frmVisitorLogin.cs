@@ -447,7 +447,7 @@ namespace Belsatix.Forms
         private void btnCancel_Click(object sender, EventArgs e)
         {
             blnCancelled = true;
-            this.Hide();
+            this.Close();
         }
 
         private void btnLogin_Click(object sender, EventArgs e)
@@ -495,10 +495,10 @@ namespace Belsatix.Forms
                         blnWSNotifiesVisitor,
                         _selectedParkingSpaceID, _selectedParkingSpace, _parkingPassID, _parkingPassValid, _parkingPassDuration, _selectedComplex, _isProvider, _companyName, blnIsProcessServer, ref localLogInVisitorID, chkMustBeAccompanied.Checked, _visitorVehicle, _visitorVehicleLicense, false))
                     {
-                        // The form is hidden rather than closed, so the caller can read
-                        // blnCancelled afterwards. On a failed login the form stays open.
+                        // Closing a dialog keeps it, so the caller can read blnCancelled
+                        // afterwards. On a failed login the form stays open.
                         blnCancelled = false;
-                        this.Hide();
+                        this.Close();
 
                     }
                     this.Cursor = Cursors.Default;
@@ -525,6 +525,14 @@ namespace Belsatix.Forms
             }
             // show the text area only for 0 - Other...
             txtResident.Visible = _selectedResidentID == 0;
+        }
+
+        private void lstParkingSpace_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The space the visitor's pass takes; its text keeps the " >> " usage part.
+            item i = (item)lstParkingSpace.SelectedItem;
+            _selectedParkingSpaceID = i.Id;
+            _selectedParkingSpace = i.Name;
         }
 
         private void btnDeniedEntry_Click(object sender, EventArgs e)
@@ -555,7 +563,7 @@ namespace Belsatix.Forms
             if (blnCancelled)
             {
                 this.blnCancelled = true;
-                this.Hide();
+                this.Close();
             }
         }
         #endregion

@@ -126,7 +126,7 @@ namespace Belsatix.Forms
         private void btnCancel_Click(object sender, EventArgs e)
         {
             blnCancelled = true;
-            this.Hide();
+            this.Close();
         }
 
         private void btnAccept_Click(object sender, EventArgs e)
@@ -169,10 +169,9 @@ namespace Belsatix.Forms
                         return;
                     }
                 }
-                // The form is hidden rather than closed so the caller can still read the public
-                // fields.
+                // Closing a dialog keeps it, so the caller can still read the public fields.
                 blnCancelled = false;
-                this.Hide();
+                this.Close();
             }
         }
 

@@ -201,9 +201,9 @@ namespace Belsatix.Forms
                 blnModified = true;
                 btnSave.Enabled = false;
                 btnCancel.Enabled = false;
-                // The form is hidden, not closed, so the caller can still read blnModified,
+                // Closing a dialog keeps it, so the caller can still read blnModified,
                 // strRestrictions and the other public fields.
-                this.Hide();
+                this.Close();
             }
         }
 
@@ -241,7 +241,7 @@ namespace Belsatix.Forms
                         break;
                 }
             }
-            this.Hide();
+            this.Close();
         }
 
         private string getRestrictions()
@@ -713,14 +713,15 @@ namespace Belsatix.Forms
             // set option visibility
             // ------------------------------------------
             chkAllowAccess.Visible = blnAllowVisitorAccessToUnit;
-            // The form grows to make room for the allow-access check box when it is shown.
+            // The form grows to make room for the allow-access check box when it is shown. The
+            // heights are for the designer's 15-pixel font, scaled to the font's height here.
             if (blnAllowVisitorAccessToUnit == false)
             {
-                this.Height = 590;
+                this.Height = (int)(590 * AutoScaleDimensions.Height / 15);
             }
             else
             {
-                this.Height = 625;
+                this.Height = (int)(625 * AutoScaleDimensions.Height / 15);
             }
             lblLeaseExpires.Visible = areThereTenantsInUnit;
 

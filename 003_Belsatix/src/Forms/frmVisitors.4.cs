@@ -308,7 +308,12 @@ public partial class frmVisitors : Form
         // A pass is handled only if it decodes and carries a community ID greater than 0. Pass
         // types other than message, regular or permanent decode successfully but get no prompt at
         // all.
-        if (ALVEVIO_Global.deencryptPassCode(passCode, ref passType, ref passID, ref visitorID, ref expiresOn, ref userID, ref visitorType, ref communityID) && communityID > 0L)
+        // Text that is no pass code at all (an e-mail address searched for, a mistyped code) does
+        // not decode either.
+        bool decoded = false;
+        try { decoded = ALVEVIO_Global.deencryptPassCode(passCode, ref passType, ref passID, ref visitorID, ref expiresOn, ref userID, ref visitorType, ref communityID); }
+        catch (Exception) { }
+        if (decoded && communityID > 0L)
         {
             getCommunityDataFromQRCodeCommunityID(communityID);
             // The process-server flag comes from a case-insensitive substring match on the visitor
