@@ -98,7 +98,7 @@ namespace Belsatix.Forms
             lstUnits.ValueMember = "Id";
             lstResident.DisplayMember = "Name";
             lstResident.ValueMember = "Id";
-            loadComplexesList(ref lstComplexes, false);
+            loadComplexesList(ref lstComplexes, true);
             lstParkingSpace.DisplayMember = "Name";
             lstParkingSpace.ValueMember = "Id";
             loadListOfParkingSpaces(lstParkingSpace, true);
@@ -126,8 +126,8 @@ namespace Belsatix.Forms
             }
             // SelectedItem set in code may already raise SelectedIndexChanged; this explicit call
             // makes sure the unit list is rebuilt for the chosen complex even when the handler is
-            // not raised. It also overwrites _selectedComplexID from the selected item, and it
-            // throws if no complex is selected.
+            // not raised. It also overwrites _selectedComplexID from the selected item; a common
+            // area (complex 0) has the list's first entry, which loads no units.
             lstComplexes_SelectedIndexChanged(lstComplexes, null);
 
             _selectedLevelID = selectedLevelID;

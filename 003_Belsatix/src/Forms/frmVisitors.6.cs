@@ -565,8 +565,8 @@ public partial class frmVisitors : Form
     }
 
     /// <summary>
-    /// Location rows carry only the location name, placed in firstName. Every ID stays 0, so these
-    /// rows cannot identify a resident or a unit for the actions that read those cells.
+    /// Location rows carry only the location name, placed in firstName, and the location as a
+    /// negative unit ID (the row selection reads it back as the common area).
     /// </summary>
     void populateResidentsListWithLocations(XmlNodeList nodesList)
     {
@@ -590,6 +590,7 @@ public partial class frmVisitors : Form
         foreach (XmlNode node in nodesList)
         {
             firstName = ALVEVIO_Global.GetAttribute(node, "location", "");
+            unitID = -long.Parse(ALVEVIO_Global.GetAttribute(node, "locationID", "0"));
             residentItemsList.Add(new resident(vvlResidentID, residentType, complexID, unitID, unitStatus, contractEndingDate, firstName, lastName, residentTypeName, complex, unit, phone1, phone2, officeTel, cellPhone, email, false, false, false));
         }
     }
