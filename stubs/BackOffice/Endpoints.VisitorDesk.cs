@@ -160,26 +160,26 @@ namespace BackOffice
             Send(rp, NewReply("logVisitorOut", ok));
         }
 
-        /// <summary>A visitor's entries, of one unit (unitID &gt; 0) or all, newest first; in and out as ISO dates.</summary>
+        /// <summary>A visitor's entries, of one unit (unitID &gt; 0) or all, newest first; in and out as dates the client both parses and shows.</summary>
         private void GetVisitorLog(Request rq, Reply rp)
         {
             long unitID = rq.Long("unitID");
             XmlDocument doc = NewReply("VISITORLOG");
             foreach (XmlElement log in store.Where("visitorLogs", "visitorID", rq.Long("visitorID"))
-                         .Where(l => unitID == 0 || Num(l, "unitID") == unitID).OrderByDescending(l => l.GetAttribute("in")))
+                         .Where(l => unitID == 0 || Num(l, "unitID") == unitID).OrderByDescending(l => ParseDate(l.GetAttribute("in"))))
             {
                 Place place = PlaceOf(Num(log, "unitID"));
                 Add(Root(doc), "log", "logID", log.GetAttribute("logID"), "unitID", log.GetAttribute("unitID"),
-                    "in", IsoDate(log.GetAttribute("in")), "out", IsoDate(log.GetAttribute("out")), "note", log.GetAttribute("note"),
+                    "in", LogDate(log.GetAttribute("in")), "out", LogDate(log.GetAttribute("out")), "note", log.GetAttribute("note"),
                     "complex", place.Complex, "unit", place.Unit, "personVisiting", log.GetAttribute("personVisiting"),
                     "partyOf", log.GetAttribute("partyOf"), "location", Num(log, "locationID") > 0 ? VisitedPlace(log) : "");
             }
             Send(rp, doc);
         }
 
-        private static string IsoDate(string value)
+        private static string LogDate(string value)
         {
-            return value == "" ? "" : ParseDate(value).ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
+            return value == "" ? "" : ParseDate(value).ToString("M/d/yyyy h:mm:ss tt", CultureInfo.InvariantCulture);
         }
 
         private void GetVisitorsType(Request rq, Reply rp)

@@ -559,7 +559,7 @@ namespace Belsatix.Classes
                     retDate = getDateFromXMLDate(GetAttribute(vpNode, "logDate", "190001010000"), false);
                     Duration = int.Parse(GetAttribute(vpNode, "duration", "2"));
 
-                    TSpan = retDate - System.DateTime.Now;
+                    TSpan = retDate.AddHours(Duration) - System.DateTime.Now;
 
                     Minutes = (int)TSpan.TotalMinutes;
                     Hours = Minutes / 60;

@@ -199,7 +199,7 @@ namespace Belsatix.Forms
                 lblTitleParkingSpace.Visible = false;
                 lstParkingSpace.Visible = false;
 
-                processParkingPass(parkingPassNode, ref _parkingPassID, ref _parkingPassValid, ref _parkingPassDuration, ref _visitorVehicle, ref _visitorVehicleLicense);
+                processParkingPass(parkingPassNode, ref _parkingPassID, ref _parkingPassValid, ref _parkingPassDuration, ref _visitorVehicleLicense, ref _visitorVehicle);
 
                 // processParkingPass may replace the vehicle and plate passed in by the caller, so
                 // the text boxes are refilled afterwards.

@@ -29,6 +29,9 @@ namespace Belsatix.Forms
             windowTitleBar1.WindowIcon = OBRADEX_Controls.ControlsCode.iconImage.home;
             windowTitleBar1.WindowTitle = ALVEVIO_Global.getLiteral(4521);
             blnCancelled = false;
+            lblVisitorName.Text = visitorName;
+            lstDuration.DisplayMember = "Name";
+            lstParkingSpaces.DisplayMember = "Name";
             getParkingPassDurations();
             foreach (Object s in lstDuration.Items)
             {
@@ -170,6 +173,8 @@ namespace Belsatix.Forms
                     }
                 }
                 // Closing a dialog keeps it, so the caller can still read the public fields.
+                visitorVehicle = txtVehicle.Text.Trim();
+                vehicleLicense = txtLicense.Text.Trim();
                 blnCancelled = false;
                 this.Close();
             }
