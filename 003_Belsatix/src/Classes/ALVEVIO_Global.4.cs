@@ -288,10 +288,9 @@ namespace Belsatix.Classes
             switch (interval)
             {
                 case TimeSpanPartType.Seconds:
-                    retValue = (date2 - date1).Days * 24 * 60 * 60;
-                    retValue = retValue + ((date2 - date1).Hours * 60 * 60);
-                    retValue = retValue + ((date2 - date1).Minutes * 60);
-                    retValue = retValue + ((date2 - date1).Seconds);
+                    // Held at the ends of an int: the 1900 "no date" lies further off than an int
+                    // counts seconds.
+                    retValue = (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, Math.Truncate((date2 - date1).TotalSeconds)));
                     break;
                 case TimeSpanPartType.Minutes:
                     retValue = (date2 - date1).Days * 24 * 60;
