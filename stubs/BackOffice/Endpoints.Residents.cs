@@ -2,6 +2,9 @@
 // community. Residents (users living in a unit; staff logins are left out), their partners,
 // children, pets, guests and vehicles, unit notes, common areas, the residents' concierge fields
 // and their notification preferences. Unit, level and complex names come from the units table.
+// Also the residents' contact fields the desk edits (updateFieldValue: the client's table and
+// field names mapped to the store's).
+using System;
 using System.Linq;
 using System.Xml;
 

@@ -16,7 +16,7 @@ namespace BackOffice
         {
             new[] { "sys_Users", "userID", "users", "telephone=phone", "cellPhone=cellPhone", "officeTel=officeTel", "pager=pager", "email=email" },
             new[] { "sys_ChildInfo", "childID", "children", "telephone1=phone1", "telephone2=phone2", "email=email" },
-            new[] { "sys_PartnerSpouseInfo", "partnerID", "partners", "homeTel=homeTel", "mobilePhone=mobilePhone", "officeTel=officeTel", "homeFax=homeFax", "email=email" },
+            new[] { "sys_PartnerSpouseInfo", "partnerID", "partners", "homeTel=homeTel", "mobilePhone=mobilePhone", "officeTel=officeTel", "homeFax=pager", "email=email" },
             new[] { "sys_Packages", "packageID", "packages", "notifiedTo=notifiedTo" },
             new[] { "val_NowRequests", "requestID", "valetRequests", "status=status" },
             new[] { "val_Vehicles", "vehicleID", "vehicles", "timeOut=timeOut", "parkingSpace=parkingSpace" },

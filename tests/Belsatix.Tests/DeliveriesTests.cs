@@ -340,8 +340,8 @@ namespace Belsatix.Tests
             XmlElement stored = Stored(label);
             Assert.Equal("1", stored.GetAttribute("notified"));
             Assert.Contains("ana.perez@example.test", stored.SelectSingleNode("notifiedTo").InnerText);
-            XmlElement mail = desk.Server.Store.Rows("outbox").Last(m => m.GetAttribute("emailToAddresses") == "ana.perez@example.test");
-            Assert.Contains("Tracking: SYN-1", mail.SelectSingleNode("plainTextBody").InnerText);
+            XmlElement mail = desk.Server.Store.Rows("outbox").Last(m => m.GetAttribute("to") == "ana.perez@example.test");
+            Assert.Contains("Tracking: SYN-1", mail.SelectSingleNode("plainText").InnerText);
             Assert.Equal(1, Ui.Field<RadGridView>(deliveries, "lvwPackages").Rows.Single(r => r.Cells["control"].Value.ToString() == label).Cells["notified"].Value);
         }
 
@@ -369,7 +369,7 @@ namespace Belsatix.Tests
             Assert.True(form.IsDisposed);
             Assert.Equal("1", Stored("T1-00000201").GetAttribute("notified"));
             Assert.Equal("0", Stored("T1-00000202").GetAttribute("notified"));
-            Assert.Contains(desk.Server.Store.Rows("outbox"), m => m.GetAttribute("emailToAddresses") == "ana.perez@example.test" && m.GetAttribute("emailSubject").Contains("more than 3"));
+            Assert.Contains(desk.Server.Store.Rows("outbox"), m => m.GetAttribute("to") == "ana.perez@example.test" && m.GetAttribute("subject").Contains("more than 3"));
         }
 
         // ------------------------------------------------------------------ the rules the jobs rest on
