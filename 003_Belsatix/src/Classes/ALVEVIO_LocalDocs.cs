@@ -68,6 +68,8 @@ namespace Belsatix.Classes
         {
             // Polls the registry flag every 5 seconds.
             _downloadDocsTimer.Interval = 5000;
+            // Each login sets the timer up again: one handler, or each tick starts a chain per login.
+            _downloadDocsTimer.Elapsed -= new ElapsedEventHandler(DownloadDocs_Tick);
             _downloadDocsTimer.Elapsed += new ElapsedEventHandler(DownloadDocs_Tick);
             // If the server is not reachable at setup, the timer starts disabled and nothing here
             // enables it.

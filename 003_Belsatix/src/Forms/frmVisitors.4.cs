@@ -154,8 +154,10 @@ public partial class frmVisitors : Form
         XmlNode projectURLNode = null;
         if (ALVEVIO_Global._isMultipleCommunities)
         {
-            long currentCommunityID = ALVEVIO_Global.getCurrentMultiCommunityID();
-            string currentCommunityURL = ALVEVIO_Global.getCurrentMultiCommunityURL();
+            // What the registry holds (the getters stand in the login's community for none, which
+            // put back would keep every later call from following _serverURL).
+            long currentCommunityID = long.Parse(ALVEVIO_Global.getAppRegistry("Server", "Current MultiCommunity ID", "0"));
+            string currentCommunityURL = ALVEVIO_Global.getAppRegistry("Server", "Current MultiCommunity URL", "");
             XmlNodeList communityNodes = local_XMLCommunities.SelectNodes("//getCommunityGroups/community");
             bool isFirstCommunity = true;
             foreach (XmlNode communityNode in communityNodes)

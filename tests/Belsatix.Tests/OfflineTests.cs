@@ -1,0 +1,283 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using BackOffice;
+using Belsatix.Classes;
+using Belsatix.Forms;
+using OBRADEX_Controls;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Belsatix.Tests
+{
+    /// <summary>
+    /// The offline document cache, working with the back office stopped, and several communities
+    /// served from one login (a second back-office stand-in with its own store stands for the
+    /// other community).
+    /// </summary>
+    [Collection("desk")]
+    public class OfflineTests : IDisposable
+    {
+        readonly Desk desk;
+        readonly System.Threading.SynchronizationContext testContext = System.Threading.SynchronizationContext.Current;
+        frmMain main;
+        BackOfficeServer other;
+
+        public OfflineTests(Desk desk)
+        {
+            this.desk = desk;
+            // As under Application.Run: the syncher's awaits come back to the window's thread.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        public void Dispose()
+        {
+            if (main != null) Ui.Field<Timer>(main, "_synchToServer").Stop();
+            desk.CloseAll();
+            if (!ALVEVIO_Global.isServerOnline(false, desk.Server.Url))
+                BackOn();
+            Groups(desk.Server.Store);
+            other?.Stop();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(testContext);
+        }
+
+        static string Dir => ALVEVIO_Global._offlineDir;
+
+        static string Key => "Local Docs\\" + ALVEVIO_Global._communityID;
+
+        /// <summary>Lets the cache's timer run one cycle, as it does once the last one is ten minutes old.</summary>
+        static void Cycle()
+        {
+            string due = DateTime.Now.AddMinutes(-11).ToString();
+            ALVEVIO_Global.setAppRegistry(Key, "Last Update", due);
+            DateTime until = DateTime.Now.AddSeconds(60);
+            do Ui.Pump(200);
+            while (ALVEVIO_Global.getAppRegistry(Key, "Last Update", "") == due && DateTime.Now < until);
+            Assert.NotEqual(due, ALVEVIO_Global.getAppRegistry(Key, "Last Update", ""));
+        }
+
+        void BackOn()
+        {
+            desk.Server.Start(desk.Server.Port, desk.Server.Store.Folder);
+            if (desk.Server.HttpsUrl != null)
+                desk.Server.StartHttps(new Uri(desk.Server.HttpsUrl).Port);
+        }
+
+        /// <summary>The back office's community groups: none, or each community with its URL.</summary>
+        static void Groups(XmlStore store, params string[] communities)
+        {
+            lock (store)
+            {
+                store.Table("communityGroups").DocumentElement.InnerXml = string.Concat(communities);
+                store.Save("communityGroups");
+            }
+        }
+
+        static void Pick(ComboBox list, long id) => list.SelectedItem = list.Items.Cast<ALVEVIO_Global.item>().Single(i => i.Id == id);
+
+        static void Click(Control form, string name) => Ui.Click(Ui.Field<Control>(form, name));
+
+        T Module<T>(string caption) where T : Form
+        {
+            Ui.Click(Ui.Field<Control>(main, "mainMenu").Controls.Cast<MainMenuItem>().Single(i => i.MenuItemCaption == caption));
+            Ui.Pump(500);
+            return Ui.Field<Control>(main, "pnlContent").Controls.OfType<T>().Single();
+        }
+
+        /// <summary>Starts the program with the back office stopped and logs in; returns the messages shown.</summary>
+        System.Collections.Generic.List<string> LogInOffline(string user, string password)
+        {
+            frmLogin login = null;
+            ALVEVIO_Global._isServerOK = false;     // as the program starts
+            var said = Ui.Answering(() => { login = new frmLogin(); login.Show(); });
+            Ui.Field<TextBox>(login, "txtUsername").Text = user;
+            Ui.Field<TextBox>(login, "txtPassword").Text = password;
+            said.AddRange(Ui.Answering(() => Click(login, "btnLogin")));
+            main = Application.OpenForms.OfType<frmMain>().FirstOrDefault();
+            return said;
+        }
+
+        static void Synch()
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            do Ui.Pump(200);
+            while (ALVEVIO_Global.getAppRegistry("Work Station\\" + ALVEVIO_Global._communityID, "Synch Up", "0") != "0" && DateTime.Now < until);
+        }
+
+        // ------------------------------------------------------------------ one test a job
+
+        [Fact]
+        public void TheCacheKeepsTheBackOfficesDocumentsAndFetchesAChangeOnItsTimer()
+        {
+            main = desk.LogIn();
+            Cycle();
+            foreach (string doc in new[] { "getXMLAllUsers.xml", "getUnitNotes.xml", "getVehicles.xml", "getVisitorLocations.xml", "getPreauthorizeStaff.xml" })
+                Assert.True(File.Exists(Dir + doc), doc);
+
+            // the back office changes a unit's note (its times go by the minute)
+            lock (desk.Server.Store)
+            {
+                DateTime was = desk.Server.Store.LastChange("unitNotes");
+                while (DateTime.Now.ToString("yyyyMMddHHmm") == was.ToString("yyyyMMddHHmm")) System.Threading.Thread.Sleep(500);
+                desk.Server.Store.Rows("unitNotes").First().SelectSingleNode("note").InnerText = "Spare key moved to the office";
+                desk.Server.Store.Save("unitNotes");
+            }
+            Cycle();
+            Assert.Contains("Spare key moved to the office", File.ReadAllText(Dir + "getUnitNotes.xml"));
+        }
+
+        [Fact]
+        public void OfflineTheLastUserWorksFromTheCacheAndAPackageReceivedWaitsForTheBackOffice()
+        {
+            main = desk.LogIn();
+            Module<frmDeliveries>("Deliveries");
+            desk.CloseAll();
+            desk.Server.Stop();
+
+            var said = LogInOffline("frontdesk", "desk123");
+            Assert.Contains("You will be working offline!", said.First());
+            Ui.Pump(2500);
+            Assert.Equal(ALVEVIO_Global.getLiteral(2935), Ui.Field<Label>(main, "lblOnline").Text);
+
+            // the visitors desk finds the residents in the cache
+            frmVisitors visitors = Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmVisitors>().Single();
+            Ui.Field<TextBox>(main, "txtSearch").Text = "101";
+            Ui.Pump(1700);
+            Assert.Contains(Ui.Field<RadGridView>(visitors, "lvwResidents").Rows, r => r.Cells["name"].Value.ToString() == "Ana");
+
+            // the deliveries desk lists the cached packages and keeps one received now
+            frmDeliveries deliveries = Module<frmDeliveries>("Deliveries");
+            Assert.Contains(Ui.Field<RadGridView>(deliveries, "lvwPackages").Rows, r => r.Cells["control"].Value.ToString() == "W0-00000007");
+            Click(deliveries, "btnNewPackage");
+            frmNewPackages form = deliveries.Controls.OfType<frmNewPackages>().Single();
+            Pick(Ui.Field<ComboBox>(form, "lstComplexes"), 1);
+            Pick(Ui.Field<ComboBox>(form, "lstUnits"), 101);
+            Ui.Field<ComboBox>(form, "lstResidents").SelectedIndex = 0;
+            Ui.Field<TextBox>(form, "txtFrom").Text = "Offline Books";
+            Pick(Ui.Field<ComboBox>(form, "lstCouriers"), 1);
+            Ui.Field<TextBox>(form, "txtTracking").Text = "OFFLINE-1";
+            Assert.Empty(Ui.Answering(() => Click(form, "btnSave")));
+            Click(form, "btnClose");
+            XmlDocument kept = new XmlDocument();
+            kept.Load(Dir + "xmlPackagesInboundPending.xml");
+            XmlElement package = (XmlElement)kept.SelectSingleNode("//package[tracking='OFFLINE-1']");
+            Assert.Equal("0", package.GetAttribute("uploaded"));
+            Assert.Equal("Front Desk", package.GetAttribute("responsible"));
+
+            // the back office is back: the next desk action has the syncher send it
+            BackOn();
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (!ALVEVIO_Global._isServerOK && DateTime.Now < until) Ui.Pump(200);
+            Click(deliveries, "btnNewPackage");
+            Click(deliveries.Controls.OfType<frmNewPackages>().Single(), "btnClose");
+            Synch();
+            XmlElement sent = desk.Server.Store.Rows("packages").SingleOrDefault(p => p.SelectSingleNode("tracking")?.InnerText == "OFFLINE-1");
+            Assert.NotNull(sent);
+            Assert.Equal("Offline Books", sent.GetAttribute("from"));
+        }
+
+        [Fact]
+        public void SeveralCommunitiesAreEachLoadedAndAPassFromAnotherSwitchesToIt()
+        {
+            other = new BackOfficeServer { SeedFolder = desk.Server.SeedFolder };
+            other.Start(0, desk.AppDir + "store2");
+            lock (other.Store)
+            {
+                other.Store.Rows("community").First().SetAttribute("communityID", "1002");
+                other.Store.Rows("community").First().SetAttribute("name", "Bay View");
+                other.Store.Save("community");
+                other.Store.First("complexes", "complexID", 1).SetAttribute("complex", "Bay Tower");
+                other.Store.Save("complexes");
+                other.Store.First("visitors", "visitorID", 1).SetAttribute("name", "Bruno");
+                other.Store.Save("visitors");
+            }
+            string[] group = { "<community communityID='1001' communityName='Harbor Point' url='" + desk.Server.Url + "'/>",
+                               "<community communityID='1002' communityName='Bay View' url='" + other.Url + "'/>" };
+            Groups(desk.Server.Store, group);
+            Groups(other.Store, group);
+
+            main = desk.LogIn();
+            Assert.True(ALVEVIO_Global._isMultipleCommunities);
+            Assert.Equal("1002", ALVEVIO_Global.getAppRegistry("Community\\2", "Community ID"));
+            Assert.Equal("Bay Tower", ALVEVIO_Global.getAppRegistry("Community\\2\\1", "complex"));
+            Assert.Equal("10", ALVEVIO_Global.getAppRegistry("Community\\2", "Community User ID"));
+
+            // the cache keeps the other community's documents, its users among the group's
+            Cycle();
+            Assert.True(File.Exists(desk.AppDir + "offline/1002/getXMLAllUsers.xml"));
+            XmlDocument groups = new XmlDocument();
+            groups.Load(Dir + "getCommunityGroups.xml");
+            Assert.NotNull(groups.SelectSingleNode("//community[@communityID='1002']/usersList/user[@name='Ana']"));
+
+            // a visitor's pass from Bay View (the community's code closes the pass: WXXK4 = 1002)
+            desk.CloseAll();
+            main = desk.LogIn();
+            frmVisitors visitors = Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmVisitors>().Single();
+            string code = ALVEVIO_Global.encryptPassCode(0, ALVEVIO_Global.visitorPassType.PASS_TYPE_PERMANENT_VISITOR, 1, DateTime.Today.AddDays(30), 21, 1) + "WXXK4";
+            string seen = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (seen != null || !Ui.Field<Panel>(visitors, "pnlMessage").Visible) return;
+                seen = Ui.Field<Label>(visitors, "lblPassVisitorName").Text;
+                Click(visitors, "btnPassOK");
+            };
+            timer.Start();
+            Ui.Answering(() => { Ui.Field<TextBox>(main, "txtSearch").Text = code; Ui.Pump(2500); });
+            timer.Dispose();
+
+            Assert.Equal("Bruno Smith", seen);
+            Assert.Equal(other.Url, ALVEVIO_Global._serverURL);
+            // the visitor is let in at Bay View
+            Assert.Contains(other.Store.Where("visitorLogs", "visitorID", 1), l => l.GetAttribute("out") == "" && l.GetAttribute("userID") == "21");
+        }
+
+        // ------------------------------------------------------------------ the rules
+
+        [Fact]
+        public void ACycleFetchesWhatIsMissingOrChangedAndLeavesTheVisitorListsToTheSecond()
+        {
+            main = desk.LogIn();
+            // this PC's first cycle, its files gone
+            ALVEVIO_Global.setAppRegistry(Key, "First Time", "1");
+            foreach (string file in Directory.GetFiles(Dir, "get*.xml"))
+                File.Delete(file);
+            Cycle();
+            Assert.True(File.Exists(Dir + "getXMLAllUsers.xml"));
+            Assert.False(File.Exists(Dir + "getXMLAllVisitors.xml"));
+            Assert.False(File.Exists(Dir + "getXMLAllVisitorsPermissions.xml"));
+
+            DateTime users = File.GetLastWriteTime(Dir + "getXMLAllUsers.xml");
+            File.Delete(Dir + "getVehicles.xml");
+            Cycle();
+            Assert.True(File.Exists(Dir + "getXMLAllVisitors.xml"));
+            Assert.True(File.Exists(Dir + "getXMLAllVisitorsPermissions.xml"));
+            Assert.True(File.Exists(Dir + "getVehicles.xml"));
+            Assert.Equal(users, File.GetLastWriteTime(Dir + "getXMLAllUsers.xml"));
+        }
+
+        [Fact]
+        public void OfflineOnlyTheLastUserOfThisPCLogsInWithTheirPassword()
+        {
+            main = desk.LogIn("admin", "admin123");
+            desk.CloseAll();
+            desk.Server.Stop();
+            string refused = "Only the last User that logged in this machine can continue working offline!";
+
+            Assert.Contains(refused, LogInOffline("frontdesk", "desk123").Last());
+            Assert.Null(main);
+            desk.CloseAll();
+            Assert.Contains(refused, LogInOffline("admin", "desk123").Last());
+            Assert.Null(main);
+            desk.CloseAll();
+            LogInOffline("Admin", "admin123");
+            Assert.NotNull(main);
+            // the user is the one the back office named at the last login
+            Assert.Equal(-9999, ALVEVIO_Global._unitID);
+            Assert.Equal("admin", ALVEVIO_Global._username);
+            Assert.False(string.IsNullOrWhiteSpace(ALVEVIO_Global._loggedUserFullName));
+        }
+    }
+}
