@@ -133,6 +133,8 @@ namespace Belsatix.Tests
         {
             main = desk.LogIn();
             Module<frmDeliveries>("Deliveries");
+            ALVEVIO_Global.setAppRegistry(Key, "First Time", "0");
+            Cycle();
             desk.CloseAll();
             desk.Server.Stop();
 
@@ -141,11 +143,13 @@ namespace Belsatix.Tests
             Ui.Pump(2500);
             Assert.Equal(ALVEVIO_Global.getLiteral(2935), Ui.Field<Label>(main, "lblOnline").Text);
 
-            // the visitors desk finds the residents in the cache
+            // the visitors desk finds the residents and their visitors in the cache
             frmVisitors visitors = Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmVisitors>().Single();
             Ui.Field<TextBox>(main, "txtSearch").Text = "101";
             Ui.Pump(1700);
-            Assert.Contains(Ui.Field<RadGridView>(visitors, "lvwResidents").Rows, r => r.Cells["name"].Value.ToString() == "Ana");
+            Ui.Field<RadGridView>(visitors, "lvwResidents").Rows.First(r => r.Cells["name"].Value.ToString() == "Ana").IsCurrent = true;
+            Ui.Pump();
+            Assert.Contains(Ui.Field<RadGridView>(visitors, "lvwVisitors").Rows, r => r.Cells["name"].Value.ToString() == "John");
 
             // the deliveries desk lists the cached packages and keeps one received now
             frmDeliveries deliveries = Module<frmDeliveries>("Deliveries");
@@ -204,7 +208,8 @@ namespace Belsatix.Tests
             Assert.Equal("Bay Tower", ALVEVIO_Global.getAppRegistry("Community\\2\\1", "complex"));
             Assert.Equal("10", ALVEVIO_Global.getAppRegistry("Community\\2", "Community User ID"));
 
-            // the cache keeps the other community's documents, its users among the group's
+            // this PC's first cycle keeps the other community's documents, its users among the group's
+            ALVEVIO_Global.setAppRegistry(Key, "First Time", "1");
             Cycle();
             Assert.True(File.Exists(desk.AppDir + "offline/1002/getXMLAllUsers.xml"));
             XmlDocument groups = new XmlDocument();
@@ -240,6 +245,8 @@ namespace Belsatix.Tests
         public void ACycleFetchesWhatIsMissingOrChangedAndLeavesTheVisitorListsToTheSecond()
         {
             main = desk.LogIn();
+            desk.CloseAll();
+            main = desk.LogIn();    // logged in again: still one cycle at a time
             // this PC's first cycle, its files gone
             ALVEVIO_Global.setAppRegistry(Key, "First Time", "1");
             foreach (string file in Directory.GetFiles(Dir, "get*.xml"))
@@ -251,7 +258,11 @@ namespace Belsatix.Tests
 
             DateTime users = File.GetLastWriteTime(Dir + "getXMLAllUsers.xml");
             File.Delete(Dir + "getVehicles.xml");
+            var log = new StringWriter();
+            desk.Server.Log = TextWriter.Synchronized(log);
             Cycle();
+            desk.Server.Log = null;
+            Assert.Single(log.ToString().Split('\n'), l => l.Contains("getLocalDocumentsUpdatesControl"));
             Assert.True(File.Exists(Dir + "getXMLAllVisitors.xml"));
             Assert.True(File.Exists(Dir + "getXMLAllVisitorsPermissions.xml"));
             Assert.True(File.Exists(Dir + "getVehicles.xml"));
