@@ -25,7 +25,7 @@ namespace BackOffice
             Send(rp, doc);
         }
 
-        /// <summary>Empty in single-community mode; each row names another community and its URL.</summary>
+        /// <summary>Empty in single-community mode; each row names a community of the group (this one too) and its URL.</summary>
         private void GetCommunityGroups(Request rq, Reply rp)
         {
             XmlDocument doc = NewReply("getCommunityGroups");
