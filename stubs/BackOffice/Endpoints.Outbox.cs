@@ -1,7 +1,8 @@
 // Stand-in for the web back office that 003_Belsatix talks to: what the client hands over to be
 // sent or kept. E-mails and text messages go to an outbox table (nothing is delivered), the SMS
-// count to a log; uploaded files (signatures, photos, reports) are kept under files/graphics/
-// and served back from there. The SMS gateway is this server too (SMS_URL in web.config, ~/sms/).
+// count to a log; uploaded files (signatures, photos, reports) are kept under files/graphics/, templates
+// under files/services/templates/, and served back from there. The SMS gateway is this server too
+// (SMS_URL in web.config, ~/sms/).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -55,7 +56,8 @@ namespace BackOffice
         }
 
         /// <summary>
-        /// A multipart upload (file field "file") kept as files/graphics/&lt;strFolder&gt;/&lt;file name&gt;.
+        /// A multipart upload (file field "file") kept as files/graphics/&lt;strFolder&gt;/&lt;file name&gt;;
+        /// a template as files/services/templates/&lt;file name&gt;.
         /// An empty reply means success; any text is shown to the user as the error.
         /// </summary>
         private void ReceiveUpload(Request rq, Reply rp)
@@ -89,7 +91,9 @@ namespace BackOffice
                 rp.Text("text/plain", "No file was received.");
                 return;
             }
-            string dir = Path.Combine(store.Folder, "files", "graphics", folder);
+            // a template (the label editor sends it to templates-visitors) replaces the one served under services/templates/
+            string dir = folder.StartsWith("templates", StringComparison.OrdinalIgnoreCase)
+                ? Path.Combine(store.Folder, "files", "services", "templates") : Path.Combine(store.Folder, "files", "graphics", folder);
             Directory.CreateDirectory(dir);
             File.WriteAllBytes(Path.Combine(dir, name), content);
             rp.Text("text/plain", "");

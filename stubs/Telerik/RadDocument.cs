@@ -94,7 +94,7 @@ namespace Telerik.WinForms.Documents.Model
 
         public RadDocument()
         {
-            this.Box = new RichTextBox();
+            this.Box = new DocumentBox();
             this.Box.BorderStyle = BorderStyle.None;
             this.Box.HideSelection = false;
             this.Box.DetectUrls = false;
@@ -282,8 +282,8 @@ namespace Telerik.WinForms.Documents.Model
 
         private static void Register(TextRunInfo run, List<string> fonts, List<Color> colors)
         {
-            if (!fonts.Contains(run.Font.Name))
-                fonts.Add(run.Font.Name);
+            if (!fonts.Contains(run.FontName))
+                fonts.Add(run.FontName);
             if (!colors.Contains(run.Color))
                 colors.Add(run.Color);
         }
@@ -292,7 +292,7 @@ namespace Telerik.WinForms.Documents.Model
         {
             FontStyle style = run.Font.Style;
             return string.Format(CultureInfo.InvariantCulture, @"\f{0}\fs{1}{2}{3}{4}{5}\cf{6}",
-                fonts.IndexOf(run.Font.Name), (int)Math.Round(run.Font.SizeInPoints * 2),
+                fonts.IndexOf(run.FontName), (int)Math.Round(run.Font.SizeInPoints * 2),
                 (style & FontStyle.Bold) != 0 ? @"\b" : @"\b0",
                 (style & FontStyle.Italic) != 0 ? @"\i" : @"\i0",
                 (style & FontStyle.Underline) != 0 ? @"\ul" : @"\ulnone",
@@ -357,6 +357,22 @@ namespace Telerik.WinForms.Documents.Model
         }
     }
 
+    /// <summary>
+    /// The document's box. Mono's text box gives all its text the control's font and colour when
+    /// either changes (as when the box is placed in a window), or once its window is made if that
+    /// came before; a document keeps the fonts of its runs, so the box takes neither.
+    /// </summary>
+    internal class DocumentBox : RichTextBox
+    {
+        protected override void OnFontChanged(EventArgs e)
+        {
+        }
+
+        protected override void OnForeColorChanged(EventArgs e)
+        {
+        }
+    }
+
     internal class ParagraphInfo
     {
         public HorizontalAlignment Alignment;
@@ -378,9 +394,15 @@ namespace Telerik.WinForms.Documents.Model
         public Color Color;
         public string Text;
 
+        /// <summary>The font the text was given (an RTF font table's, say), even where another draws in its place.</summary>
+        public string FontName
+        {
+            get { return this.Font.OriginalFontName ?? this.Font.Name; }
+        }
+
         public bool SameFormat(TextRunInfo other)
         {
-            return this.Font.Name == other.Font.Name && this.Font.SizeInPoints == other.Font.SizeInPoints
+            return this.FontName == other.FontName && this.Font.SizeInPoints == other.Font.SizeInPoints
                 && this.Font.Style == other.Font.Style && this.Color == other.Color;
         }
     }

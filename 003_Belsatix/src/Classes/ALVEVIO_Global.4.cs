@@ -610,7 +610,7 @@ namespace Belsatix.Classes
         }
         public static void printPackageLabel(string packID, string strUnit, string strTo, string strDeliveryInstructions)
         {
-            string tempFile = getLocalDirString("templates") + _communityID + "_PackageLabel.rtf";
+            string tempFile = getLocalDirString("templates") + _communityID + "_packageLabel.rtf";
             if (File.Exists(tempFile))
             {
                 frmDeliveriesPackageLabel rControl = new frmDeliveriesPackageLabel(false);

@@ -89,7 +89,7 @@ namespace Belsatix.Forms
             string rtfSrc = "";
             // This per-community file is the local working copy. Save writes it back, and the
             // server copy replaces it whenever the server is reachable.
-            labelTemplate = Belsatix.Classes.ALVEVIO_Global._mainAppDir + "templates\\" + Belsatix.Classes.ALVEVIO_Global._communityID + "_" + "PackageLabel.rtf";
+            labelTemplate = Belsatix.Classes.ALVEVIO_Global._mainAppDir + "templates\\" + Belsatix.Classes.ALVEVIO_Global._communityID + "_" + "packageLabel.rtf";
             string srcFile = Belsatix.Classes.ALVEVIO_Global._serverURL + "services/templates/" + templateName;
 
             // The server copy is downloaded whenever the server is OK, even if a local file
@@ -182,7 +182,7 @@ namespace Belsatix.Forms
             {
                 Belsatix.Classes.ALVEVIO_Global.setWebConfigAppSetting("USES_PACKAGE_LABEL_TEMPLATE", this.optDisabled.Checked ? "0" : "1");
                 this.blnCancelled = false;
-                this.Hide();
+                this.Close();
             }
             else
             {
@@ -195,7 +195,7 @@ namespace Belsatix.Forms
         private void btnCancel_Click(object sender, EventArgs e)
         {
             this.blnCancelled = true;
-            this.Hide();
+            this.Close();
         }
 
         /// <summary>
@@ -384,7 +384,7 @@ namespace Belsatix.Forms
                 this.Height = this.windowTitleBar1.Height + this.txtLabelRuler.Height;
                 setPackLabel();
                 printRTFLabel();
-                this.Hide();
+                this.Close();
             }
         }
 

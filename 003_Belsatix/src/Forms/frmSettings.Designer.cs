@@ -20,6 +20,7 @@ namespace Belsatix.Forms
             this.windowTitleBar1 = new OBRADEX_Controls.WindowTitleBar();
             this.btnCancel = new OBRADEX_Controls.ActionButton();
             this.btnSave = new OBRADEX_Controls.ActionButton();
+            this.btnPackageLabel = new OBRADEX_Controls.ActionButton();
             this.lblPackageLabelPrinter = new System.Windows.Forms.Label();
             this.lstPackageLabelPrinter = new System.Windows.Forms.ComboBox();
             this.lblVisitorBadgePrinter = new System.Windows.Forms.Label();
@@ -231,12 +232,33 @@ namespace Belsatix.Forms
             this.btnSave.TabIndex = 17;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
+            // btnPackageLabel
+            // 
+            this.btnPackageLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnPackageLabel.BackColor = System.Drawing.Color.FromArgb(153, 153, 153);
+            this.btnPackageLabel.ButtonCaption = "Package Label";
+            this.btnPackageLabel.Font = new System.Drawing.Font("Roboto", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPackageLabel.Icon = iconImage.printerImage;
+            this.btnPackageLabel.IconType = iconType.font;
+            this.btnPackageLabel.ItemSelectable = false;
+            this.btnPackageLabel.Location = new System.Drawing.Point(19, 348);
+            this.btnPackageLabel.Margin = new System.Windows.Forms.Padding(0);
+            this.btnPackageLabel.MaximumSize = new System.Drawing.Size(583, 35);
+            this.btnPackageLabel.MinimumSize = new System.Drawing.Size(2, 35);
+            this.btnPackageLabel.Name = "btnPackageLabel";
+            this.btnPackageLabel.RoundedCorners = true;
+            this.btnPackageLabel.Size = new System.Drawing.Size(140, 35);
+            this.btnPackageLabel.StretchToCaption = false;
+            this.btnPackageLabel.TabIndex = 18;
+            this.btnPackageLabel.Click += new System.EventHandler(this.btnPackageLabel_Click);
+            // 
             // frmSettings
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(560, 395);
             this.ControlBox = false;
+            this.Controls.Add(this.btnPackageLabel);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.chkIDScanner);
@@ -270,6 +292,7 @@ namespace Belsatix.Forms
         private OBRADEX_Controls.WindowTitleBar windowTitleBar1;
         private OBRADEX_Controls.ActionButton btnCancel;
         private OBRADEX_Controls.ActionButton btnSave;
+        private OBRADEX_Controls.ActionButton btnPackageLabel;
         private System.Windows.Forms.Label lblPackageLabelPrinter;
         private System.Windows.Forms.ComboBox lstPackageLabelPrinter;
         private System.Windows.Forms.Label lblVisitorBadgePrinter;

@@ -36,6 +36,7 @@ namespace Belsatix.Forms
             chkIDScanner.Text = ALVEVIO_Global.getLiteral(60208); //Scan IDs with the ID scanner
             btnSave.ButtonCaption = ALVEVIO_Global.getLiteral(215); //Save
             btnCancel.ButtonCaption = ALVEVIO_Global.getLiteral(187); //Cancel
+            btnPackageLabel.ButtonCaption = ALVEVIO_Global.getLiteral(3931); //Package Label
 
             loadPrinters(lstPackageLabelPrinter, ALVEVIO_Global.getAppRegistry("Peripherals", "Package Label Printer", "0"));
             loadPrinters(lstVisitorBadgePrinter, ALVEVIO_Global.getAppRegistry("Peripherals", "Visitor Badge Printer", "0"));
@@ -130,6 +131,14 @@ namespace Belsatix.Forms
         private void btnCancel_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        /// <summary>The package label's template, edited and saved to the back office for every workstation.</summary>
+        private void btnPackageLabel_Click(object sender, EventArgs e)
+        {
+            frmDeliveriesPackageLabel packageLabel = new frmDeliveriesPackageLabel(true);
+            packageLabel.ShowDialog(this);
+            packageLabel.Close();
         }
     }
 }
