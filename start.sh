@@ -6,6 +6,7 @@
 set -u
 cd "$(dirname "$0")"
 . ./scripts/setup.sh
+. ./scripts/printer.sh
 dotnet build Belsatix.sln -nologo -v q -clp:ErrorsOnly || exit 1
 export MONO_IOMAP=all
 

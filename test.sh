@@ -4,6 +4,7 @@
 set -u
 cd "$(dirname "$0")"
 . ./scripts/setup.sh
+. ./scripts/printer.sh
 
 if ! dotnet build Belsatix.sln -nologo -v q -clp:ErrorsOnly; then
   echo "build failed"

@@ -97,6 +97,7 @@ namespace Belsatix.Forms
             if (!File.Exists(labelTemplate) || Belsatix.Classes.ALVEVIO_Global._isServerOK)
             {
                 //make a copy of the original template
+                Belsatix.Classes.ALVEVIO_Global.checkIfDirExists(Belsatix.Classes.ALVEVIO_Global._mainAppDir + "templates\\");
                 Belsatix.Classes.ALVEVIO_Global.downloadFile(srcFile, labelTemplate);
             }
             // If the download failed and no local file exists, rtfSrc stays empty and the editor

@@ -1,0 +1,205 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Belsatix.Classes;
+using Belsatix.Forms;
+using OBRADEX_Controls;
+using Telerik.WinControls.UI;
+using Telerik.WinForms.Documents.FormatProviders.Rtf;
+using Telerik.WinForms.Documents.TextSearch;
+using Xunit;
+
+namespace Belsatix.Tests
+{
+    /// <summary>
+    /// Labels, badges and passes printed for real to the scripts' PDF printer ("PDF", cups-pdf): each
+    /// job's pages are found there by their text.
+    /// </summary>
+    [Collection("desk")]
+    public class PrintingTests : IDisposable
+    {
+        const string Printer = "PDF";
+        readonly Desk desk;
+        frmMain main;
+
+        public PrintingTests(Desk desk)
+        {
+            this.desk = desk;
+            foreach (string entry in new[] { "Package Label Printer", "Visitor Badge Printer", "Parking Pass Printer" })
+                ALVEVIO_Global.setAppRegistry("Peripherals", entry, Printer);
+        }
+
+        public void Dispose()
+        {
+            if (main != null) Ui.Field<Timer>(main, "_synchToServer").Stop();
+            foreach (frmDeliveries deliveries in Application.OpenForms.OfType<frmDeliveries>()) Ui.Field<Timer>(deliveries, "_packageSyncher").Stop();
+            desk.CloseAll();
+            ALVEVIO_Global.deleteAppRegistryKey("Belsatix", "Peripherals");
+        }
+
+        // ------------------------------------------------------------------ printed pages
+
+        /// <summary>cups-pdf writes to ~/PDF of the printing user as the system knows them, not of $HOME.</summary>
+        static string PdfFolder()
+        {
+            string line = File.ReadAllLines("/etc/passwd").First(l => l.StartsWith(Environment.UserName + ":"));
+            return Path.Combine(line.Split(':')[5], "PDF");
+        }
+
+        static string Run(string program, string arguments)
+        {
+            ProcessStartInfo start = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (Process p = Process.Start(start))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return p.ExitCode == 0 ? output : "";
+            }
+        }
+
+        static string Text(string pdf) => Run("pdftotext", "-layout \"" + pdf + "\" -");
+
+        /// <summary>Runs the action and returns the PDF it printed: the first new one whose text holds the mark.</summary>
+        static string Printed(string mark, Action print)
+        {
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            print();
+            for (DateTime until = DateTime.Now.AddSeconds(90); DateTime.Now < until; Ui.Pump(500))
+                foreach (string pdf in Directory.Exists(PdfFolder()) ? Directory.GetFiles(PdfFolder(), "*.pdf") : new string[0])
+                    if (File.GetLastWriteTime(pdf) >= start && Text(pdf).Contains(mark))
+                        return pdf;
+            throw new Exception("Nothing printed with " + mark);
+        }
+
+        /// <summary>The page size in points, as pdfinfo gives it ("288 x 184").</summary>
+        static string PageSize(string pdf) => Run("pdfinfo", "\"" + pdf + "\"").Split('\n').First(l => l.StartsWith("Page size:")).Substring(10).Trim().Split(' ').Take(3).Aggregate((a, b) => a + " " + b);
+
+        static string[] Lines(string pdf) => Text(pdf).Split('\n').Select(l => l.Trim()).Where(l => l != "").ToArray();
+
+        // ------------------------------------------------------------------ the desks
+
+        frmDeliveries OpenDeliveries(string user = "frontdesk", string password = "desk123")
+        {
+            main = desk.LogIn(user, password);
+            Ui.Click(Ui.Field<Control>(main, "mainMenu").Controls.Cast<MainMenuItem>().Single(i => i.MenuItemCaption == "Deliveries"));
+            Ui.Pump(500);
+            return Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmDeliveries>().Single();
+        }
+
+        static void Pick(ComboBox list, long id) => list.SelectedItem = list.Items.Cast<ALVEVIO_Global.item>().Single(i => i.Id == id);
+
+        /// <summary>Receives a package for unit 101's first resident; the label prints as it is saved.</summary>
+        static string Receive(frmDeliveries deliveries, string tracking)
+        {
+            Ui.Click(Ui.Field<Control>(deliveries, "btnNewPackage"));
+            frmNewPackages form = deliveries.Controls.OfType<frmNewPackages>().Single();
+            Pick(Ui.Field<ComboBox>(form, "lstComplexes"), 1);
+            Pick(Ui.Field<ComboBox>(form, "lstUnits"), 101);
+            Ui.Field<ComboBox>(form, "lstResidents").SelectedIndex = 0;
+            Ui.Field<TextBox>(form, "txtFrom").Text = "Acme Books";
+            Pick(Ui.Field<ComboBox>(form, "lstCouriers"), 1);
+            Ui.Field<TextBox>(form, "txtTracking").Text = tracking;
+            string label = null;
+            Ui.Answering(() => { Ui.Click(Ui.Field<Control>(form, "btnSave")); label = Ui.Field<string>(form, "lastNewPackageID"); });
+            Ui.Click(Ui.Field<Control>(form, "btnClose"));
+            return label;
+        }
+
+        /// <summary>"Reprint Label" in the list's context menu, on the package's row; returns the messages shown.</summary>
+        static System.Collections.Generic.List<string> Reprint(frmDeliveries deliveries, string label)
+        {
+            Ui.Field<RadGridView>(deliveries, "lvwPackages").Rows.Single(r => r.Cells["control"].Value.ToString() == label).IsCurrent = true;
+            RadContextMenu menu = Ui.Field<RadContextMenu>(deliveries, "packagesMenu");
+            return Ui.Answering(() => menu.Items.OfType<RadMenuItem>().Single(i => i.Text == ALVEVIO_Global.getLiteral(3436)).PerformClick());
+        }
+
+        string StoredTemplate(string name)
+        {
+            lock (desk.Server.Store)
+                return desk.Server.Store.FindFile("services/templates/" + name);
+        }
+
+        // ------------------------------------------------------------------ one test a job
+
+        [Fact]
+        public void PackageLabelsPrintAsPackagesArriveAndAgainFromTheList()
+        {
+            frmDeliveries deliveries = OpenDeliveries();
+            string label = null;
+            string received = Printed("TOWER A - 101", () => label = Receive(deliveries, "LBL-1"));
+            string[] lines = Lines(received);
+            Assert.Equal(new[] { "ANA PEREZ", "TOWER A - 101", "(" + label + ")", label }, lines.Take(4));
+            Assert.StartsWith("Received: " + DateTime.Now.ToString("MM/dd/yyyy"), lines[4]);
+            Assert.Equal("Leave packages at the door", lines[5]);
+            // the label's page, 4 by 2.56 inches
+            Assert.Equal("288 x 184", PageSize(received));
+
+            string reprinted = Printed("MARK CHEN", () => Assert.Empty(Reprint(deliveries, "W0-00000007")));
+            Assert.Equal(new[] { "MARK CHEN", "TOWER A - 102", "(W0-00000007)", "W0-00000007" }, Lines(reprinted).Take(4));
+        }
+
+        [Fact]
+        public void TheLabelTemplateIsEditedAndSavedToTheBackOfficeAndTheNextLabelsFollowIt()
+        {
+            string original = File.ReadAllText(StoredTemplate("packageLabel.rtf"));
+            try
+            {
+                main = desk.LogIn("admin", "admin123");
+                Ui.When<frmSettings>(settings =>
+                {
+                    Ui.When<frmDeliveriesPackageLabel>(editor =>
+                    {
+                        RadRichTextEditor text = Ui.Field<RadRichTextEditor>(editor, "txtLabel");
+                        // the reference and the bar code out; a line of text, then the bar code after the unit
+                        Ui.Field<CheckBox>(editor, "chkReferenceTag").Checked = false;
+                        Ui.Field<CheckBox>(editor, "chkBarCodeTag").Checked = false;
+                        TextRange unit = new DocumentTextSearch(text.Document).FindAll("<UNIT_TAG>").Single();
+                        text.Document.Selection.AddSelectionStart(unit.EndPosition);
+                        text.Insert(Environment.NewLine + "MAIL ROOM" + Environment.NewLine);
+                        Ui.Field<CheckBox>(editor, "chkBarCodeTag").Checked = true;
+                        Ui.Field<RadioButton>(editor, "optEnabled").Checked = true;
+                        Assert.Empty(Ui.Answering(() => Ui.Click(Ui.Field<Control>(editor, "btnSave"))));
+                    }, () => Ui.Click(Ui.Field<Control>(settings, "btnPackageLabel")));
+                    Ui.Click(Ui.Field<Control>(settings, "btnCancel"));
+                }, () => Ui.Click(Ui.Field<Control>(main, "btnSettings")));
+
+                // uploaded: the label's size, the bar code in its font, the reference gone
+                string saved = File.ReadAllText(StoredTemplate("packageLabel.rtf"));
+                Assert.Contains(@"\paperw5760\paperh3686", saved);
+                Assert.Matches(@"\{\\f(\d)\\fnil\\fcharset0 IDAutomationHC39 Regular;\}[\s\S]*\\f\1\\[^ ]* <BAR_CODE_TAG>", saved);
+                Assert.DoesNotContain("<REFERENCE_TAG>", saved);
+                Assert.Equal("1", ALVEVIO_Global.getWebConfigAppSetting("USES_PACKAGE_LABEL_TEMPLATE", "0"));
+
+                // the next label, on any desk, comes from it
+                desk.CloseAll();
+                frmDeliveries deliveries = OpenDeliveries();
+                string reprinted = Printed("OLGA IVANOVA", () => Reprint(deliveries, "W0-00000010"));
+                Assert.Equal(new[] { "OLGA IVANOVA", "TOWER A - 201", "MAIL ROOM", "(W0-00000010)" }, Lines(reprinted).Take(4));
+            }
+            finally
+            {
+                File.WriteAllText(StoredTemplate("packageLabel.rtf"), original);
+            }
+        }
+
+        // ------------------------------------------------------------------ the rules the jobs rest on
+
+        [Fact]
+        public void WithoutALabelTemplateOnFileTheDeskSaysSoAndPrintsNothing()
+        {
+            string template = StoredTemplate("packageLabel.rtf");
+            File.Move(template, template + ".away");
+            try
+            {
+                frmDeliveries deliveries = OpenDeliveries();
+                Assert.Contains("Cannot print the Package Label since there is no template for it!", Assert.Single(Reprint(deliveries, "W0-00000007")));
+            }
+            finally
+            {
+                File.Move(template + ".away", template);
+            }
+        }
+    }
+}
