@@ -663,7 +663,7 @@ namespace Belsatix.Classes
             string communityPath = ALVEVIO_Global.getLocalDirString("templates");
             finalTemplateName = "";
             customEMail = false;
-            int Complexes = int.Parse(getAppRegistry("Complexes", "Complexes", "1"));
+            int Complexes = int.Parse(getAppRegistry("Complexes", "complexes", "1"));
 
             tempLocalFileName = templateName.Substring(0, templateName.LastIndexOf("."));
             extension = getExtension(templateName);

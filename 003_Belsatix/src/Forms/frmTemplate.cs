@@ -165,19 +165,19 @@ namespace Belsatix.Forms
             if (!this.blnEditing)
             {
                 printPass();
-                this.Hide();
+                this.Close();
             }
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
             printPass();
-            this.Hide();
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            this.Close();
         }
     }
 }

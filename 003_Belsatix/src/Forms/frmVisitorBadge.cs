@@ -116,7 +116,7 @@ namespace Belsatix.Forms
 
             if (Response == DialogResult.Yes)
             {
-                this.Hide();
+                this.Close();
             }
             else
             {
@@ -130,7 +130,7 @@ namespace Belsatix.Forms
                 }
                 else
                 {
-                    this.Hide();
+                    this.Close();
                 }
             }
         }

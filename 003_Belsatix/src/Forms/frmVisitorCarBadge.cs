@@ -19,9 +19,8 @@ namespace Belsatix.Forms
             firstTime = true;
 
             lblVisitorType.Text = visitorType;
-            // The community name goes on the first line of the name label, so the visitor name
-            // shows on a second line.
-            lblVisitorName.Text = ALVEVIO_Global._communityName + Environment.NewLine + visitorName;
+            // The community name goes before the visitor name, on the one line the name label has.
+            lblVisitorName.Text = ALVEVIO_Global._communityName + " - " + visitorName;
             lblVisitingUnit.Text = visitingUnit;
             lblVehicleInfo.Text = vehicleInfo;
             lblLicensePlate.Text = vehicleLicense;
@@ -83,7 +82,7 @@ namespace Belsatix.Forms
             if (ALVEVIO_Global.showMessageBox(iconImage._question, ALVEVIO_Global.getLiteral(21207) + " - " + ALVEVIO_Global.getLiteral(110),
                     ALVEVIO_Global.getLiteral(348), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                this.Hide();
+                this.Close();
             }
             else
             {
@@ -94,7 +93,7 @@ namespace Belsatix.Forms
                 }
                 else
                 {
-                    this.Hide();
+                    this.Close();
                 }
             }
         }

@@ -43,8 +43,8 @@ namespace Belsatix.Forms
         {
             intPermitType = 0;
             blnCancelled = true;
-            // Hidden rather than closed so the caller can still read the public fields.
-            Hide();
+            // A dialog that closes is kept, so the caller can still read the public fields.
+            Close();
         }
 
         private void frmVisitorParkingPermit_Load(object sender, EventArgs e)
@@ -160,7 +160,7 @@ namespace Belsatix.Forms
             if ( blnPrint )
             {
                 blnCancelled = false;
-                Hide();
+                Close();
             }
         }
     }
