@@ -187,6 +187,31 @@ namespace Belsatix.Tests
         // ------------------------------------------------------------------ the rules the jobs rest on
 
         [Fact]
+        public void PassTagsTakeTheVisitorsValuesAsGivenTheBarCodeItsFontAndThePageTheCommunitysPassSize()
+        {
+            main = desk.LogIn();   // the desk downloads the pass templates
+            ALVEVIO_Global.setWebConfigAppSetting("PARKING_BADGE_WIDTH", "4");
+            ALVEVIO_Global.setWebConfigAppSetting("PARKING_BADGE_HEIGHT", "3");
+            try
+            {
+                frmTemplate pass = new frmTemplate(false, "1001_ParkingBadge_Template.rtf");
+                pass.loadParkingBadge(7, "Guest", @"José {O'Brien} \ Jr", "Red Honda", "ABC123", "P-12", "December 15, 2026", "Tower A - 101", "Ana Perez", "Tower A", "", "101", 101, "55", "PASS*55*");
+                string pdf = Printed("O'Brien", () => Ui.Answering(() => { pass.ShowDialog(); pass.Close(); }, "btnYes"));
+                Assert.Contains(@"Visitor: José {O'Brien} \ Jr (Guest)", Lines(pdf));
+                Assert.Contains("Badge 7", Lines(pdf));
+                Assert.DoesNotContain("_TAG>", Text(pdf));
+                Assert.Equal("288 x 216", PageSize(pdf));
+                Assert.Matches(@"IDAutomationHC39 Regular;\}[\s\S]* PASS\*55\*", new RtfFormatProvider().Export(Ui.Field<RadRichTextEditor>(pass, "txtPass").Document));
+                Assert.True(main.Enabled);
+            }
+            finally
+            {
+                ALVEVIO_Global.setWebConfigAppSetting("PARKING_BADGE_WIDTH", "8.5");
+                ALVEVIO_Global.setWebConfigAppSetting("PARKING_BADGE_HEIGHT", "11");
+            }
+        }
+
+        [Fact]
         public void WithoutALabelTemplateOnFileTheDeskSaysSoAndPrintsNothing()
         {
             string template = StoredTemplate("packageLabel.rtf");
