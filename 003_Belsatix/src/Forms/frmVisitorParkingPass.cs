@@ -29,6 +29,9 @@ namespace Belsatix.Forms
             windowTitleBar1.WindowIcon = OBRADEX_Controls.ControlsCode.iconImage.home;
             windowTitleBar1.WindowTitle = ALVEVIO_Global.getLiteral(4521);
             blnCancelled = false;
+            lblVisitorName.Text = visitorName;
+            lstDuration.DisplayMember = "Name";
+            lstParkingSpaces.DisplayMember = "Name";
             getParkingPassDurations();
             foreach (Object s in lstDuration.Items)
             {
@@ -126,7 +129,7 @@ namespace Belsatix.Forms
         private void btnCancel_Click(object sender, EventArgs e)
         {
             blnCancelled = true;
-            this.Hide();
+            this.Close();
         }
 
         private void btnAccept_Click(object sender, EventArgs e)
@@ -169,10 +172,11 @@ namespace Belsatix.Forms
                         return;
                     }
                 }
-                // The form is hidden rather than closed so the caller can still read the public
-                // fields.
+                // Closing a dialog keeps it, so the caller can still read the public fields.
+                visitorVehicle = txtVehicle.Text.Trim();
+                vehicleLicense = txtLicense.Text.Trim();
                 blnCancelled = false;
-                this.Hide();
+                this.Close();
             }
         }
 
