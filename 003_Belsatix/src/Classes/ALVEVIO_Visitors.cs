@@ -327,9 +327,6 @@ namespace Belsatix.Classes
                     {
                         _complex = ALVEVIO_Global._communityName;
                     }
-                    // In multi-complex communities " - " is appended here as well as in the line
-                    // below, so the label reads "Complex -  - Unit".
-                    _complex = _complex + " - ";
                 }
 
                 strUnitInfo = (_complex + " - " + _unit).Trim();

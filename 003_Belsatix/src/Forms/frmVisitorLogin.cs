@@ -529,10 +529,11 @@ namespace Belsatix.Forms
 
         private void lstParkingSpace_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The space the visitor's pass takes; its text keeps the " >> " usage part.
+            // The space the visitor's pass takes; its text keeps the " >> " usage part. The list's
+            // first line (no space) names none.
             item i = (item)lstParkingSpace.SelectedItem;
             _selectedParkingSpaceID = i.Id;
-            _selectedParkingSpace = i.Name;
+            _selectedParkingSpace = i.Id > 0 ? i.Name : "";
         }
 
         private void btnDeniedEntry_Click(object sender, EventArgs e)
