@@ -27,8 +27,14 @@ namespace Belsatix.Tests
         public PrintingTests(Desk desk)
         {
             this.desk = desk;
+            Printers("Package Label Printer");
+        }
+
+        /// <summary>The printers the peripheral settings name (the others none), as the program reads them at login.</summary>
+        static void Printers(params string[] entries)
+        {
             foreach (string entry in new[] { "Package Label Printer", "Visitor Badge Printer", "Parking Pass Printer" })
-                ALVEVIO_Global.setAppRegistry("Peripherals", entry, Printer);
+                ALVEVIO_Global.setAppRegistry("Peripherals", entry, entries.Contains(entry) ? Printer : "0");
         }
 
         public void Dispose()
@@ -59,7 +65,19 @@ namespace Belsatix.Tests
             }
         }
 
-        static string Text(string pdf) => Run("pdftotext", "-layout \"" + pdf + "\" -");
+        /// <summary>The page's text; a page that is a picture (the badges print the form as it shows) is read by OCR.</summary>
+        static string Text(string pdf)
+        {
+            string text = Run("pdftotext", "-layout \"" + pdf + "\" -");
+            if (text.Trim() != "")
+                return text;
+            string png = Path.GetTempFileName();
+            Run("pdftoppm", "-r 200 -png -singlefile \"" + pdf + "\" " + png);
+            text = Run("tesseract", png + ".png -");
+            File.Delete(png);
+            File.Delete(png + ".png");
+            return text;
+        }
 
         /// <summary>Runs the action and returns the PDF it printed: the first new one whose text holds the mark.</summary>
         static string Printed(string mark, Action print)
@@ -113,6 +131,36 @@ namespace Belsatix.Tests
             Ui.Field<RadGridView>(deliveries, "lvwPackages").Rows.Single(r => r.Cells["control"].Value.ToString() == label).IsCurrent = true;
             RadContextMenu menu = Ui.Field<RadContextMenu>(deliveries, "packagesMenu");
             return Ui.Answering(() => menu.Items.OfType<RadMenuItem>().Single(i => i.Text == ALVEVIO_Global.getLiteral(3436)).PerformClick());
+        }
+
+        frmVisitors OpenVisitors(string search)
+        {
+            main = desk.LogIn();
+            Ui.Field<TextBox>(main, "txtSearch").Text = search;
+            Ui.Pump(1700);
+            return Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmVisitors>().Single();
+        }
+
+        /// <summary>Checks a resident's visitor in at the desk's dialog, answering Yes to the printing questions; returns the messages.</summary>
+        static System.Collections.Generic.List<string> CheckIn(frmVisitors visitors, string resident, string visitor, Action<frmVisitorParkingPermit> permit = null)
+        {
+            RadGridView residents = Ui.Field<RadGridView>(visitors, "lvwResidents"), grid = Ui.Field<RadGridView>(visitors, "lvwVisitors");
+            residents.Rows.First(r => r.Cells["name"].Value.ToString() == resident).IsCurrent = true;
+            Ui.Pump();
+            Func<GridViewRowInfo> row = () => grid.Rows.First(r => r.Cells["name"].Value.ToString() == visitor);
+            if (row().IsCurrent && grid.Rows.Count > 1)
+                grid.Rows.First(r => r != row()).IsCurrent = true;   // so the buttons follow the visitor, as after a click
+            row().IsCurrent = true;
+            Ui.Pump(200);
+            Control button = Ui.Field<Control>(visitors, "btnLogVisitorIn");
+            if ((string)button.Tag == "LogOut")
+            {
+                Ui.Click(button);   // in from before: out first
+                row().IsCurrent = true;
+                Ui.Pump(200);
+            }
+            return Ui.Answering(() => Ui.When<frmVisitorParkingPermit>(permit ?? (p => { }),
+                () => Ui.When<frmVisitorLogin>(l => Ui.Click(Ui.Field<Control>(l, "btnLogin")), () => Ui.Click(button))), "btnYes");
         }
 
         string StoredTemplate(string name)
@@ -184,11 +232,74 @@ namespace Belsatix.Tests
             }
         }
 
+        [Fact]
+        public void AVisitorBadgePrintsAtCheckInWhenABadgePrinterIsSet()
+        {
+            Printers("Visitor Badge Printer");
+            frmVisitors visitors = OpenVisitors("perez");
+            string badge = null;
+            badge = Printed("JOHN SMITH", () => Assert.Contains(CheckIn(visitors, "Ana", "John"), m => m.Contains("Visitor: John Smith")));
+            Assert.Equal(new[] { "JOHN SMITH", "ANA PEREZ", "TOWER A", "101" }, Lines(badge).Take(4));
+            Assert.Contains("Valid thru " + DateTime.Now.ToString("MM/dd/yyyy"), Lines(badge));
+            Assert.True(main.Enabled);
+        }
+
+        [Fact]
+        public void AParkingPermitOrBadgePrintsAtCheckInFromTheTemplateOfTheVisitorsComplex()
+        {
+            Printers("Parking Pass Printer");
+            frmVisitors visitors = OpenVisitors("perez");
+            // a long-term permit, from the community's template
+            string permit = Printed("LONG TERM PARKING PERMIT", () => CheckIn(visitors, "Ana", "John", p =>
+            {
+                Ui.Field<RadioButton>(p, "optLongTermPass").Checked = true;
+                Ui.Field<TextBox>(p, "txtVehicleLT").Text = "P-12";
+                Ui.Field<DateTimePicker>(p, "dtUntilDate").Value = DateTime.Today.AddDays(2).AddHours(18);
+                Ui.Click(Ui.Field<Control>(p, "btnPrint"));
+            }));
+            string[] lines = Lines(permit);
+            Assert.Contains("Visitor: John Smith (Visitor)", lines);
+            Assert.Contains("Visiting: Ana Perez, Tower A - 101", lines);
+            Assert.Contains("Parking space: P-12", lines);
+            Assert.Contains("Valid until: " + DateTime.Today.AddDays(2).AddHours(18).ToString("MMMM dd, yyyy hh:mm tt"), lines);
+
+            // a parking badge for Tower B, from that complex's own template
+            Ui.Field<TextBox>(main, "txtSearch").Text = "green";
+            Ui.Pump(1700);
+            string badge = Printed("TOWER B VISITOR PARKING", () => CheckIn(visitors, "Paul", "Sparkle Cleaning"));
+            Assert.Contains("Visiting: Paul Green, Tower B - B-1", Lines(badge));
+            Assert.True(main.Enabled);
+        }
+
         // ------------------------------------------------------------------ the rules the jobs rest on
+
+        [Fact]
+        public void WithoutAPassTemplateOnFileTheGenericCarBadgePrints()
+        {
+            Printers("Parking Pass Printer");
+            string[] templates = new[] { "ParkingBadge_Template.rtf", "ParkingBadge_Template_2.rtf" }.Select(StoredTemplate).ToArray();
+            foreach (string template in templates)
+                File.Move(template, template + ".away");
+            try
+            {
+                foreach (string local in Directory.GetFiles(ALVEVIO_Global._mainAppDir + "templates", "*ParkingBadge*"))
+                    File.Delete(local);
+                frmVisitors visitors = OpenVisitors("chen");
+                string badge = Printed("Carl Fix", () => CheckIn(visitors, "Mark", "Carl"));
+                Assert.Contains("Visitor Harbor Point - Carl Fix", Lines(badge));
+                Assert.Contains("Visiting Tower A - 102", Lines(badge));
+            }
+            finally
+            {
+                foreach (string template in templates)
+                    File.Move(template + ".away", template);
+            }
+        }
 
         [Fact]
         public void PassTagsTakeTheVisitorsValuesAsGivenTheBarCodeItsFontAndThePageTheCommunitysPassSize()
         {
+            Printers("Parking Pass Printer");
             main = desk.LogIn();   // the desk downloads the pass templates
             ALVEVIO_Global.setWebConfigAppSetting("PARKING_BADGE_WIDTH", "4");
             ALVEVIO_Global.setWebConfigAppSetting("PARKING_BADGE_HEIGHT", "3");
