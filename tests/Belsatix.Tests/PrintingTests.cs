@@ -98,9 +98,9 @@ namespace Belsatix.Tests
 
         // ------------------------------------------------------------------ the desks
 
-        frmDeliveries OpenDeliveries(string user = "frontdesk", string password = "desk123")
+        frmDeliveries OpenDeliveries()
         {
-            main = desk.LogIn(user, password);
+            main = desk.LogIn();
             Ui.Click(Ui.Field<Control>(main, "mainMenu").Controls.Cast<MainMenuItem>().Single(i => i.MenuItemCaption == "Deliveries"));
             Ui.Pump(500);
             return Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmDeliveries>().Single();
@@ -237,8 +237,7 @@ namespace Belsatix.Tests
         {
             Printers("Visitor Badge Printer");
             frmVisitors visitors = OpenVisitors("perez");
-            string badge = null;
-            badge = Printed("JOHN SMITH", () => Assert.Contains(CheckIn(visitors, "Ana", "John"), m => m.Contains("Visitor: John Smith")));
+            string badge = Printed("JOHN SMITH", () => Assert.Contains(CheckIn(visitors, "Ana", "John"), m => m.Contains("Visitor: John Smith")));
             Assert.Equal(new[] { "JOHN SMITH", "ANA PEREZ", "TOWER A", "101" }, Lines(badge).Take(4));
             Assert.Contains("Valid thru " + DateTime.Now.ToString("MM/dd/yyyy"), Lines(badge));
             Assert.True(main.Enabled);
@@ -323,7 +322,7 @@ namespace Belsatix.Tests
         }
 
         [Fact]
-        public void WithoutALabelTemplateOnFileTheDeskSaysSoAndPrintsNothing()
+        public void WithoutALabelTemplateOnFileTheDeskSaysSo()
         {
             string template = StoredTemplate("packageLabel.rtf");
             File.Move(template, template + ".away");
