@@ -84,10 +84,15 @@ namespace Belsatix.Tests
         {
             DateTime start = DateTime.Now.AddSeconds(-2);
             print();
+            // each file is read again only while it grows
+            var read = new System.Collections.Generic.Dictionary<string, string>();
             for (DateTime until = DateTime.Now.AddSeconds(90); DateTime.Now < until; Ui.Pump(500))
-                foreach (string pdf in Directory.Exists(PdfFolder()) ? Directory.GetFiles(PdfFolder(), "*.pdf") : new string[0])
-                    if (File.GetLastWriteTime(pdf) >= start && Text(pdf).Contains(mark))
-                        return pdf;
+                foreach (FileInfo pdf in Directory.Exists(PdfFolder()) ? new DirectoryInfo(PdfFolder()).GetFiles("*.pdf") : new FileInfo[0])
+                {
+                    string key = pdf.FullName + "|" + pdf.Length;
+                    if (pdf.LastWriteTime >= start && !read.ContainsKey(key) && (read[key] = Text(pdf.FullName)).Contains(mark))
+                        return pdf.FullName;
+                }
             throw new Exception("Nothing printed with " + mark);
         }
 
