@@ -1,7 +1,7 @@
 // Stand-in for the web back office that 003_Belsatix talks to: file uploads. The client posts a
 // file (multipart form, field "file") with the folder in the query string; it is kept under
-// files/graphics/<folder>/ and served from there afterwards. An empty reply means it was stored,
-// any text is the error the client shows.
+// files/graphics/<folder>/ (a template under files/services/templates/) and served from there
+// afterwards. An empty reply means it was stored, any text is the error the client shows.
 using System;
 using System.IO;
 using System.Linq;
@@ -27,7 +27,9 @@ namespace BackOffice
                 rp.Text("text/plain", "The file could not be received.");
                 return;
             }
-            string dir = Path.Combine(new[] { store.Folder, "files", "graphics" }.Concat(folder).ToArray());
+            // a template (the label editor sends it to templates-visitors) replaces the one served under services/templates/
+            string dir = folder[0].StartsWith("templates", StringComparison.OrdinalIgnoreCase)
+                ? Path.Combine(store.Folder, "files", "services", "templates") : Path.Combine(new[] { store.Folder, "files", "graphics" }.Concat(folder).ToArray());
             Directory.CreateDirectory(dir);
             File.WriteAllBytes(Path.Combine(dir, fileName), data);
             rp.Text("text/plain", "");

@@ -609,7 +609,7 @@ namespace Belsatix.Classes
         }
         public static void printPackageLabel(string packID, string strUnit, string strTo, string strDeliveryInstructions)
         {
-            string tempFile = getLocalDirString("templates") + _communityID + "_PackageLabel.rtf";
+            string tempFile = getLocalDirString("templates") + _communityID + "_packageLabel.rtf";
             if (File.Exists(tempFile))
             {
                 frmDeliveriesPackageLabel rControl = new frmDeliveriesPackageLabel(false);
@@ -662,7 +662,7 @@ namespace Belsatix.Classes
             string communityPath = ALVEVIO_Global.getLocalDirString("templates");
             finalTemplateName = "";
             customEMail = false;
-            int Complexes = int.Parse(getAppRegistry("Complexes", "Complexes", "1"));
+            int Complexes = int.Parse(getAppRegistry("Complexes", "complexes", "1"));
 
             tempLocalFileName = templateName.Substring(0, templateName.LastIndexOf("."));
             extension = getExtension(templateName);

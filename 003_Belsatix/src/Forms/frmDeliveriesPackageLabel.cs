@@ -89,7 +89,7 @@ namespace Belsatix.Forms
             string rtfSrc = "";
             // This per-community file is the local working copy. Save writes it back, and the
             // server copy replaces it whenever the server is reachable.
-            labelTemplate = Belsatix.Classes.ALVEVIO_Global._mainAppDir + "templates\\" + Belsatix.Classes.ALVEVIO_Global._communityID + "_" + "PackageLabel.rtf";
+            labelTemplate = Belsatix.Classes.ALVEVIO_Global._mainAppDir + "templates\\" + Belsatix.Classes.ALVEVIO_Global._communityID + "_" + "packageLabel.rtf";
             string srcFile = Belsatix.Classes.ALVEVIO_Global._serverURL + "services/templates/" + templateName;
 
             // The server copy is downloaded whenever the server is OK, even if a local file
@@ -97,6 +97,7 @@ namespace Belsatix.Forms
             if (!File.Exists(labelTemplate) || Belsatix.Classes.ALVEVIO_Global._isServerOK)
             {
                 //make a copy of the original template
+                Belsatix.Classes.ALVEVIO_Global.checkIfDirExists(Belsatix.Classes.ALVEVIO_Global._mainAppDir + "templates\\");
                 Belsatix.Classes.ALVEVIO_Global.downloadFile(srcFile, labelTemplate);
             }
             // If the download failed and no local file exists, rtfSrc stays empty and the editor
@@ -182,7 +183,7 @@ namespace Belsatix.Forms
             {
                 Belsatix.Classes.ALVEVIO_Global.setWebConfigAppSetting("USES_PACKAGE_LABEL_TEMPLATE", this.optDisabled.Checked ? "0" : "1");
                 this.blnCancelled = false;
-                this.Hide();
+                this.Close();
             }
             else
             {
@@ -195,7 +196,7 @@ namespace Belsatix.Forms
         private void btnCancel_Click(object sender, EventArgs e)
         {
             this.blnCancelled = true;
-            this.Hide();
+            this.Close();
         }
 
         /// <summary>
@@ -384,7 +385,7 @@ namespace Belsatix.Forms
                 this.Height = this.windowTitleBar1.Height + this.txtLabelRuler.Height;
                 setPackLabel();
                 printRTFLabel();
-                this.Hide();
+                this.Close();
             }
         }
 
