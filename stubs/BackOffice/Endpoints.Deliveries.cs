@@ -33,14 +33,6 @@ namespace BackOffice
         }
 
         /// <summary>Every row of a table, renamed, under a root carrying success="1".</summary>
-        private void ListRows(Reply rp, string table, string root, string rowName)
-        {
-            XmlDocument doc = NewReply(root);
-            foreach (XmlElement row in store.Rows(table))
-                Copy(Root(doc), row, rowName);
-            Send(rp, doc);
-        }
-
         /// <summary>Complexes, their levels and units.</summary>
         private void GetUnits(Request rq, Reply rp)
         {

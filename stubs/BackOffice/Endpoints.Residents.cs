@@ -23,7 +23,7 @@ namespace BackOffice
             On("modules/concierge/getUserConciergeFields", GetUserConciergeFields);
             On("system/getUnitGuests", GetUnitGuests);
             On("modules/valet/getVehicles", GetVehicles);
-            On("system/getUserNotification", GetUserNotification);
+            On("system/getUserNotification", (rq, rp) => ListRows(rp, "notifications", "getUserNotification", "notification"));
         }
 
         /// <summary>A resident as the client reads it: the user row with its place, without login data.</summary>
@@ -114,14 +114,6 @@ namespace BackOffice
                     continue;
                 Copy(Root(doc), v, "vehicle");
             }
-            Send(rp, doc);
-        }
-
-        private void GetUserNotification(Request rq, Reply rp)
-        {
-            XmlDocument doc = NewReply("getUserNotification");
-            foreach (XmlElement n in store.Rows("notifications"))
-                Copy(Root(doc), n, "notification");
             Send(rp, doc);
         }
     }

@@ -22,7 +22,7 @@ namespace BackOffice
             On("interfaces/concierge_portal/setVisitorLogEntry", SetVisitorLogEntry);
             On("interfaces/concierge_portal/logVisitorOut", LogVisitorOut);
             On("interfaces/concierge_portal/getVisitorLog", GetVisitorLog);
-            On("interfaces/concierge_portal/getVisitorsType", GetVisitorsType);
+            On("interfaces/concierge_portal/getVisitorsType", (rq, rp) => ListRows(rp, "visitorTypes", "getVisitorsType", "visitorType"));
             On("system/getUsersContactEmergencyInfo", GetUsersContactEmergencyInfo);
             On("modules/valet/setVisitorParkingPass", SetVisitorParkingPass);
             On("modules/valet/setVisitorParkingPassLog", SetVisitorParkingPassLog);
@@ -164,14 +164,6 @@ namespace BackOffice
         private static string LogDate(string value)
         {
             return value == "" ? "" : ParseDate(value).ToString("M/d/yyyy h:mm:ss tt", CultureInfo.InvariantCulture);
-        }
-
-        private void GetVisitorsType(Request rq, Reply rp)
-        {
-            XmlDocument doc = NewReply("getVisitorsType");
-            foreach (XmlElement type in store.Rows("visitorTypes"))
-                Copy(Root(doc), type, "visitorType");
-            Send(rp, doc);
         }
 
         private void GetUsersContactEmergencyInfo(Request rq, Reply rp)

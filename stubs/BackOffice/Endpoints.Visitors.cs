@@ -19,7 +19,7 @@ namespace BackOffice
             On("modules/concierge/getPreauthorizeNewVisitors", (rq, rp) => PreAuthorized(rq, rp, "preauthorizedVisitors", "PreAuthorizeVisitorsList", "visitor", "note"));
             On("modules/concierge/getPreauthorizeStaff", (rq, rp) => PreAuthorized(rq, rp, "preauthorizedStaff", "getPreAuthorizeStaff", "preAuthorize", null));
             On("modules/concierge/getPreauthorizeServiceProvider", (rq, rp) => PreAuthorized(rq, rp, "serviceProviders", "getPreAuthorizeServiceProvider", "provider", "note"));
-            On("modules/concierge/getVisitorPass", GetVisitorPass);
+            On("modules/concierge/getVisitorPass", (rq, rp) => ListRows(rp, "visitorPasses", "getVisitorPass", "visitorPass"));
             On("modules/valet/getVisitorParkingPass", GetVisitorParkingPass);
             On("system/getBOLO", GetBOLO);
             On("interfaces/concierge_portal/getVisitors", GetVisitors);
@@ -104,14 +104,6 @@ namespace BackOffice
                 if (requiredChild != null)
                     EnsureChildren(e, requiredChild);
             }
-            Send(rp, doc);
-        }
-
-        private void GetVisitorPass(Request rq, Reply rp)
-        {
-            XmlDocument doc = NewReply("getVisitorPass");
-            foreach (XmlElement pass in store.Rows("visitorPasses"))
-                Copy(Root(doc), pass, "visitorPass");
             Send(rp, doc);
         }
 

@@ -128,6 +128,15 @@ namespace BackOffice
         }
 
         /// <summary>Makes sure the row has the child elements the client reads without checking.</summary>
+        /// <summary>Every row of a table, each copied as rowName under the reply's root.</summary>
+        private void ListRows(Reply rp, string table, string root, string rowName)
+        {
+            XmlDocument doc = NewReply(root);
+            foreach (XmlElement row in store.Rows(table))
+                Copy(Root(doc), row, rowName);
+            Send(rp, doc);
+        }
+
         private static void EnsureChildren(XmlElement e, params string[] names)
         {
             foreach (string name in names)
