@@ -50,70 +50,26 @@ namespace Belsatix.Tests
         frmDeliveries OpenDesk()
         {
             main = desk.LogIn();
-            Ui.Click(Ui.Field<Control>(main, "mainMenu").Controls.Cast<MainMenuItem>().Single(i => i.MenuItemCaption == "Deliveries"));
-            Ui.Pump(500);
-            deliveries = Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmDeliveries>().Single();
+            deliveries = Ui.Module<frmDeliveries>(main, "Deliveries");
             // the syncher's timers, every 2 s in the program, tick faster here
             Ui.Field<Timer>(main, "_synchToServer").Interval = Ui.Field<Timer>(deliveries, "_packageSyncher").Interval = 200;
-            Synch();
+            Ui.Synch();
             return deliveries;
         }
 
-        /// <summary>A field or property of a form, its base forms' too.</summary>
-        static T Get<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
-                FieldInfo f = t.GetField(name, flags);
-                if (f != null) return (T)f.GetValue(owner);
-                PropertyInfo p = t.GetProperty(name, flags);
-                if (p != null) return (T)p.GetValue(owner);
-            }
-            throw new MissingMemberException(name);
-        }
-
-        static void Click(object form, string button) => Ui.Click(Get<Control>(form, button));
-
         static T Child<T>(frmDeliveries deliveries) where T : Form => deliveries.Controls.OfType<T>().Single();
 
-        static void Pick(ComboBox list, long id) => list.SelectedItem = list.Items.Cast<ALVEVIO_Global.item>().Single(i => i.Id == id);
-
-        /// <summary>Lets the main window's timer run the package syncher until the desk has reloaded its lists.</summary>
-        static void Synch()
-        {
-            DateTime until = DateTime.Now.AddSeconds(30);
-            do Ui.Pump(200);
-            while (ALVEVIO_Global.getAppRegistry("Work Station\\" + ALVEVIO_Global._communityID, "Synch Up", "0") != "0" && DateTime.Now < until);
-        }
-
         static string[] Labels(RadGridView grid) => grid.Rows.Select(r => r.Cells["control"].Value.ToString()).ToArray();
-
-        /// <summary>Fills the package screen for a unit (or a location, negative) and saves; returns the messages shown.</summary>
-        static System.Collections.Generic.List<string> Fill(frmNewPackages form, long unitID, string from, string tracking, long courierID = 1, bool perishable = false)
-        {
-            if (unitID != 0)
-            {
-                Pick(Get<ComboBox>(form, "lstComplexes"), long.Parse(ALVEVIO_Global.GetUnitNode(unitID).ParentNode.ParentNode.Attributes["complexID"].Value));
-                Pick(Get<ComboBox>(form, "lstUnits"), unitID);
-                Get<ComboBox>(form, "lstResidents").SelectedIndex = 0;
-            }
-            Get<TextBox>(form, "txtFrom").Text = from;
-            Pick(Get<ComboBox>(form, "lstCouriers"), courierID);
-            Get<TextBox>(form, "txtTracking").Text = tracking;
-            Get<CheckBox>(form, "chkPerishable").Checked = perishable;
-            return Ui.Answering(() => Click(form, "btnSave"));
-        }
 
         /// <summary>Receives one package for a unit's first resident; returns its label.</summary>
         static string Receive(frmDeliveries deliveries, long unitID, string from, string tracking)
         {
-            Click(deliveries, "btnNewPackage");
+            Ui.Click(deliveries, "btnNewPackage");
             frmNewPackages form = Child<frmNewPackages>(deliveries);
-            Fill(form, unitID, from, tracking);
-            string label = Get<string>(form, "lastNewPackageID");
-            Click(form, "btnClose");
-            Synch();
+            Ui.FillPackage(form, unitID, from, tracking);
+            string label = Ui.Field<string>(form, "lastNewPackageID");
+            Ui.Click(form, "btnClose");
+            Ui.Synch();
             return label;
         }
 
@@ -165,7 +121,7 @@ namespace Belsatix.Tests
             Assert.True(ALVEVIO_Global.GetLastPackageID() >= 101);
 
             // delivered on the day the picker shows
-            Ui.Click(Ui.Field<Control>(deliveries, "btnDelivered"));
+            Ui.Click(deliveries, "btnDelivered");
             Ui.Field<DateTimePicker>(deliveries, "dtpDelivered").Value = DateTime.Now.AddDays(-1);
             Assert.Contains("T1-00000101", Labels(grid));
             Assert.DoesNotContain("W0-00000007", Labels(grid));
@@ -173,7 +129,7 @@ namespace Belsatix.Tests
             Assert.DoesNotContain("T1-00000101", Labels(grid));
 
             // search in the list, then across all packages (the delivered one too)
-            Ui.Click(Ui.Field<Control>(deliveries, "btnPending"));
+            Ui.Click(deliveries, "btnPending");
             deliveries.applySearch("Amazon");
             Assert.Equal(new[] { "W0-00000007" }, Labels(grid));
             Ui.Field<ComboBox>(deliveries, "lstSearchType").SelectedIndex = 1;
@@ -186,27 +142,27 @@ namespace Belsatix.Tests
         {
             frmDeliveries deliveries = OpenDesk();
             long last = ALVEVIO_Global.GetLastPackageID();
-            Click(deliveries, "btnNewPackage");
+            Ui.Click(deliveries, "btnNewPackage");
             frmNewPackages form = Child<frmNewPackages>(deliveries);
 
             // the recipient missing: the package is not saved
-            Assert.Contains(ALVEVIO_Global.getLiteral(60101), string.Join(" ", Fill(form, 0, "Acme", "RCV-0")));
+            Assert.Contains(ALVEVIO_Global.getLiteral(60101), string.Join(" ", Ui.FillPackage(form, 0, "Acme", "RCV-0")));
             Assert.Equal(last, ALVEVIO_Global.GetLastPackageID());
 
             // one for a resident of 101 with a note, one picked from the list of residents (Tower B)
-            Ui.When<frmDeliveriesNotes>(notes => { Get<TextBox>(notes, "txtNewNotes").Text = "Keep upright"; Click(notes, "btnSave"); }, () => Click(form, "btnNotes"));
-            Assert.Empty(Fill(form, 101, "Acme Books", "RCV-1", 1, true));
+            Ui.When<frmDeliveriesNotes>(notes => { Ui.Field<TextBox>(notes, "txtNewNotes").Text = "Keep upright"; Ui.Click(notes, "btnSave"); }, () => Ui.Click(form, "btnNotes"));
+            Assert.Empty(Ui.FillPackage(form, 101, "Acme Books", "RCV-1", 1, true));
             Ui.When<frmListOfResidents>(list =>
             {
-                RadGridView users = Get<RadGridView>(list, "lvwUsers");
+                RadGridView users = Ui.Field<RadGridView>(list, "lvwUsers");
                 users.Rows.Single(r => r.Cells["userID"].Value.ToString() == "26").IsCurrent = true;
-                Click(list, "btnSelect");
-            }, () => Click(form, "btnResidents"));
-            Assert.Equal("Paul Green", Get<ComboBox>(form, "lstResidents").Text);
-            Assert.Empty(Fill(form, 0, "Best Books", "RCV-2"));
-            Click(form, "btnClose");
+                Ui.Click(list, "btnSelect");
+            }, () => Ui.Click(form, "btnResidents"));
+            Assert.Equal("Paul Green", Ui.Field<ComboBox>(form, "lstResidents").Text);
+            Assert.Empty(Ui.FillPackage(form, 0, "Best Books", "RCV-2"));
+            Ui.Click(form, "btnClose");
             Assert.True(form.IsDisposed);
-            Synch();
+            Ui.Synch();
 
             string first = ALVEVIO_Global.GetWorkStationID() + "-" + (last + 1).ToString("00000000"), second = ALVEVIO_Global.GetWorkStationID() + "-" + (last + 2).ToString("00000000");
             Assert.Equal(last + 2, ALVEVIO_Global.GetLastPackageID());
@@ -226,15 +182,15 @@ namespace Belsatix.Tests
             RadGridView grid = Ui.Field<RadGridView>(deliveries, "lvwPackages");
             grid.Rows.Single(r => r.Cells["control"].Value.ToString() == label).IsCurrent = true;
 
-            Click(deliveries, "btnEditPackage");
+            Ui.Click(deliveries, "btnEditPackage");
             frmEditPackage form = Child<frmEditPackage>(deliveries);
-            Assert.Equal("EDT-1", Get<TextBox>(form, "txtTracking").Text);
-            Get<TextBox>(form, "txtTracking").Text = "EDT-2";
-            Get<CheckBox>(form, "chkPerishable").Checked = true;
-            Pick(Get<ComboBox>(form, "lstStorageLocations"), 2);
-            Click(form, "btnSave");
+            Assert.Equal("EDT-1", Ui.Field<TextBox>(form, "txtTracking").Text);
+            Ui.Field<TextBox>(form, "txtTracking").Text = "EDT-2";
+            Ui.Field<CheckBox>(form, "chkPerishable").Checked = true;
+            Ui.Pick(Ui.Field<ComboBox>(form, "lstStorageLocations"), 2);
+            Ui.Click(form, "btnSave");
             Assert.True(form.IsDisposed);
-            Synch();
+            Ui.Synch();
 
             XmlNode saved = Offline("xmlPackagesInboundPending.xml").SelectSingleNode("//package[@newPackageID='" + label + "']");
             Assert.Equal("EDT-2", saved.SelectSingleNode("tracking").InnerText);
@@ -248,11 +204,11 @@ namespace Belsatix.Tests
         {
             frmDeliveries deliveries = OpenDesk();
             string one = Receive(deliveries, 201, "Garden Co", "TRF-1"), two = Receive(deliveries, 301, "Garden Co", "TRF-2");
-            Click(deliveries, "btnTransferPackage");
+            Ui.Click(deliveries, "btnTransferPackage");
             frmDeliveriesTransferPackages form = Child<frmDeliveriesTransferPackages>(deliveries);
-            RadGridView pending = Get<RadGridView>(form, "lvwPending");
+            RadGridView pending = Ui.Field<RadGridView>(form, "lvwPending");
             pending.Rows.Single(r => r.Cells["control"].Value.ToString() == one).IsCurrent = true;
-            Click(form, "btnAdd");
+            Ui.Click(form, "btnAdd");
             // the scanner types a label and Enter; an unknown label is refused
             Ui.When<frmDeliveriesScan>(scan =>
             {
@@ -263,16 +219,16 @@ namespace Belsatix.Tests
                     typeof(TextBox).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(text, new object[] { new KeyPressEventArgs('\r') });
                 }
                 Assert.True(Ui.Field<Label>(scan, "lblWarning").Visible);
-                Click(scan, "btnDone");
-            }, () => Click(form, "btnScan"));
-            Assert.Equal(new[] { one, two }, Labels(Get<RadGridView>(form, "lvwDelivered")));
+                Ui.Click(scan, "btnDone");
+            }, () => Ui.Click(form, "btnScan"));
+            Assert.Equal(new[] { one, two }, Labels(Ui.Field<RadGridView>(form, "lvwDelivered")));
 
             // no storage location chosen yet
-            Assert.Contains(ALVEVIO_Global.getLiteral(60102), string.Join(" ", Ui.Answering(() => Click(form, "btnDeliver"))));
-            Get<ComboBox>(form, "lstStorageLocations").SelectedIndex = 2;
-            Click(form, "btnDeliver");
+            Assert.Contains(ALVEVIO_Global.getLiteral(60102), string.Join(" ", Ui.Answering(() => Ui.Click(form, "btnDeliver"))));
+            Ui.Field<ComboBox>(form, "lstStorageLocations").SelectedIndex = 2;
+            Ui.Click(form, "btnDeliver");
             Assert.True(form.IsDisposed);
-            Synch();
+            Ui.Synch();
 
             foreach (string label in new[] { one, two })
             {
@@ -283,14 +239,14 @@ namespace Belsatix.Tests
 
         static void Sign(frmEPad pad)
         {
-            Control surface = Get<Control>(pad, "AxeSignControl1");
+            Control surface = Ui.Field<Control>(pad, "AxeSignControl1");
             MethodInfo raise(string name) => typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
             raise("OnDoubleClick").Invoke(surface, new object[] { EventArgs.Empty });
             raise("OnMouseDown").Invoke(surface, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 20, 60, 0) });
             foreach (Point p in new[] { new Point(60, 20), new Point(100, 60), new Point(140, 20) })
                 raise("OnMouseMove").Invoke(surface, new object[] { new MouseEventArgs(MouseButtons.Left, 0, p.X, p.Y, 0) });
             raise("OnMouseUp").Invoke(surface, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 140, 20, 0) });
-            Click(pad, "btnSave");
+            Ui.Click(pad, "btnSave");
         }
 
         [Theory]
@@ -308,19 +264,19 @@ namespace Belsatix.Tests
             RadGridView grid = Ui.Field<RadGridView>(deliveries, "lvwPackages");
             grid.Rows.Single(r => r.Cells["control"].Value.ToString() == one).IsCurrent = true;
 
-            Click(deliveries, "btnDeliverPackage");
+            Ui.Click(deliveries, "btnDeliverPackage");
             frmDeliverPackage form = Child<frmDeliverPackage>(deliveries);
-            Assert.Equal(new[] { one }, Labels(Get<RadGridView>(form, "lvwDelivered")));
-            Get<RadGridView>(form, "lvwPending").Rows.Single(r => r.Cells["control"].Value.ToString() == two).IsCurrent = true;
-            Click(form, "btnAdd");
+            Assert.Equal(new[] { one }, Labels(Ui.Field<RadGridView>(form, "lvwDelivered")));
+            Ui.Field<RadGridView>(form, "lvwPending").Rows.Single(r => r.Cells["control"].Value.ToString() == two).IsCurrent = true;
+            Ui.Click(form, "btnAdd");
             Ui.When<frmEPad>(Sign, () => Ui.When<frmSignByCamera>(camera =>
             {
                 Ui.Pump(500);
                 Ui.Field<TextBox>(camera, "txtReceivedBy").Text = "Rita Gomez";
-                Click(camera, "btnSave");
-            }, () => Click(form, "btnDeliver")));
+                Ui.Click(camera, "btnSave");
+            }, () => Ui.Click(form, "btnDeliver")));
             Assert.True(form.IsDisposed);
-            Synch();
+            Ui.Synch();
 
             string signature = "MULTI_" + Stored(one).GetAttribute("packageID") + ".jpg";
             foreach (string label in new[] { one, two })
@@ -352,20 +308,20 @@ namespace Belsatix.Tests
             OnFile("T1-00000202", 201, 24, "Olga Ivanova", DateTime.Now.AddDays(-4));
             OnFile("T1-00000203", 101, 22, "Luis Perez", DateTime.Now.AddDays(-2));
             frmDeliveries deliveries = OpenDesk();
-            Ui.Click(Ui.Field<Control>(deliveries, "btnReminders"));
+            Ui.Click(deliveries, "btnReminders");
             frmDeliveriesReminder form = Child<frmDeliveriesReminder>(deliveries);
             RadGridView grid = Ui.Field<RadGridView>(form, "lvwPackages");
             ComboBox term = Ui.Field<ComboBox>(form, "lstTerm");
 
             Assert.Subset(Labels(grid).ToHashSet(), new[] { "T1-00000201", "T1-00000202", "T1-00000203" }.ToHashSet());
-            Pick(term, 3);
+            Ui.Pick(term, 3);
             string[] listed = Labels(grid);
             Assert.Contains("T1-00000201", listed);
             Assert.DoesNotContain("T1-00000203", listed);
             // Olga (201) has no way to be notified: she is listed but not sent to
             Assert.Equal("", grid.Rows.Single(r => r.Cells["control"].Value.ToString() == "T1-00000202").Cells["notifyToAddresses"].Value);
 
-            Assert.NotEmpty(Ui.Answering(() => Ui.Click(Ui.Field<Control>(form, "btnSend"))));
+            Assert.NotEmpty(Ui.Answering(() => Ui.Click(form, "btnSend")));
             Assert.True(form.IsDisposed);
             Assert.Equal("1", Stored("T1-00000201").GetAttribute("notified"));
             Assert.Equal("0", Stored("T1-00000202").GetAttribute("notified"));
@@ -394,7 +350,7 @@ namespace Belsatix.Tests
             Pending(99999, "T1-00000304", "ANS-GONE");
             Pending(long.Parse(delivered), "T1-00000302", "", true);
             deliveries.updateListOfPackages(false, "");
-            Synch();
+            Ui.Synch();
 
             Assert.Equal("ANS-ON-FILE-T1-00000303", Stored("T1-00000303").SelectSingleNode("tracking").InnerText);
             Assert.Null(Stored("T1-00000304"));
@@ -422,7 +378,7 @@ namespace Belsatix.Tests
             Assert.Null(Stored(label));
 
             deliveries.updateListOfPackages(false, "");
-            Synch();
+            Ui.Synch();
             Assert.Equal("RTR-1", Stored(label).SelectSingleNode("tracking").InnerText);
             Assert.Equal("1", Offline("xmlPackagesInboundPending.xml").SelectSingleNode("//package[@newPackageID='" + label + "']").Attributes["uploaded"].Value);
         }

@@ -53,7 +53,7 @@ namespace Belsatix.Tests
             Ui.Field<TextBox>(login, "txtUsername").Text = user;
             Ui.Field<TextBox>(login, "txtPassword").Text = password;
             Ui.Field<CheckBox>(login, "chkRememberCredential").Checked = remember;
-            Ui.Click(Ui.Field<Control>(login, "btnLogin"));
+            Ui.Click(login, "btnLogin");
             Ui.Pump();
             return Application.OpenForms.OfType<frmMain>().FirstOrDefault();
         }
@@ -75,14 +75,76 @@ namespace Belsatix.Tests
             } while (DateTime.Now < until);
         }
 
+        /// <summary>A field or property of a form, its base forms' too.</summary>
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly;
+                FieldInfo f = t.GetField(name, flags);
+                if (f != null) return (T)f.GetValue(owner);
+                PropertyInfo p = t.GetProperty(name, flags);
+                if (p != null) return (T)p.GetValue(owner);
+            }
+            throw new MissingMemberException(name);
         }
 
         public static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Clicks a form's control, named as its field.</summary>
+        public static void Click(object form, string name) => Click(Field<Control>(form, name));
+
+        /// <summary>Chooses the entry of one of the program's ID/name lists that has the ID.</summary>
+        public static void Pick(ComboBox list, long id) => list.SelectedItem = list.Items.Cast<ALVEVIO_Global.item>().Single(i => i.Id == id);
+
+        /// <summary>The screen of type T that the main window holds.</summary>
+        public static T Shown<T>(frmMain main) where T : Form => Field<Control>(main, "pnlContent").Controls.OfType<T>().Single();
+
+        /// <summary>Opens a side-menu module by its caption; returns its screen.</summary>
+        public static T Module<T>(frmMain main, string caption) where T : Form
+        {
+            Click(Field<Control>(main, "mainMenu").Controls.Cast<OBRADEX_Controls.MainMenuItem>().Single(i => i.MenuItemCaption == caption));
+            Pump(500);
+            return Shown<T>(main);
+        }
+
+        /// <summary>Lets the main window's timer run the package syncher until it has nothing left to send.</summary>
+        public static void Synch()
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            do Pump(200);
+            while (ALVEVIO_Global.getAppRegistry("Work Station\\" + ALVEVIO_Global._communityID, "Synch Up", "0") != "0" && DateTime.Now < until);
+        }
+
+        /// <summary>Fills the package screen for a unit (or a location, negative) and saves; returns the messages shown.</summary>
+        public static List<string> FillPackage(frmNewPackages form, long unitID, string from, string tracking, long courierID = 1, bool perishable = false)
+        {
+            if (unitID != 0)
+            {
+                Pick(Field<ComboBox>(form, "lstComplexes"), long.Parse(ALVEVIO_Global.GetUnitNode(unitID).ParentNode.ParentNode.Attributes["complexID"].Value));
+                Pick(Field<ComboBox>(form, "lstUnits"), unitID);
+                Field<ComboBox>(form, "lstResidents").SelectedIndex = 0;
+            }
+            Field<TextBox>(form, "txtFrom").Text = from;
+            Pick(Field<ComboBox>(form, "lstCouriers"), courierID);
+            Field<TextBox>(form, "txtTracking").Text = tracking;
+            Field<CheckBox>(form, "chkPerishable").Checked = perishable;
+            return Answering(() => Click(form, "btnSave"));
+        }
+
+        /// <summary>Runs xdotool on the test's display; returns what it prints.</summary>
+        public static string Xdotool(string arguments)
+        {
+            var run = new System.Diagnostics.ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = System.Diagnostics.Process.Start(run))
+            {
+                string output = p.StandardOutput.ReadToEnd().Trim();
+                p.WaitForExit();
+                return output;
+            }
         }
 
         /// <summary>

@@ -75,17 +75,6 @@ namespace Belsatix.Tests
             }
         }
 
-        static void Pick(ComboBox list, long id) => list.SelectedItem = list.Items.Cast<ALVEVIO_Global.item>().Single(i => i.Id == id);
-
-        static void Click(Control form, string name) => Ui.Click(Ui.Field<Control>(form, name));
-
-        T Module<T>(string caption) where T : Form
-        {
-            Ui.Click(Ui.Field<Control>(main, "mainMenu").Controls.Cast<MainMenuItem>().Single(i => i.MenuItemCaption == caption));
-            Ui.Pump(500);
-            return Ui.Field<Control>(main, "pnlContent").Controls.OfType<T>().Single();
-        }
-
         /// <summary>Starts the program with the back office stopped and logs in; returns the messages shown.</summary>
         System.Collections.Generic.List<string> LogInOffline(string user, string password)
         {
@@ -94,16 +83,9 @@ namespace Belsatix.Tests
             var said = Ui.Answering(() => { login = new frmLogin(); login.Show(); });
             Ui.Field<TextBox>(login, "txtUsername").Text = user;
             Ui.Field<TextBox>(login, "txtPassword").Text = password;
-            said.AddRange(Ui.Answering(() => Click(login, "btnLogin")));
+            said.AddRange(Ui.Answering(() => Ui.Click(login, "btnLogin")));
             main = Application.OpenForms.OfType<frmMain>().FirstOrDefault();
             return said;
-        }
-
-        static void Synch()
-        {
-            DateTime until = DateTime.Now.AddSeconds(30);
-            do Ui.Pump(200);
-            while (ALVEVIO_Global.getAppRegistry("Work Station\\" + ALVEVIO_Global._communityID, "Synch Up", "0") != "0" && DateTime.Now < until);
         }
 
         // ------------------------------------------------------------------ one test a job
@@ -132,7 +114,7 @@ namespace Belsatix.Tests
         public void OfflineTheLastUserWorksFromTheCacheAndAPackageReceivedWaitsForTheBackOffice()
         {
             main = desk.LogIn();
-            Module<frmDeliveries>("Deliveries");
+            Ui.Module<frmDeliveries>(main, "Deliveries");
             ALVEVIO_Global.setAppRegistry(Key, "First Time", "0");
             Cycle();
             desk.CloseAll();
@@ -144,7 +126,7 @@ namespace Belsatix.Tests
             Assert.Equal(ALVEVIO_Global.getLiteral(2935), Ui.Field<Label>(main, "lblOnline").Text);
 
             // the visitors desk finds the residents and their visitors in the cache
-            frmVisitors visitors = Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmVisitors>().Single();
+            frmVisitors visitors = Ui.Shown<frmVisitors>(main);
             Ui.Field<TextBox>(main, "txtSearch").Text = "101";
             Ui.Pump(1700);
             Ui.Field<RadGridView>(visitors, "lvwResidents").Rows.First(r => r.Cells["name"].Value.ToString() == "Ana").IsCurrent = true;
@@ -152,18 +134,12 @@ namespace Belsatix.Tests
             Assert.Contains(Ui.Field<RadGridView>(visitors, "lvwVisitors").Rows, r => r.Cells["name"].Value.ToString() == "John");
 
             // the deliveries desk lists the cached packages and keeps one received now
-            frmDeliveries deliveries = Module<frmDeliveries>("Deliveries");
+            frmDeliveries deliveries = Ui.Module<frmDeliveries>(main, "Deliveries");
             Assert.Contains(Ui.Field<RadGridView>(deliveries, "lvwPackages").Rows, r => r.Cells["control"].Value.ToString() == "W0-00000007");
-            Click(deliveries, "btnNewPackage");
+            Ui.Click(deliveries, "btnNewPackage");
             frmNewPackages form = deliveries.Controls.OfType<frmNewPackages>().Single();
-            Pick(Ui.Field<ComboBox>(form, "lstComplexes"), 1);
-            Pick(Ui.Field<ComboBox>(form, "lstUnits"), 101);
-            Ui.Field<ComboBox>(form, "lstResidents").SelectedIndex = 0;
-            Ui.Field<TextBox>(form, "txtFrom").Text = "Offline Books";
-            Pick(Ui.Field<ComboBox>(form, "lstCouriers"), 1);
-            Ui.Field<TextBox>(form, "txtTracking").Text = "OFFLINE-1";
-            Assert.Empty(Ui.Answering(() => Click(form, "btnSave")));
-            Click(form, "btnClose");
+            Assert.Empty(Ui.FillPackage(form, 101, "Offline Books", "OFFLINE-1"));
+            Ui.Click(form, "btnClose");
             XmlDocument kept = new XmlDocument();
             kept.Load(Dir + "xmlPackagesInboundPending.xml");
             XmlElement package = (XmlElement)kept.SelectSingleNode("//package[tracking='OFFLINE-1']");
@@ -174,9 +150,9 @@ namespace Belsatix.Tests
             BackOn();
             DateTime until = DateTime.Now.AddSeconds(10);
             while (!ALVEVIO_Global._isServerOK && DateTime.Now < until) Ui.Pump(200);
-            Click(deliveries, "btnNewPackage");
-            Click(deliveries.Controls.OfType<frmNewPackages>().Single(), "btnClose");
-            Synch();
+            Ui.Click(deliveries, "btnNewPackage");
+            Ui.Click(deliveries.Controls.OfType<frmNewPackages>().Single(), "btnClose");
+            Ui.Synch();
             XmlElement sent = desk.Server.Store.Rows("packages").SingleOrDefault(p => p.SelectSingleNode("tracking")?.InnerText == "OFFLINE-1");
             Assert.NotNull(sent);
             Assert.Equal("Offline Books", sent.GetAttribute("from"));
@@ -219,7 +195,7 @@ namespace Belsatix.Tests
             // a visitor's pass from Bay View (the community's code closes the pass: WXXK4 = 1002)
             desk.CloseAll();
             main = desk.LogIn();
-            frmVisitors visitors = Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmVisitors>().Single();
+            frmVisitors visitors = Ui.Shown<frmVisitors>(main);
             string code = ALVEVIO_Global.encryptPassCode(0, ALVEVIO_Global.visitorPassType.PASS_TYPE_PERMANENT_VISITOR, 1, DateTime.Today.AddDays(30), 21, 1) + "WXXK4";
             string seen = null;
             var timer = new Timer { Interval = 100 };
@@ -227,7 +203,7 @@ namespace Belsatix.Tests
             {
                 if (seen != null || !Ui.Field<Panel>(visitors, "pnlMessage").Visible) return;
                 seen = Ui.Field<Label>(visitors, "lblPassVisitorName").Text;
-                Click(visitors, "btnPassOK");
+                Ui.Click(visitors, "btnPassOK");
             };
             timer.Start();
             Ui.Answering(() => { Ui.Field<TextBox>(main, "txtSearch").Text = code; Ui.Pump(2500); });

@@ -106,27 +106,17 @@ namespace Belsatix.Tests
         frmDeliveries OpenDeliveries()
         {
             main = desk.LogIn();
-            Ui.Click(Ui.Field<Control>(main, "mainMenu").Controls.Cast<MainMenuItem>().Single(i => i.MenuItemCaption == "Deliveries"));
-            Ui.Pump(500);
-            return Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmDeliveries>().Single();
+            return Ui.Module<frmDeliveries>(main, "Deliveries");
         }
-
-        static void Pick(ComboBox list, long id) => list.SelectedItem = list.Items.Cast<ALVEVIO_Global.item>().Single(i => i.Id == id);
 
         /// <summary>Receives a package for unit 101's first resident; the label prints as it is saved.</summary>
         static string Receive(frmDeliveries deliveries, string tracking)
         {
-            Ui.Click(Ui.Field<Control>(deliveries, "btnNewPackage"));
+            Ui.Click(deliveries, "btnNewPackage");
             frmNewPackages form = deliveries.Controls.OfType<frmNewPackages>().Single();
-            Pick(Ui.Field<ComboBox>(form, "lstComplexes"), 1);
-            Pick(Ui.Field<ComboBox>(form, "lstUnits"), 101);
-            Ui.Field<ComboBox>(form, "lstResidents").SelectedIndex = 0;
-            Ui.Field<TextBox>(form, "txtFrom").Text = "Acme Books";
-            Pick(Ui.Field<ComboBox>(form, "lstCouriers"), 1);
-            Ui.Field<TextBox>(form, "txtTracking").Text = tracking;
-            string label = null;
-            Ui.Answering(() => { Ui.Click(Ui.Field<Control>(form, "btnSave")); label = Ui.Field<string>(form, "lastNewPackageID"); });
-            Ui.Click(Ui.Field<Control>(form, "btnClose"));
+            Ui.FillPackage(form, 101, "Acme Books", tracking);
+            string label = Ui.Field<string>(form, "lastNewPackageID");
+            Ui.Click(form, "btnClose");
             return label;
         }
 
@@ -143,7 +133,7 @@ namespace Belsatix.Tests
             main = desk.LogIn();
             Ui.Field<TextBox>(main, "txtSearch").Text = search;
             Ui.Pump(1700);
-            return Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmVisitors>().Single();
+            return Ui.Shown<frmVisitors>(main);
         }
 
         /// <summary>Checks a resident's visitor in at the desk's dialog, answering Yes to the printing questions; returns the messages.</summary>
@@ -165,7 +155,7 @@ namespace Belsatix.Tests
                 Ui.Pump(200);
             }
             return Ui.Answering(() => Ui.When<frmVisitorParkingPermit>(permit ?? (p => { }),
-                () => Ui.When<frmVisitorLogin>(l => Ui.Click(Ui.Field<Control>(l, "btnLogin")), () => Ui.Click(button))), "btnYes");
+                () => Ui.When<frmVisitorLogin>(l => Ui.Click(l, "btnLogin"), () => Ui.Click(button))), "btnYes");
         }
 
         string StoredTemplate(string name)
@@ -213,10 +203,10 @@ namespace Belsatix.Tests
                         text.Insert(Environment.NewLine + "MAIL ROOM" + Environment.NewLine);
                         Ui.Field<CheckBox>(editor, "chkBarCodeTag").Checked = true;
                         Ui.Field<RadioButton>(editor, "optEnabled").Checked = true;
-                        Assert.Empty(Ui.Answering(() => Ui.Click(Ui.Field<Control>(editor, "btnSave"))));
-                    }, () => Ui.Click(Ui.Field<Control>(settings, "btnPackageLabel")));
-                    Ui.Click(Ui.Field<Control>(settings, "btnCancel"));
-                }, () => Ui.Click(Ui.Field<Control>(main, "btnSettings")));
+                        Assert.Empty(Ui.Answering(() => Ui.Click(editor, "btnSave")));
+                    }, () => Ui.Click(settings, "btnPackageLabel"));
+                    Ui.Click(settings, "btnCancel");
+                }, () => Ui.Click(main, "btnSettings"));
 
                 // uploaded: the label's size, the bar code in its font, the reference gone
                 string saved = File.ReadAllText(StoredTemplate("packageLabel.rtf"));
@@ -259,7 +249,7 @@ namespace Belsatix.Tests
                 Ui.Field<RadioButton>(p, "optLongTermPass").Checked = true;
                 Ui.Field<TextBox>(p, "txtVehicleLT").Text = "P-12";
                 Ui.Field<DateTimePicker>(p, "dtUntilDate").Value = DateTime.Today.AddDays(2).AddHours(18);
-                Ui.Click(Ui.Field<Control>(p, "btnPrint"));
+                Ui.Click(p, "btnPrint");
             }));
             string[] lines = Lines(permit);
             Assert.Contains("Visitor: John Smith (Visitor)", lines);

@@ -142,10 +142,10 @@ namespace Belsatix.Tests
             {
                 try
                 {
-                    Xdotool("search --sync --onlyvisible --name \"^A new version is available\"");
-                    string ok = Xdotool("search --sync --onlyvisible --name ^OK$").Split('\n').First();
+                    Ui.Xdotool("search --sync --onlyvisible --name \"^A new version is available\"");
+                    string ok = Ui.Xdotool("search --sync --onlyvisible --name ^OK$").Split('\n').First();
                     System.Threading.Thread.Sleep(500);
-                    Xdotool("mousemove --window " + ok + " 5 5 click 1");
+                    Ui.Xdotool("mousemove --window " + ok + " 5 5 click 1");
 
                     Assert.True(program.WaitForExit(20000));
                     Assert.Equal(1, program.ExitCode);
@@ -157,17 +157,6 @@ namespace Belsatix.Tests
                 }
             }
             Assert.Contains(">2.0.0.0<", File.ReadAllText(home + "/.mono/registry/CurrentUser/software/jaldador/belsatix/version/values.xml"));
-        }
-
-        static string Xdotool(string arguments)
-        {
-            var run = new System.Diagnostics.ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var p = System.Diagnostics.Process.Start(run))
-            {
-                string output = p.StandardOutput.ReadToEnd().Trim();
-                p.WaitForExit();
-                return output;
-            }
         }
 
         [Fact]
@@ -239,7 +228,7 @@ namespace Belsatix.Tests
         {
             ALVEVIO_Global.setAppRegistry("Peripherals", "ID Scanner", "1");
             frmMain main = desk.LogIn();
-            frmVisitors visitors = Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmVisitors>().Single();
+            frmVisitors visitors = Ui.Shown<frmVisitors>(main);
             Ui.Field<TextBox>(main, "txtSearch").Text = "perez";
             Ui.Pump(2000);
             Ui.Field<RadGridView>(visitors, "lvwResidents").Rows[0].IsCurrent = true;

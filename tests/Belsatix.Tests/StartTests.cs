@@ -27,7 +27,7 @@ namespace Belsatix.Tests
         static void Type(frmServerURL dialog, string url, string button)
         {
             Ui.Field<TextBox>(dialog, "txtServerURL").Text = url;
-            Ui.Click(Ui.Field<Control>(dialog, button));
+            Ui.Click(dialog, button);
         }
 
         [Fact]
@@ -69,10 +69,10 @@ namespace Belsatix.Tests
             {
                 try
                 {
-                    string window = Xdotool("search --sync --onlyvisible --name ^Server$").Split('\n').First();
+                    string window = Ui.Xdotool("search --sync --onlyvisible --name ^Server$").Split('\n').First();
                     System.Threading.Thread.Sleep(1000);
                     // the middle of Cancel, as Mono places the dialog's title bar window
-                    Xdotool("mousemove --window " + window + " 392 185 click 1");
+                    Ui.Xdotool("mousemove --window " + window + " 392 185 click 1");
 
                     Assert.True(program.WaitForExit(20000));
                     Assert.Equal(1, program.ExitCode);
@@ -86,17 +86,6 @@ namespace Belsatix.Tests
             Assert.DoesNotContain("http", System.IO.File.ReadAllText(home + "/.mono/registry/CurrentUser/software/jaldador/belsatix/communities/_default/values.xml"));
         }
 
-        static string Xdotool(string arguments)
-        {
-            var run = new System.Diagnostics.ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (var p = System.Diagnostics.Process.Start(run))
-            {
-                string output = p.StandardOutput.ReadToEnd().Trim();
-                p.WaitForExit();
-                return output;
-            }
-        }
-
         [Fact]
         public void LoginOpensTheMainWindowWithTheServersMenuAndTheFirstModule()
         {
@@ -108,7 +97,7 @@ namespace Belsatix.Tests
             Assert.False(Application.OpenForms.OfType<frmLogin>().Single().Visible);
             string[] menu = Ui.Field<Control>(main, "mainMenu").Controls.Cast<MainMenuItem>().Select(i => i.MenuItemCaption).ToArray();
             Assert.Equal(new[] { "Visitors", "Deliveries", "Valet", "Residents" }, menu);
-            Assert.Equal(21207L, Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmVisitors>().Single().Tag);
+            Assert.Equal(21207L, Ui.Shown<frmVisitors>(main).Tag);
             Assert.Equal("Online", Ui.Field<Label>(main, "lblOnline").Text);
             Assert.Equal(1, Ui.Field<RoundActionButton>(main, "btnMessages").bubbleText);
             Assert.Equal(1, Ui.Field<RoundActionButton>(main, "btnShiftNotes").bubbleText);
@@ -188,7 +177,7 @@ namespace Belsatix.Tests
 
         static MainMenuItem SessionItem(frmMain main, string target)
         {
-            Ui.Click(Ui.Field<Control>(main, "btnLoggedUser"));
+            Ui.Click(main, "btnLoggedUser");
             Ui.Pump();
             return Ui.Field<Control>(main, "pnlSessionMenu").Controls.Cast<MainMenuItem>().Single(i => i.MenuItemTarget == target);
         }

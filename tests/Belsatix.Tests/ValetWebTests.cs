@@ -86,7 +86,7 @@ namespace Belsatix.Tests
         {
             Ui.Click(Item(main, target));
             Ui.Pump();
-            T form = Ui.Field<Control>(main, "pnlContent").Controls.OfType<T>().Single();
+            T form = Ui.Shown<T>(main);
             opened.Add(form);
             return form;
         }
@@ -183,7 +183,7 @@ namespace Belsatix.Tests
             Ui.Click(Item(main, "residents"));
             Assert.Contains("Signed in as Site Admin", Page(Browser(main, 147)));
 
-            Ui.Click(Ui.Field<Control>(main, "btnMessages"));
+            Ui.Click(main, "btnMessages");
             Assert.Contains("Front Desk Lobby light out new", Page(Browser(main, 22001)));
         }
 
@@ -195,7 +195,7 @@ namespace Belsatix.Tests
             {
                 Ui.Pump(1500);
                 Assert.Equal("Calling...", Ui.Field<Label>(call, "lblCalling").Text);
-                Ui.Click(Ui.Field<Control>(call, "btnHangUp"));
+                Ui.Click(call, "btnHangUp");
             }, () => ALVEVIO_Global.makePhoneCall(main, "Ana Perez", "(305) 555-2001"));
 
             Assert.Contains("3055552001", Row("phoneCalls", "callID", "1")?.GetAttribute("phoneNumber"));
@@ -278,13 +278,13 @@ namespace Belsatix.Tests
                 Assert.Equal(2, Ui.Field<RoundActionButton>(main, "btnMessages").bubbleText);
                 Assert.Equal(1, Ui.Field<RoundActionButton>(main, "btnShiftNotes").bubbleText);
 
-                Ui.Click(Ui.Field<Control>(main, "btnMessages"));
+                Ui.Click(main, "btnMessages");
                 string inbox = Page(Browser(main, 22001));
                 Assert.Contains("Site Admin Gym open new", inbox);
                 Assert.Contains("Site Admin Read one read", inbox);
                 Assert.DoesNotContain("Sent one", inbox);
                 Assert.DoesNotContain("Not mine", inbox);
-                Ui.Click(Ui.Field<Control>(main, "btnShiftNotes"));
+                Ui.Click(main, "btnShiftNotes");
                 string shift = Page(Browser(main, 2547));
                 Assert.Contains("Site Admin Door sticks new", shift);
                 Assert.DoesNotContain("Other desk", shift);
@@ -303,7 +303,7 @@ namespace Belsatix.Tests
             Ui.Click(Item(main, "residents"));
             Ui.Pump(1500);
 
-            frmWebBrowser2 browser = Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmWebBrowser2>().Single();
+            frmWebBrowser2 browser = Ui.Shown<frmWebBrowser2>(main);
             Assert.False(browser.Visible);
             Assert.Equal("", Page(browser));
         }

@@ -34,7 +34,7 @@ namespace Belsatix.Tests
             for (int i = 0; i + 1 < settings.Length; i += 2)
                 old[i + 1] = Setting(settings[i], settings[i + 1]);
             main = desk.LogIn();
-            visitors = Ui.Field<Control>(main, "pnlContent").Controls.OfType<frmVisitors>().Single();
+            visitors = Ui.Shown<frmVisitors>(main);
             for (int i = 0; i + 1 < settings.Length; i += 2)
                 Setting(settings[i], old[i + 1]);
         }
@@ -79,9 +79,7 @@ namespace Belsatix.Tests
             Ui.Pump(200);
         }
 
-        static void Click(Control form, string button) => Ui.Click(Ui.Field<Control>(form, button));
-
-        void Desk(string button) => Click(visitors, button);
+        void Desk(string button) => Ui.Click(visitors, button);
 
         /// <summary>Clicks an item of a grid's context menu.</summary>
         void Menu(string menu, int item)
@@ -151,7 +149,7 @@ namespace Belsatix.Tests
             Resident("Ana");
             Desk("btnAddVisitor");
             frmVisitor add = visitors.Controls.OfType<frmVisitor>().Single();
-            var empty = Ui.Answering(() => Click(add, "btnSave"));
+            var empty = Ui.Answering(() => Ui.Click(add, "btnSave"));
             Ui.Field<TextBox>(add, "txtName").Text = "Peter";
             Ui.Field<TextBox>(add, "txtLastname").Text = "Parker";
             Ui.Field<TextBox>(add, "txtLicense").Text = "d1234567";
@@ -159,7 +157,7 @@ namespace Belsatix.Tests
             Ui.Field<TextBox>(add, "txtLicensePlate").Text = "PPK123";
             Ui.Field<TextBox>(add, "txtPhone").Text = "305-555-7001";   // pasted with dashes
             Ui.Field<TextBox>(add, "txtNotes").Text = "Friend of Ana";
-            var badPhone = Ui.Answering(() => Click(add, "btnSave"));
+            var badPhone = Ui.Answering(() => Ui.Click(add, "btnSave"));
             Ui.Field<TextBox>(add, "txtPhone").Text = "3055557001";
             int outbox = OutboxCount;
             Ui.When<frmVisitorRestrictions>(r =>
@@ -169,8 +167,8 @@ namespace Belsatix.Tests
                 Ui.Field<CheckBox>(r, "chkMonday").Checked = true;
                 Ui.Field<CheckBox>(r, "chkWednesday").Checked = true;
                 Ui.Field<DateTimePicker>(r, "dtAccessUntil").Value = DateTime.Today.AddDays(60);
-                Click(r, "btnSave");
-            }, () => Ui.When<frmVisitorLogin>(l => Click(l, "btnLogin"), () => Click(add, "btnSave")));
+                Ui.Click(r, "btnSave");
+            }, () => Ui.When<frmVisitorLogin>(l => Ui.Click(l, "btnLogin"), () => Ui.Click(add, "btnSave")));
 
             Assert.Contains(ALVEVIO_Global.getLiteral((long)NonResidentsLiterals.TXT_PLEASE_ENTER_YOUR_FIRST_NAME), empty.Single());
             Assert.Contains(ALVEVIO_Global.getLiteral((long)NonResidentsLiterals.TXT_INVALID_PHONE_NUMBER), badPhone.Single());
@@ -202,9 +200,9 @@ namespace Belsatix.Tests
             {
                 Ui.Field<RadioButton>(r, "optPermanent").Checked = true;
                 Ui.Field<CheckBox>(r, "chkAllowPackages").Checked = true;
-                Click(r, "btnSave");
-            }, () => Click(edit, "btnRestrictions"));
-            Click(edit, "btnSave");
+                Ui.Click(r, "btnSave");
+            }, () => Ui.Click(edit, "btnRestrictions"));
+            Ui.Click(edit, "btnSave");
 
             Assert.Equal("Clean Co", Stored("visitors", "visitorID", 2).GetAttribute("company"));
             XmlElement access = Stored("visitorPermissions", "permissionID", 2);
@@ -224,7 +222,7 @@ namespace Belsatix.Tests
             Ui.When<frmVisitorLogin>(l =>
             {
                 Ui.Field<TextBox>(l, "txtPartyOf").Text = "2";
-                Click(l, "btnLogin");
+                Ui.Click(l, "btnLogin");
             }, () => Desk("btnLogVisitorIn"));
 
             XmlElement visit = OpenLog(3);
@@ -264,7 +262,7 @@ namespace Belsatix.Tests
             Ui.When<frmVisitorDeniedEntry>(d =>
             {
                 Ui.Field<RadioButton>(d, "optResident").Checked = true;
-                Click(d, "btnOK");
+                Ui.Click(d, "btnOK");
             }, () => Desk("btnDeniedEntry"));
 
             XmlElement denied = desk.Server.Store.Rows("visitorLogs").Skip(logs).Single();
@@ -283,14 +281,14 @@ namespace Belsatix.Tests
             Ui.When<frmVisitorLogin>(l =>
             {
                 space = Ui.Field<ComboBox>(l, "lstParkingSpace").Text;
-                Click(l, "btnLogin");
+                Ui.Click(l, "btnLogin");
             }, () => Ui.When<frmVisitorParkingPass>(p =>
             {
-                Click(p, "btnAccept");                // yes, she needs a pass
+                Ui.Click(p, "btnAccept");                // yes, she needs a pass
                 Ui.Field<ComboBox>(p, "lstDuration").SelectedIndex = 1;
                 Ui.Field<TextBox>(p, "txtVehicle").Text = "Grey Kia Rio";
                 Ui.Field<TextBox>(p, "txtLicense").Text = "KIA777";
-                Click(p, "btnAccept");
+                Ui.Click(p, "btnAccept");
             }, () => Desk("btnLogVisitorIn")));
 
             XmlElement pass = desk.Server.Store.Where("parkingPasses", "visitorID", 2).Last();
@@ -320,7 +318,7 @@ namespace Belsatix.Tests
             while (!Ui.Field<Panel>(visitors, "pnlPassData").Visible && DateTime.Now < until)
                 Ui.Pump(100);
             Assert.Equal("John Smith", Ui.Field<Label>(visitors, "lblPassVisitorName").Text);
-            Click(visitors, "btnPassOK");
+            Ui.Click(visitors, "btnPassOK");
             Ui.Pump(1000);
 
             Assert.Equal("21", OpenLog(1).GetAttribute("userID"));
@@ -339,7 +337,7 @@ namespace Belsatix.Tests
             {
                 logs = f;
                 rows = Ui.Field<RadGridView>(f, "lvwLogs").Rows.ToList();
-                Click(f, "btnClose");
+                Ui.Click(f, "btnClose");
             }, () => Desk("btnVisitorLogs"));
 
             Assert.Equal("John Smith", Ui.Field<Label>(logs, "lblVisitorName").Text);
@@ -356,7 +354,7 @@ namespace Belsatix.Tests
             Assert.Equal(new[] { "Jack Doe", "Unknown courier" }, bolo.Rows.Select(r => r.Cells["boloName"].Value.ToString()));
             bolo.Rows[1].IsCurrent = true;
             frmBOLO detail = null;
-            Ui.When<frmBOLO>(f => { detail = f; Click(f, "btnClose"); }, () =>
+            Ui.When<frmBOLO>(f => { detail = f; Ui.Click(f, "btnClose"); }, () =>
                 typeof(frmVisitors).GetMethod("lvwBOLO_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(visitors, new object[] { bolo, null }));
 
             Assert.Equal(new[] { "Unknown courier", "White van", "Do not hand over packages; call the manager" },
@@ -374,18 +372,18 @@ namespace Belsatix.Tests
             Desk("btnVisitorLookUp");
             frmVisitorVehicleLookUp look = visitors.Controls.OfType<frmVisitorVehicleLookUp>().Single();
             Ui.Field<TextBox>(look, "txtSearch").Text = "smi";
-            Click(look, "btnSearch");
+            Ui.Click(look, "btnSearch");
             Assert.Contains(Ui.Field<RadGridView>(look, "lvwLookUp").Rows, r => r.Cells["visitor"].Value.ToString() == "John Smith" && r.Cells["visitingUnit"].Value.ToString() == "Pool");
-            Click(look, "btnClose");
+            Ui.Click(look, "btnClose");
 
             Desk("btnVehicleLookUp");
             look = visitors.Controls.OfType<frmVisitorVehicleLookUp>().Single(f => !f.IsDisposed);
             Ui.Field<TextBox>(look, "txtSearch").Text = "fo";
-            Click(look, "btnSearch");
+            Ui.Click(look, "btnSearch");
             Assert.Equal(new[] { "Ford Focus Blue - FOC5678:Mark Chen:102:P-20" }, Ui.Field<RadGridView>(look, "lvwLookUp").Rows
                 .Select(r => r.Cells["vehicle"].Value + ":" + r.Cells["owner"].Value + ":" + r.Cells["unit"].Value + ":" + r.Cells["parkingSpace"].Value));
             Ui.Field<TextBox>(look, "txtSearch").Text = "xyz9";
-            Click(look, "btnSearch");
+            Ui.Click(look, "btnSearch");
             Assert.Contains(Ui.Field<RadGridView>(look, "lvwLookUp").Rows, r => r.Cells["owner"].Value.ToString().StartsWith("John Smith"));
         }
 
@@ -402,7 +400,7 @@ namespace Belsatix.Tests
                 Ui.Field<ListView>(info, "lvwContacts").Items.Cast<ListViewItem>().Select(i => i.Text + ":" + i.SubItems[2].Text));
             Assert.Equal("Call before sending anyone up", Ui.Field<TextBox>(info, "txtHome").Text);
             Assert.Equal("Coastal Insurance", Ui.Field<Label>(info, "lblInsurance").Text);
-            Click(info, "btnClose");
+            Ui.Click(info, "btnClose");
             Assert.False(visitors.transparentBG.Visible);
         }
 
@@ -451,7 +449,7 @@ namespace Belsatix.Tests
                 Visitor("Carl");
                 Menu("visitorsMenu", 0);
                 frmVisitor edit = visitors.Controls.OfType<frmVisitor>().Single();
-                Ui.When<frmCamera>(Snap, () => Click(edit, "btnPhoto"));
+                Ui.When<frmCamera>(Snap, () => Ui.Click(edit, "btnPhoto"));
                 Assert.Equal(new[] { 320, 480 }, new[] { Ui.Field<PictureBox>(edit, "picVisitor").Image.Width, Ui.Field<PictureBox>(edit, "picVisitor").Image.Height });
                 Assert.NotNull(desk.Server.Store.FindFile("graphics/visitors/V-3.jpg"));
             }
@@ -464,7 +462,7 @@ namespace Belsatix.Tests
         static void Snap(frmCamera camera)
         {
             Ui.Pump(500);   // a few frames
-            Click(camera, "btnSave");
+            Ui.Click(camera, "btnSave");
         }
 
         // ---------------------------------------------------------------- rules
@@ -479,7 +477,7 @@ namespace Belsatix.Tests
                 if (!Ui.Field<Panel>(visitors, "pnlMessage").Visible)
                     return;
                 seen.Add(Ui.Field<Panel>(visitors, "pnlPassInvalid").Visible ? Ui.Field<Label>(visitors, "lblPassInvalid").Text : "OK " + Ui.Field<Label>(visitors, "lblPassVisitorName").Text);
-                Click(visitors, "btnPassOK");
+                Ui.Click(visitors, "btnPassOK");
             };
             timer.Start();
             try { seen.AddRange(Ui.Answering(() => { Ui.Field<TextBox>(main, "txtSearch").Text = code; Ui.Pump(2500); })); }
@@ -510,17 +508,17 @@ namespace Belsatix.Tests
             {
                 Ui.Field<RadioButton>(r, "optRestricted").Checked = true;
                 Ui.Field<RadioButton>(r, "optTheseDays").Checked = true;
-                refused.AddRange(Ui.Answering(() => Click(r, "btnSave")));              // no day ticked
+                refused.AddRange(Ui.Answering(() => Ui.Click(r, "btnSave")));              // no day ticked
                 Ui.Field<CheckBox>(r, "chkMonday").Checked = true;
                 Ui.Field<CheckBox>(r, "chkWednesday").Checked = true;
                 Ui.Field<DateTimePicker>(r, "dtAccessUntil").Value = DateTime.Today.AddDays(-3);
-                refused.AddRange(Ui.Answering(() => Click(r, "btnSave")));              // last day before the first
+                refused.AddRange(Ui.Answering(() => Ui.Click(r, "btnSave")));              // last day before the first
                 Ui.Field<ComboBox>(r, "lstFrom").SelectedIndex = 36;                    // 09:00 AM
                 Ui.Field<ComboBox>(r, "lstUntil").SelectedIndex = 67;                   // 05:00 PM
                 Ui.Field<DateTimePicker>(r, "dtAccessUntil").Value = DateTime.Today.AddDays(30);
-                Click(r, "btnSave");
-            }, () => Click(edit, "btnRestrictions"));
-            Click(edit, "btnCancel");
+                Ui.Click(r, "btnSave");
+            }, () => Ui.Click(edit, "btnRestrictions"));
+            Ui.Click(edit, "btnCancel");
 
             Assert.Equal(2, refused.Count);
             Assert.Contains("You must select the days", refused[0]);
@@ -586,9 +584,9 @@ namespace Belsatix.Tests
             Ui.When<frmVisitorRestrictions>(r =>
             {
                 unconfirmed = Ui.Field<Label>(r, "lblUnconfirmed").Visible && Ui.Field<Control>(r, "btnSave").Enabled;
-                Click(r, "btnSave");
-            }, () => Click(edit, "btnRestrictions"));
-            Click(edit, "btnCancel");
+                Ui.Click(r, "btnSave");
+            }, () => Ui.Click(edit, "btnRestrictions"));
+            Ui.Click(edit, "btnCancel");
 
             Assert.EndsWith(ALVEVIO_Global.getLiteral(3514), pending);
             Assert.Contains(ALVEVIO_Global.getLiteral(3442), refused.Single());
@@ -625,7 +623,7 @@ namespace Belsatix.Tests
                 Resident("Mark");
                 EnsureOut("Carl");
                 int outbox = OutboxCount;
-                Ui.When<frmVisitorLogin>(l => Click(l, "btnLogin"), () => Desk("btnLogVisitorIn"));
+                Ui.When<frmVisitorLogin>(l => Ui.Click(l, "btnLogin"), () => Desk("btnLogVisitorIn"));
 
                 Assert.NotNull(OpenLog(3));
                 Assert.Empty(Outbox(outbox));
