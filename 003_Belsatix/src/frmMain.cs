@@ -342,6 +342,28 @@ namespace Belsatix
             btnSearch.Visible = false;
 
 
+            loadPeripherals();
+
+            setServerSynchStatus(SERVER_SYNCH_FINISHED);
+
+            ALVEVIO_LocalDocs.setDownloadStatus(ALVEVIO_LocalDocs.DOWNLOAD_ON);
+            // Opens the start item by calling the click handler directly, so it gets the same
+            // selection highlight and content loading as a real click.
+            if (menuItem != null)
+            {
+                MenuItemClickEventArgs ev = new MenuItemClickEventArgs();
+                ev.menuTarget = menuItem.MenuItemTarget;
+                ev.menuTargetType = menuItem.MenuItemTargetType;
+                ev.menuCaptionID = menuItem.MenuItemCaptionID;
+                menuItem_OnMenuItemClick(menuItem, ev);
+            }
+            // Messaging starts last, so the first fetch happens after the menus and content exist.
+            _messagingTimer.Enabled = true;
+        }
+
+        /// <summary>The peripherals the Peripherals key names; Settings reads them again after a save.</summary>
+        public static void loadPeripherals()
+        {
             // int.Parse throws if the stored value is not numeric, and that exception would abort
             // the rest of the load.
             ALVEVIO_Global.packageSignatureDeviceType = int.Parse(ALVEVIO_Global.getAppRegistry("Peripherals", "Package Signature Device Type", "0"));
@@ -364,22 +386,6 @@ namespace Belsatix
 
             ALVEVIO_Global.vehicleLicenseCam = ALVEVIO_Global.getAppRegistry("Peripherals", "Vehicle License Cam", "0");
             ALVEVIO_Global.blnHasVehicleLicenseCam = (ALVEVIO_Global.vehicleLicenseCam != "0");
-
-            setServerSynchStatus(SERVER_SYNCH_FINISHED);
-
-            ALVEVIO_LocalDocs.setDownloadStatus(ALVEVIO_LocalDocs.DOWNLOAD_ON);
-            // Opens the start item by calling the click handler directly, so it gets the same
-            // selection highlight and content loading as a real click.
-            if (menuItem != null)
-            {
-                MenuItemClickEventArgs ev = new MenuItemClickEventArgs();
-                ev.menuTarget = menuItem.MenuItemTarget;
-                ev.menuTargetType = menuItem.MenuItemTargetType;
-                ev.menuCaptionID = menuItem.MenuItemCaptionID;
-                menuItem_OnMenuItemClick(menuItem, ev);
-            }
-            // Messaging starts last, so the first fetch happens after the menus and content exist.
-            _messagingTimer.Enabled = true;
         }
 
         public void highlightValetMenuItem(bool highLight)

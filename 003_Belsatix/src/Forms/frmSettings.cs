@@ -109,21 +109,9 @@ namespace Belsatix.Forms
             ALVEVIO_Global.setAppRegistry("Peripherals", "Package Signature Device", txtSignatureDevice.Text.Trim());
             ALVEVIO_Global.setAppRegistry("Peripherals", "ID Scanner", chkIDScanner.Checked ? "1" : "0");
 
-            //---- frmMain reads the peripherals only when it loads; the new ones apply from now on,
-            //---- with the same rules. The ID scanner is set up when the Visitors module opens.
-            ALVEVIO_Global.packageSignatureDeviceType = lstSignatureDeviceType.SelectedIndex;
-            ALVEVIO_Global.packageSignatureDevice = txtSignatureDevice.Text.Trim();
-            ALVEVIO_Global.blnHasPackageSignatureDevice = (ALVEVIO_Global.packageSignatureDeviceType > 0 && ALVEVIO_Global.packageSignatureDevice != "");
-            ALVEVIO_Global.packageLabelPrinter = getPrinterValue(lstPackageLabelPrinter);
-            ALVEVIO_Global.blnHasPackageLabelPrinter = (ALVEVIO_Global.packageLabelPrinter != "0");
-            ALVEVIO_Global.visitorBadgePrinter = getPrinterValue(lstVisitorBadgePrinter);
-            ALVEVIO_Global.blnHasVisitorBadgePrinter = (ALVEVIO_Global.visitorBadgePrinter != "0");
-            ALVEVIO_Global.parkingPassPrinter = getPrinterValue(lstParkingPassPrinter);
-            ALVEVIO_Global.blnHasParkingPassPrinter = (ALVEVIO_Global.parkingPassPrinter != "0");
-            ALVEVIO_Global.visitorCam = getDeviceValue(txtVisitorCam);
-            ALVEVIO_Global.blnHasVisitorCam = (ALVEVIO_Global.visitorCam != "0");
-            ALVEVIO_Global.vehicleLicenseCam = getDeviceValue(txtVehicleLicenseCam);
-            ALVEVIO_Global.blnHasVehicleLicenseCam = (ALVEVIO_Global.vehicleLicenseCam != "0");
+            //---- frmMain reads the peripherals when it loads; the new ones apply from now on, by the
+            //---- same rules. The ID scanner is set up when the Visitors module opens.
+            frmMain.loadPeripherals();
 
             Close();
         }
