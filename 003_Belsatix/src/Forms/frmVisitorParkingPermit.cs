@@ -31,9 +31,9 @@ namespace Belsatix.Forms
             // used instead.
             DateTime maxDate = visitorMaxDate < DateTime.Now ? DateTime.Now.AddYears(1) : visitorMaxDate;
 
-            // Midnight today, found by subtracting the current hour, minute and second; lets staff
-            // pick any time earlier today, which btnPrint_Click then refuses.
-            dtUntilDate.MinDate = DateTime.Now.AddHours((-DateTime.Now.Hour)).AddMinutes(-DateTime.Now.Minute).AddSeconds(-DateTime.Now.Second);
+            // Midnight today; lets staff pick any time earlier today, which btnPrint_Click then
+            // refuses.
+            dtUntilDate.MinDate = DateTime.Today;
             dtUntilDate.MaxDate = maxDate;
             dtUntilTime.MinDate = dtUntilDate.MinDate;
             dtUntilTime.MaxDate = maxDate;
