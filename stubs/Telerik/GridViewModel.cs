@@ -875,13 +875,10 @@ namespace Telerik.WinControls.UI
 
     public class CurrentRowChangedEventArgs : EventArgs
     {
-        public CurrentRowChangedEventArgs(GridViewRowInfo oldRow, GridViewRowInfo currentRow)
+        public CurrentRowChangedEventArgs(GridViewRowInfo currentRow)
         {
-            this.OldRow = oldRow;
             this.CurrentRow = currentRow;
         }
-
-        public GridViewRowInfo OldRow { get; }
 
         public GridViewRowInfo CurrentRow { get; }
     }

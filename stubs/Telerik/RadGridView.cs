@@ -556,7 +556,7 @@ namespace Telerik.WinControls.UI
             if (row != null)
                 SetRowSelected(row, true);
             if (row != oldRow)
-                OnCurrentRowChanged(new CurrentRowChangedEventArgs(oldRow, row));
+                OnCurrentRowChanged(new CurrentRowChangedEventArgs(row));
         }
 
         /// <summary>Puts the DataGridView's current cell back on the current row (and the selection back as it was).</summary>
@@ -678,9 +678,8 @@ namespace Telerik.WinControls.UI
             GridViewRowInfo row = index >= 0 && index < this.rows.Count ? this.rows[index] : null;
             if (row == null || row == this.currentRow)
                 return;
-            GridViewRowInfo old = this.currentRow;
             this.currentRow = row;
-            OnCurrentRowChanged(new CurrentRowChangedEventArgs(old, row));
+            OnCurrentRowChanged(new CurrentRowChangedEventArgs(row));
         }
 
         /// <summary>Mono's DataGridView moves its current cell to the first row when it rebinds.</summary>

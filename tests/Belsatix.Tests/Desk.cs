@@ -75,6 +75,24 @@ namespace Belsatix.Tests
             } while (DateTime.Now < until);
         }
 
+        /// <summary>Pumps until the condition holds; fails the test when it does not within the time given.</summary>
+        public static void Until(Func<bool> condition, string what, int seconds = 15)
+        {
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < until, "waited in vain for " + what);
+                Pump(50);
+            }
+        }
+
+        /// <summary>Types into the main window's search box and waits until its typing timer has run the search.</summary>
+        public static void Search(frmMain main, string text)
+        {
+            Field<TextBox>(main, "txtSearch").Text = text;
+            Until(() => Field<Timer>(main, "_typingTimer")?.Enabled != true, "the search");
+        }
+
         /// <summary>A field or property of a form, its base forms' too.</summary>
         public static T Field<T>(object owner, string name)
         {

@@ -47,15 +47,27 @@ namespace Belsatix.Tests
 
         static string Key => "Local Docs\\" + ALVEVIO_Global._communityID;
 
-        /// <summary>Lets the cache's timer run one cycle, as it does once the last one is ten minutes old.</summary>
-        static void Cycle()
+        /// <summary>
+        /// Lets the cache's timer run a cycle, as it does once the last one is ten minutes old, and
+        /// more until done() holds. The main window's server check is stopped meanwhile: while a check
+        /// runs the server counts as down, and a cycle skips the documents it comes to then.
+        /// </summary>
+        void Cycle(Func<bool> done = null)
         {
-            string due = DateTime.Now.AddMinutes(-11).ToString();
-            ALVEVIO_Global.setAppRegistry(Key, "Last Update", due);
-            DateTime until = DateTime.Now.AddSeconds(60);
-            do Ui.Pump(200);
-            while (ALVEVIO_Global.getAppRegistry(Key, "Last Update", "") == due && DateTime.Now < until);
-            Assert.NotEqual(due, ALVEVIO_Global.getAppRegistry(Key, "Last Update", ""));
+            Timer check = Ui.Field<Timer>(main, "_serverStateTimer");
+            check.Stop();
+            try
+            {
+                DateTime until = DateTime.Now.AddSeconds(120);
+                do
+                {
+                    string due = DateTime.Now.AddMinutes(-11).ToString();
+                    ALVEVIO_Global.setAppRegistry(Key, "Last Update", due);
+                    Ui.Until(() => ALVEVIO_Global.getAppRegistry(Key, "Last Update", "") != due, "a cycle of the cache", 60);
+                }
+                while (done != null && !done() && DateTime.Now < until);
+            }
+            finally { check.Start(); }
         }
 
         void BackOn()
@@ -94,19 +106,21 @@ namespace Belsatix.Tests
         public void TheCacheKeepsTheBackOfficesDocumentsAndFetchesAChangeOnItsTimer()
         {
             main = desk.LogIn();
-            Cycle();
-            foreach (string doc in new[] { "getXMLAllUsers.xml", "getUnitNotes.xml", "getVehicles.xml", "getVisitorLocations.xml", "getPreauthorizeStaff.xml" })
+            string[] docs = { "getXMLAllUsers.xml", "getUnitNotes.xml", "getVehicles.xml", "getVisitorLocations.xml", "getPreauthorizeStaff.xml" };
+            Cycle(() => docs.All(doc => File.Exists(Dir + doc)));
+            foreach (string doc in docs)
                 Assert.True(File.Exists(Dir + doc), doc);
 
-            // the back office changes a unit's note (its times go by the minute)
+            // the back office changes a unit's note a minute later (its times go by the minute)
+            DateTime changed = DateTime.Now.AddMinutes(1);
             lock (desk.Server.Store)
             {
-                DateTime was = desk.Server.Store.LastChange("unitNotes");
-                while (DateTime.Now.ToString("yyyyMMddHHmm") == was.ToString("yyyyMMddHHmm")) System.Threading.Thread.Sleep(500);
                 desk.Server.Store.Rows("unitNotes").First().SelectSingleNode("note").InnerText = "Spare key moved to the office";
                 desk.Server.Store.Save("unitNotes");
+                File.SetLastWriteTime(Path.Combine(desk.Server.Store.Folder, "unitNotes.xml"), changed);
             }
-            Cycle();
+            // fetched when the document's own stamp has the back office's time for it
+            Cycle(() => ALVEVIO_Global.getAppRegistry(Key + "\\getUnitNotes.xml", "Last Update", "") == changed.ToString("yyyyMMddHHmm"));
             Assert.Contains("Spare key moved to the office", File.ReadAllText(Dir + "getUnitNotes.xml"));
         }
 
@@ -122,13 +136,11 @@ namespace Belsatix.Tests
 
             var said = LogInOffline("frontdesk", "desk123");
             Assert.Contains("You will be working offline!", said.First());
-            Ui.Pump(2500);
-            Assert.Equal(ALVEVIO_Global.getLiteral(2935), Ui.Field<Label>(main, "lblOnline").Text);
+            Ui.Until(() => Ui.Field<Label>(main, "lblOnline").Text == ALVEVIO_Global.getLiteral(2935), "the desk said offline");
 
             // the visitors desk finds the residents and their visitors in the cache
             frmVisitors visitors = Ui.Shown<frmVisitors>(main);
-            Ui.Field<TextBox>(main, "txtSearch").Text = "101";
-            Ui.Pump(1700);
+            Ui.Search(main, "101");
             Ui.Field<RadGridView>(visitors, "lvwResidents").Rows.First(r => r.Cells["name"].Value.ToString() == "Ana").IsCurrent = true;
             Ui.Pump();
             Assert.Contains(Ui.Field<RadGridView>(visitors, "lvwVisitors").Rows, r => r.Cells["name"].Value.ToString() == "John");
@@ -206,7 +218,7 @@ namespace Belsatix.Tests
                 Ui.Click(visitors, "btnPassOK");
             };
             timer.Start();
-            Ui.Answering(() => { Ui.Field<TextBox>(main, "txtSearch").Text = code; Ui.Pump(2500); });
+            Ui.Answering(() => { Ui.Search(main, code); Ui.Until(() => seen != null, "the pass shown"); });
             timer.Dispose();
 
             Assert.Equal("Bruno Smith", seen);

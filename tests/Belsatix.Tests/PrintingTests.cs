@@ -131,8 +131,7 @@ namespace Belsatix.Tests
         frmVisitors OpenVisitors(string search)
         {
             main = desk.LogIn();
-            Ui.Field<TextBox>(main, "txtSearch").Text = search;
-            Ui.Pump(1700);
+            Ui.Search(main, search);
             return Ui.Shown<frmVisitors>(main);
         }
 
@@ -258,8 +257,7 @@ namespace Belsatix.Tests
             Assert.Contains("Valid until: " + DateTime.Today.AddDays(2).AddHours(18).ToString("MMMM dd, yyyy hh:mm tt"), lines);
 
             // a parking badge for Tower B, from that complex's own template
-            Ui.Field<TextBox>(main, "txtSearch").Text = "green";
-            Ui.Pump(1700);
+            Ui.Search(main, "green");
             string badge = Printed("TOWER B VISITOR PARKING", () => CheckIn(visitors, "Paul", "Sparkle Cleaning"));
             Assert.Contains("Visiting: Paul Green, Tower B - B-1", Lines(badge));
             Assert.True(main.Enabled);

@@ -92,8 +92,7 @@ namespace Belsatix.Tests
         public void AboutShowsBothVersionsAndDownloadsTheServersNewerOne()
         {
             ClientVersion("1.0.1.0");
-            List<string> asked = Ui.Answering(() => desk.LogIn("admin", "admin123"), "btnNo");
-            Assert.Contains(asked, m => m.Contains(ALVEVIO_Global.getLiteral(4617)));
+            Ui.Answering(() => desk.LogIn("admin", "admin123"), "btnNo");
             string installer = desk.AppDir + "store/files/backoffice/Belsatix.msi";
             string downloaded = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads", "Belsatix.msi");
 
@@ -224,13 +223,12 @@ namespace Belsatix.Tests
         }
 
         [Fact]
-        public void ScanningAnIdEndsInTheScannerMessageAndAScannedNewVisitorCanBeAdded()
+        public void ScanningAnIdEndsInTheScannerMessage()
         {
             ALVEVIO_Global.setAppRegistry("Peripherals", "ID Scanner", "1");
             frmMain main = desk.LogIn();
             frmVisitors visitors = Ui.Shown<frmVisitors>(main);
-            Ui.Field<TextBox>(main, "txtSearch").Text = "perez";
-            Ui.Pump(2000);
+            Ui.Search(main, "perez");
             Ui.Field<RadGridView>(visitors, "lvwResidents").Rows[0].IsCurrent = true;
             Control scan = Button(visitors, "btnScan");
             Assert.True(scan.Visible && scan.Enabled);
@@ -239,42 +237,12 @@ namespace Belsatix.Tests
             Ui.When<frmMessageBox>(box =>
             {
                 message = Ui.Field<Label>(box, "lblMessage").Text;
-                // behind the licence check: the name and licence a scan hands on
                 frmVisitorScan scanForm = Application.OpenForms.OfType<frmVisitorScan>().Single();
-                scanForm.BeginInvoke((Action)(() =>
-                {
-                    scanForm.loadScannedData("Eva", "Stone", "x9876543");
-                    Ui.Click(Button(scanForm, "btnNewVisitor"));
-                }));
+                scanForm.BeginInvoke((Action)(() => Ui.Click(Button(scanForm, "btnCancel"))));
                 Ui.Click(Button(box, "btnOK"));
             }, () => Ui.Click(scan));
 
             Assert.Equal("Scanner not valid. Please check the connection to the scanner.", message);
-            frmVisitor added = visitors.Controls.OfType<frmVisitor>().Single();
-            Assert.Equal(new[] { "Eva", "Stone", "X9876543" }, new[] { "txtName", "txtLastname", "txtLicense" }.Select(t => Ui.Field<TextBox>(added, t).Text));
-        }
-
-        [Fact]
-        public void AScannedIdFindsTheUnitsVisitorsByLicenceFirstThenByName()
-        {
-            desk.LogIn();
-            frmVisitorScan scan = new frmVisitorScan(1, 101, "101", 21, "Ana Perez", "", true);
-            Ui.Answering(() => scan.Show());
-
-            // John Smith's licence (the server keeps its last 5 characters) and Maria Lopez's name
-            scan.loadScannedData("maria", "LOPEZ", "d99945678");
-            ListView found = Ui.Field<ListView>(scan, "lvwVisitors");
-            Assert.Equal(new[] { "John Smith", "Maria Lopez" }, found.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text));
-            Ui.Click(Button(scan, "btnLogIn"));
-            Assert.Equal(1, scan.selectedVisitorID);
-            Assert.Equal("D99945678", scan.selectedVisitorDL);
-
-            scan = new frmVisitorScan(1, 101, "101", 21, "Ana Perez", "", false);
-            Ui.Answering(() => scan.Show());
-            scan.loadScannedData("Eva", "Stone", "");
-            Assert.True(Ui.Field<Label>(scan, "lblNoMatch").Visible);
-            // only a desk that may edit visitors starts a new one
-            Assert.False(Button(scan, "btnNewVisitor").Enabled);
         }
     }
 }

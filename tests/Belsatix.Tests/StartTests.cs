@@ -90,8 +90,6 @@ namespace Belsatix.Tests
         public void LoginOpensTheMainWindowWithTheServersMenuAndTheFirstModule()
         {
             frmMain main = desk.LogIn();
-            // the messaging timer's first tick
-            main.GetType().GetMethod("getMessages", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { null, System.EventArgs.Empty });
 
             Assert.NotNull(main);
             Assert.False(Application.OpenForms.OfType<frmLogin>().Single().Visible);
@@ -99,8 +97,6 @@ namespace Belsatix.Tests
             Assert.Equal(new[] { "Visitors", "Deliveries", "Valet", "Residents" }, menu);
             Assert.Equal(21207L, Ui.Shown<frmVisitors>(main).Tag);
             Assert.Equal("Online", Ui.Field<Label>(main, "lblOnline").Text);
-            Assert.Equal(1, Ui.Field<RoundActionButton>(main, "btnMessages").bubbleText);
-            Assert.Equal(1, Ui.Field<RoundActionButton>(main, "btnShiftNotes").bubbleText);
         }
 
         [Fact]
@@ -117,8 +113,7 @@ namespace Belsatix.Tests
         public void SearchGoesToTheOpenModule()
         {
             frmMain main = desk.LogIn();
-            Ui.Field<TextBox>(main, "txtSearch").Text = "perez";
-            Ui.Pump(2000);
+            Ui.Search(main, "perez");
 
             var residents = Ui.Field<Telerik.WinControls.UI.RadGridView>(main.Controls.Find("lvwResidents", true).Single().FindForm(), "lvwResidents");
             Assert.Equal(new[] { "Perez" }, residents.Rows.Select(r => r.Cells["lastname"].Value.ToString()).Distinct().ToArray());

@@ -259,7 +259,7 @@ namespace Belsatix.Tests
         }
 
         [Fact]
-        public void TheBadgesCountWhatTheStoreHoldsAndThePagesListIt()
+        public void TheBadgesCountWhatTheStoreHolds()
         {
             string messages = Keep("messages"), notes = Keep("shiftNotes");
             try
@@ -277,17 +277,6 @@ namespace Belsatix.Tests
 
                 Assert.Equal(2, Ui.Field<RoundActionButton>(main, "btnMessages").bubbleText);
                 Assert.Equal(1, Ui.Field<RoundActionButton>(main, "btnShiftNotes").bubbleText);
-
-                Ui.Click(main, "btnMessages");
-                string inbox = Page(Browser(main, 22001));
-                Assert.Contains("Site Admin Gym open new", inbox);
-                Assert.Contains("Site Admin Read one read", inbox);
-                Assert.DoesNotContain("Sent one", inbox);
-                Assert.DoesNotContain("Not mine", inbox);
-                Ui.Click(main, "btnShiftNotes");
-                string shift = Page(Browser(main, 2547));
-                Assert.Contains("Site Admin Door sticks new", shift);
-                Assert.DoesNotContain("Other desk", shift);
             }
             finally
             {

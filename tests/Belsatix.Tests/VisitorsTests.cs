@@ -54,8 +54,7 @@ namespace Belsatix.Tests
 
         void Search(string text)
         {
-            Ui.Field<TextBox>(main, "txtSearch").Text = text;
-            Ui.Pump(1700);
+            Ui.Search(main, text);
         }
 
         RadGridView Grid(string name) => Ui.Field<RadGridView>(visitors, name);
@@ -313,13 +312,8 @@ namespace Belsatix.Tests
             Assert.Contains("(305) 555-3001", sent.Single());
 
             // the visitor shows the code at the gate; the desk scans it into the search box
-            Ui.Field<TextBox>(main, "txtSearch").Text = qr.GetAttribute("code").ToLower();
-            DateTime until = DateTime.Now.AddSeconds(4);
-            while (!Ui.Field<Panel>(visitors, "pnlPassData").Visible && DateTime.Now < until)
-                Ui.Pump(100);
-            Assert.Equal("John Smith", Ui.Field<Label>(visitors, "lblPassVisitorName").Text);
-            Ui.Click(visitors, "btnPassOK");
-            Ui.Pump(1000);
+            Assert.Equal(new[] { "OK John Smith" }, Scan(qr.GetAttribute("code").ToLower()));
+            Ui.Until(() => OpenLog(1) != null, "the visit logged");
 
             Assert.Equal("21", OpenLog(1).GetAttribute("userID"));
         }
@@ -480,7 +474,7 @@ namespace Belsatix.Tests
                 Ui.Click(visitors, "btnPassOK");
             };
             timer.Start();
-            try { seen.AddRange(Ui.Answering(() => { Ui.Field<TextBox>(main, "txtSearch").Text = code; Ui.Pump(2500); })); }
+            try { seen.AddRange(Ui.Answering(() => { Ui.Search(main, code); Ui.Until(() => !Ui.Field<Panel>(visitors, "pnlMessage").Visible, "the pass answered"); })); }
             finally { timer.Stop(); timer.Dispose(); }
             return seen;
         }

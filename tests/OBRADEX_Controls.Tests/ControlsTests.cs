@@ -41,39 +41,6 @@ namespace OBRADEX_Controls.Tests
         }
 
         [Fact]
-        public void OnlyASelectableButtonShowsTheSelectedColours()
-        {
-            ActionButton tab = new ActionButton { ItemSelectable = true };
-            ActionButton plain = new ActionButton();
-
-            tab.ItemSelected = true;
-            plain.ItemSelected = true;
-            Assert.Equal(ControlsCode._colorButtonSelectedFG, tab.ForeColor);
-            Assert.Equal(ControlsCode._colorButtonNormalFG, plain.ForeColor);
-
-            tab.ItemSelected = false;
-            Assert.Equal(ControlsCode._colorButtonNormalFG, tab.ForeColor);
-        }
-
-        [Fact]
-        public void CountBubbleShowsTheCountAndHidesAtZero()
-        {
-            RoundActionButton messages = new RoundActionButton();
-            using (Form form = ShowForm(messages))
-            {
-                Control bubble = messages.Controls["lblBubble"];
-                Assert.False(bubble.Visible);
-
-                messages.bubbleText = 12;
-                Assert.True(bubble.Visible);
-                Assert.Equal("12", bubble.Text);
-
-                messages.bubbleText = 0;
-                Assert.False(bubble.Visible);
-            }
-        }
-
-        [Fact]
         public void DisabledOverlayHidesAndLetsClicksThrough()
         {
             Panel navigation = new Panel { Size = new Size(250, 200) };

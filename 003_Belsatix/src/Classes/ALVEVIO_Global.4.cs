@@ -721,8 +721,6 @@ namespace Belsatix.Classes
         }
         private static bool isInternetAvailable()
         {
-            int retValue;
-
             return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
         }
         public static bool isServerOnline(bool getAppTitle, string thisServerURL = "")

@@ -13,18 +13,7 @@ namespace Belsatix.Classes
     {
         public static string GetPath(KnownFolder knownFolder)
         {
-            string folderName = knownFolder.ToString();
-            switch (knownFolder)
-            {
-                case KnownFolder.SavedGames:
-                    folderName = "Saved Games";
-                    break;
-                case KnownFolder.SavedSearches:
-                    folderName = "Searches";
-                    break;
-            }
-
-            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), folderName);
+            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), knownFolder.ToString());
             Directory.CreateDirectory(path);
             return path;
         }

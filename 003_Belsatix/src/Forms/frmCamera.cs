@@ -26,7 +26,7 @@ namespace Belsatix.Forms
 
         /// <summary>
         /// Shows a 2:3 portrait preview and saves a cropped JPEG under the temp graphics folder for
-        /// imageDirectory; the caller reads blnCancelled after the form hides.
+        /// imageDirectory; the caller reads blnCancelled after the form closes.
         /// </summary>
         public frmCamera(bool uploadPhoto, string imageDirectory, string photoFileName, string photoTitle)
         {
@@ -75,7 +75,7 @@ namespace Belsatix.Forms
         }
 
         /// <summary>
-        /// Stops capture and hides without writing a file; blnCancelled tells the caller nothing
+        /// Stops capture and closes without writing a file; blnCancelled tells the caller nothing
         /// was saved.
         /// </summary>
         private void btnCancel_Click(object semder, EventArgs e)
@@ -106,8 +106,7 @@ namespace Belsatix.Forms
                     // frame, 480 * 200 / 300 = 320, giving 320x480.
                     Bitmap resizedImage = new Bitmap(imgOrigHeight * 200 / 300, imgOrigHeight);
 
-                    // This disposes the preview bitmap, so the form is only hidden afterwards and
-                    // does not show it again.
+                    // This disposes the preview bitmap.
                     using(var originalImage = imgCamera.Image)
                     {
                         using(var graphics = System.Drawing.Graphics.FromImage(resizedImage))

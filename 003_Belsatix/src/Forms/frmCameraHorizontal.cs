@@ -98,7 +98,7 @@ namespace Belsatix.Forms
                 // truncating. For a 640-wide frame, 640 * 200 / 300 = 426, giving 640x426.
                 Bitmap resizedImage = new Bitmap(imgOrigWidth, imgOrigWidth * 200 / 300);
 
-                // The preview bitmap is disposed here, and the form is hidden right after.
+                // The preview bitmap is disposed here.
                 using (var originalImage = imgCamera.Image)
                 {
                     using (var graphics = System.Drawing.Graphics.FromImage(resizedImage))

@@ -378,7 +378,7 @@ namespace Belsatix.Forms
         {
             this.txtLabelRuler.Location = new System.Drawing.Point(0, this.windowTitleBar1.Height);
             this.txtLabelRuler.Size = new System.Drawing.Size(this.Width - 7, this.pnlEditing.Top - this.windowTitleBar1.Height);
-            // In non-editing mode the form fills the tags, prints straight away and hides without
+            // In non-editing mode the form fills the tags, prints straight away and closes without
             // user input. The caller sets the tag fields before showing it.
             if (!this.blnEditing)
             {

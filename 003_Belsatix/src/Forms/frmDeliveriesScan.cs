@@ -24,7 +24,6 @@ namespace Belsatix.Forms
 
         private void btnDone_Click(object sender, EventArgs e)
         {
-            // The window is only hidden, so the caller must assign a form again before reuse.
             transfersForm = null;
             deliveriesForm = null;
             this.Close();

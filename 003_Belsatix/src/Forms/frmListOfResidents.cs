@@ -52,8 +52,7 @@ namespace Belsatix.Forms
             // up does not start a search.
             this.blnLoading = true;
 
-            // Both flags are reset here because the form is hidden, not closed, so it can be
-            // loaded and shown again.
+            // Both flags start false each time the form loads.
             this.blnSelected = false;
             this.blnCancelled = false;
 

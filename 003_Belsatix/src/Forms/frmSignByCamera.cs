@@ -72,7 +72,7 @@ namespace Belsatix.Forms
         {
             if (videoCaptureDevice.IsRunning)
                 videoCaptureDevice.Stop();
-            // The caller reads blnCancelled after the form is hidden to know that nothing was
+            // The caller reads blnCancelled after the form is closed to know that nothing was
             // saved.
             blnCancelled = true;
             this.Close();

@@ -540,7 +540,7 @@ namespace Belsatix.Forms
         {
 
             // This local hides the field of the same name. It is true when the denied-entry form
-            // was not cancelled, and only in that case is this form hidden and marked as
+            // was not cancelled, and only in that case is this form closed and marked as
             // cancelled.
             bool blnCancelled = false;
             int partySize;

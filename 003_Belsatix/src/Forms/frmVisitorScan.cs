@@ -123,7 +123,7 @@ namespace Belsatix.Forms
         /// Shows the scanned values and lists the unit's visitors with the same license or the same
         /// name, those with the license first, and selects the first one.
         /// </summary>
-        public void loadScannedData(string visitorName, string visitorLastname, string visitorDL)
+        private void loadScannedData(string visitorName, string visitorLastname, string visitorDL)
         {
             scannedName = visitorName.Trim();
             scannedLastname = visitorLastname.Trim();
