@@ -203,10 +203,8 @@ namespace Welrivio.Data
                     if ((propName != null) && (propName.Length > 0))
                     {
                         string propValue = m_listParameters[propName];
-                        // Names and values are written without XML escaping, so a quote, '<' or
-                        // '&' in a value gives a file that LoadConfiguration cannot parse.
                         string tag = "    "+"<"+XML_TAG_PROPERTY+" name=\"{0}\" value=\"{1}\" />";
-                        string outStr = String.Format(tag,propName,propValue);
+                        string outStr = String.Format(tag,System.Security.SecurityElement.Escape(propName),System.Security.SecurityElement.Escape(propValue));
                         outStream.WriteLine(outStr);
                     }
                 }

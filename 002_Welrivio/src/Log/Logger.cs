@@ -103,9 +103,7 @@ namespace Welrivio.Log
                 {
                     if (enabled)
                     {
-                        // The path is built with a backslash here, not Path.DirectorySeparatorChar
-                        // as in Configure. For example, tool "scan" gives "<dir>\scan.log".
-                        string fileName = "\\" + tool + ".log";
+                        string fileName = Path.DirectorySeparatorChar + tool + ".log";
                         DateTime ct = DateTime.Now;
                         FileStream fs = new FileStream(s_dirLocation + fileName, FileMode.Append);
                         StreamWriter fileWriter = new StreamWriter(fs);

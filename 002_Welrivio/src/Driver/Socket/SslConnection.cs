@@ -109,10 +109,7 @@ namespace Welrivio.Driver.Socket
                 {
                     bytes = m_sslStream.Read(byteCommand, 0, byteCommand.Length); 
 
-                    if (bytes == 1024) // Read right returns 1024, so -1 to dump the junk char
-                        responseBlock = Encoding.ASCII.GetString(byteCommand, 0, bytes - 1); 
-                    else  
-                        responseBlock = Encoding.ASCII.GetString(byteCommand, 0, bytes); 
+                    responseBlock = Encoding.ASCII.GetString(byteCommand, 0, bytes); 
 
                     // This can generate a junk char, remove it
                     int nIdx = responseBlock.IndexOf('\0');                   
