@@ -4,6 +4,8 @@ need=()
 command -v mono >/dev/null || need+=(mono-complete)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
 command -v xdotool >/dev/null || need+=(xdotool)
+# The reader library encrypts discovery updates with gpg, and the reader stand-in decrypts them.
+{ command -v gpg && command -v gpg-agent; } >/dev/null || need+=(gnupg)
 # The forms are laid out in Roboto; without it the fallback font is wider and scales every form.
 fc-list 2>/dev/null | grep -q "Roboto" || need+=(fonts-roboto)
 # The printing tests read the text of the pages printed to the PDF printer (badges print as

@@ -20,6 +20,8 @@ namespace Reader
                 + ", discovery udp " + settings.DiscoveryPort
                 + ", http " + (server.HttpServing ? settings.HttpPort.ToString() : "off (" + server.HttpError + ")"));
             Console.WriteLine("admin login: admin / " + settings.AdminPassword);
+            if (settings.DataFolder != null)
+                Console.WriteLine("encrypted updates for \"Engineer\": " + (server.KeyError ?? "public key in the keyring of " + settings.DataFolder));
             Thread.Sleep(Timeout.Infinite);
         }
     }

@@ -13,6 +13,9 @@ namespace Reader
     public partial class ReaderDevice
     {
         private ReaderField m_field;
+        // The features a licence opens, each with the functions it holds; the reader refuses those
+        // functions while it has no licence for them, and it takes none.
+        private static readonly string[][] Licensed = { new[] { "secure_tags", "tag.security." }, new[] { "wiegand", "com.wiegand." } };
 
         internal void Command(string name, bool admin, Func<Session, Args, string> handler)
         {
@@ -31,7 +34,7 @@ namespace Reader
                 s.Level = user[1];
                 return "ok";
             });
-            Command("reader.logout", false, (s, a) => { s.Level = Value("setup.default_login_level"); s.SecureLogin = false; return "ok"; });
+            Command("reader.logout", false, (s, a) => { s.Level = Value("setup.default_login_level"); return "ok"; });
             Command("reader.who_am_i", false, (s, a) => Ok(s.Level));
             Command("reader.set_pwd", false, (s, a) =>
             {
@@ -179,11 +182,7 @@ namespace Reader
                 NeedFile(a["filename"], "error.file.open_failure");
                 throw new ReaderError("error.license.not_found license file refused");
             });
-            Command("reader.license.status", false, (s, a) => Rows(new[]
-            {
-                new[] { P("feature", "secure_tags"), P("status", "not_licensed") },
-                new[] { P("feature", "wiegand"), P("status", "not_licensed") },
-            }));
+            Command("reader.license.status", false, (s, a) => Rows(Licensed.Select(f => new[] { P("feature", f[0]), P("status", "not_licensed") })));
 
             // Communications.
             Command("com.network.1.set", true, (s, a) =>
@@ -228,28 +227,14 @@ namespace Reader
                 m_services["console"][0] = program == "CLI";
                 return "ok";
             });
-            Command("com.wiegand.reset", true, (s, a) =>
-            {
-                foreach (string name in m_names.Where(n => n.StartsWith("com.wiegand."))) Store(name, m_factory[name]);
-                return "ok";
-            });
-            Command("com.wiegand.import_table", true, (s, a) =>
-            {
-                m_wiegandTable = Encoding.ASCII.GetString(NeedFile(a["file"], "error.file.open_failure"));
-                return "ok";
-            });
-            Command("com.wiegand.export_table", true, (s, a) =>
-            {
-                m_files["/tmp/wiegand_table"] = Encoding.ASCII.GetBytes(m_wiegandTable);
-                return Ok("/tmp/wiegand_table");
-            });
 
             // Identity and time.
             Command("info.list_time_zones", false, (s, a) =>
             {
+                // With no dir, the top-level entries: areas such as "America" and the plain ids.
                 string dir = (a["dir"] ?? "").Trim('/');
-                string[] zones = TimeZoneInfo.GetSystemTimeZones().Select(z => z.Id)
-                    .Where(id => dir.Length == 0 ? id.IndexOf('/') < 0 : id.StartsWith(dir + "/")).OrderBy(id => id).ToArray();
+                string[] zones = TimeZoneInfo.GetSystemTimeZones().Select(z => dir.Length == 0 ? z.Id.Split('/')[0] : z.Id)
+                    .Where(id => dir.Length == 0 || id.StartsWith(dir + "/")).Distinct().OrderBy(id => id).ToArray();
                 if (zones.Length == 0) throw new ReaderError("error.file.open_failure");
                 return Ok(string.Join(" ", zones));
             });

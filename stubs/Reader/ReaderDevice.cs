@@ -25,7 +25,6 @@ namespace Reader
         public string Remote;
         public string Local;
         public string BoundChannel;
-        public bool SecureLogin;
         public string SequenceTag;
         public bool CloseAfterReply;
         public Action Close;
@@ -93,7 +92,6 @@ namespace Reader
         private readonly HashSet<string> m_adminCommands = new HashSet<string>();
         private int m_nextChannel = 1;
         private int m_nextPid = 1200;
-        private string m_wiegandTable = "";
         private TimeSpan m_clockOffset = TimeSpan.Zero;
         private DateTime m_started = DateTime.Now;
 
@@ -126,7 +124,6 @@ namespace Reader
                 m_factory[name] = m_vars[name];
 
             m_users["admin"] = new[] { settings.AdminPassword, "ADMIN" };
-            SecurePwd = settings.SecurePassword;
             m_users["guest"] = new[] { "guest", "GUEST" };
             foreach (string s in Services)
                 m_services[s] = new[] { s != "console" && s != "snmpd", s != "console" && s != "snmpd" };
@@ -151,22 +148,6 @@ namespace Reader
         public object Lock { get { return m_lock; } }
 
         public ReaderSettings Settings { get { return m_settings; } }
-
-        // The secure reader's password and node, and the key and IV of secure tags.
-        public string SecurePwd;
-        public string SecureNode;
-        public byte[][] TagKey;
-
-        public void SetTagKey(byte[] key, byte[] iv)
-        {
-            TagKey = new[] { key, iv };
-        }
-
-        public void ResetPrefix(string prefix)
-        {
-            foreach (string name in m_names.Where(n => n.StartsWith(prefix)))
-                Store(name, m_factory[name]);
-        }
 
         public void Start()
         {
@@ -256,6 +237,8 @@ namespace Reader
                         string fn = call.Groups[1].Value;
                         Log("cmd_log", session.Remote + " call " + fn);
                         Func<Session, Args, string> handler;
+                        if (Licensed.Any(f => fn.StartsWith(f[1])))
+                            throw new ReaderError("error.license.not_found");
                         if (!m_commands.TryGetValue(fn, out handler))
                             throw new ReaderError("error.parser.unknown_command");
                         if (m_adminCommands.Contains(fn) && !IsAdmin(session))
@@ -277,10 +260,12 @@ namespace Reader
                     }
                     throw new ReaderError("error.parser.malformed_command");
                 }
-                catch (ReaderError e)
+                catch (Exception e) when (e is ReaderError || e is FormatException || e is OverflowException)
                 {
-                    Log("reader_error_log", session.Remote + " " + e.Message);
-                    return e.Message;
+                    // A number the reader cannot read is an illegal value, as the reader answers it.
+                    string reply = e is ReaderError ? e.Message : "error.parser.illegal_value";
+                    Log("reader_error_log", session.Remote + " " + reply);
+                    return reply;
                 }
             }
         }
@@ -337,6 +322,12 @@ namespace Reader
             string value = Value(name);
             if (value == null)
                 throw new ReaderError("error.parser.unknown_variable");
+            // What reaches the antenna: the power set, less the attenuation and the cable's loss.
+            if (name.EndsWith(".advanced.computed_conducted_power"))
+            {
+                string antenna = name.Substring(0, name.Length - "advanced.computed_conducted_power".Length);
+                return (int.Parse(Value(antenna + "conducted_power")) - int.Parse(Value(antenna + "advanced.attenuation")) - int.Parse(Value(antenna + "advanced.cable_loss"))).ToString();
+            }
             return value;
         }
 
@@ -489,6 +480,9 @@ namespace Reader
         /// <summary>Answers a discovery packet; null when it is not for this reader.</summary>
         public string Discovery(string packet, string from)
         {
+            // An encrypted update is made for the reader's key; decrypted, it is taken as a plain one.
+            if (packet.StartsWith("-----BEGIN PGP MESSAGE-----") && m_settings.DataFolder != null)
+                packet = ReaderKey.Decrypt(m_settings.DataFolder, packet);
             lock (m_lock)
             {
                 Dictionary<string, string> p = new Dictionary<string, string>();

@@ -1,12 +1,11 @@
 // The reader stand-in's tag field (stands in for the RFID reader 002_Welrivio talks to and the tags in
 // front of its antennas): a few simulated tags with their memory, one of them coming and going, the
 // inventory rounds that fill the tag database and send tag events, and every tag function (tag.*,
-// modem.protocol.*, tag.security.*) working on that memory.
+// modem.protocol.*) working on that memory.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Threading;
 
 namespace Reader
@@ -50,6 +49,12 @@ namespace Reader
     {
         private static readonly string[] Fields = { "kill_pwd", "access_pwd", "tag_id", "tid", "user_data" };
         private static readonly string[] LockTypes = { "UNSECURED", "PERMA_UNSECURED", "SECURED", "PERMA_LOCKED", "READ_SECURED" };
+        // Each region's channels: the first and the spacing in kHz, and how many there are.
+        private static readonly Dictionary<string, int[]> Plans = new Dictionary<string, int[]>
+        {
+            { "fcc", new[] { 902750, 500, 50 } }, { "etsi", new[] { 865700, 600, 4 } },
+            { "japan", new[] { 916800, 1200, 4 } }, { "australia", new[] { 920250, 500, 12 } },
+        };
 
         private readonly ReaderDevice m_device;
         private readonly List<Tag> m_tags = new List<Tag>();
@@ -57,6 +62,7 @@ namespace Reader
         private readonly HashSet<Tag> m_inField = new HashSet<Tag>();
         private readonly DateTime m_start = DateTime.Now;
         private int m_nextAudit = 1;
+        private int m_rounds;
         private Timer m_timer;
 
         public ReaderField(ReaderDevice device)
@@ -139,6 +145,7 @@ namespace Reader
         /// <summary>One inventory round: the database and the arrive, report and depart events.</summary>
         private void Round()
         {
+            m_rounds++;
             List<Tag> seen = Inventory(null);
             foreach (Tag tag in seen)
             {
@@ -197,7 +204,7 @@ namespace Reader
                 case "type": return tag.Type;
                 case "antenna": return tag.Antenna.ToString();
                 case "time": return m_device.Now();
-                case "freq": return "915250";
+                case "freq": return Frequency();
                 case "tx_power": return m_device.Value("antennas." + tag.Antenna + ".conducted_power");
                 // Weaker with less power and for tags further down the list.
                 case "rssi":
@@ -217,6 +224,15 @@ namespace Reader
                 case "acknowledged": return entry.Acknowledged ? "true" : "false";
             }
             return null;
+        }
+
+        /// <summary>The channel of this round: the reader hops over the preferred frequencies when set, else over its region's.</summary>
+        private string Frequency()
+        {
+            string[] preferred = m_device.Value("setup.advanced.preferred_frequencies").Split(' ').Where(f => f.Length > 0).ToArray();
+            if (preferred.Length > 0) return preferred[m_rounds % preferred.Length];
+            int[] plan = Plans[m_device.Value("setup.region")];
+            return (plan[0] + plan[1] * (m_rounds % plan[2])).ToString();
         }
 
         /// <summary>The tag a command names (or the first in the field), else "no tag in field".</summary>
@@ -535,83 +551,6 @@ namespace Reader
                 d.Emit("event.status.inventory_rounds_complete rounds=" + rounds);
                 return "ok";
             });
-
-            // Secure tags: user data kept encrypted on the tag with the imported key, reached only
-            // by a session logged in to the secure reader.
-            d.Command("tag.security.secure_reader.login", false, (s, a) =>
-            {
-                if (a.Need("pwd") != d.SecurePwd) throw new ReaderError("error.parser.permission_failure");
-                s.SecureLogin = true;
-                return "ok";
-            });
-            d.Command("tag.security.secure_reader.logout", false, (s, a) => { s.SecureLogin = false; return "ok"; });
-            d.Command("tag.security.secure_reader.set_pwd", true, (s, a) =>
-            {
-                if (a.Need("pwd") != d.SecurePwd) throw new ReaderError("error.parser.permission_failure");
-                d.SecurePwd = a.Need("new_pwd");
-                return "ok";
-            });
-            d.Command("tag.security.secure_reader.set_secure_node", true, (s, a) => { Secure(s); d.SecureNode = a.Need("ip_address") + " " + a["mac_address"]; return "ok"; });
-            d.Command("tag.security.secure_reader.reset_secure_node", true, (s, a) => { Secure(s); d.SecureNode = null; return "ok"; });
-            d.Command("tag.security.key_mgmt.import_keys", true, (s, a) =>
-            {
-                Secure(s);
-                byte[] key = Bytes(a.Need("key")), iv = Bytes(a.Need("iv"));
-                if (key.Length != 16 || iv.Length != 16) throw new ReaderError("error.parser.illegal_value");
-                d.SetTagKey(key, iv);
-                return "ok";
-            });
-            d.Command("tag.security.tag_type.clear", true, (s, a) => { d.ResetPrefix("tag.security.tag_type." + a.Need("index") + "."); return "ok"; });
-            d.Command("tag.security.read_user_data", false, (s, a) =>
-            {
-                Secure(s);
-                Tag tag = Find(a, true);
-                int ptr = int.Parse(a["word_ptr"] ?? "0"), count = int.Parse(a["word_count"] ?? "1");
-                Bank(tag, 3, ptr, count);
-                return ReaderDevice.Ok(Hex(Crypt(tag.Banks[3], ptr, count), 0, count));
-            });
-            d.Command("tag.security.write_user_data", true, (s, a) =>
-            {
-                Secure(s);
-                Tag tag = Find(a, true);
-                int ptr = int.Parse(a["word_ptr"] ?? "0");
-                ushort[] plain = Words(a.Need("user_data"));
-                Bank(tag, 3, ptr, plain.Length);
-                ushort[] buffer = (ushort[])tag.Banks[3].Clone();
-                Array.Copy(plain, 0, buffer, ptr, plain.Length);
-                WriteWords(tag, 3, ptr, Crypt(buffer, ptr, plain.Length), a["pwd"]);
-                return "ok";
-            });
-            d.Command("tag.security.write_id", true, (s, a) => { Secure(s); WriteField(Find(a, true), "tag_id", a.Need("new_tag_id"), a["pwd"]); return "ok"; });
-        }
-
-        private void Secure(Session s)
-        {
-            if (!s.SecureLogin) throw new ReaderError("error.tag.security_operation_failed not logged in to the secure reader");
-        }
-
-        /// <summary>AES in counter mode over user-bank words from ptr: the same call encrypts and decrypts.</summary>
-        private ushort[] Crypt(ushort[] bank, int ptr, int count)
-        {
-            byte[][] key = m_device.TagKey;
-            if (key == null) throw new ReaderError("error.tag.security_operation_failed no key imported");
-            using (Aes aes = Aes.Create())
-            {
-                aes.Mode = CipherMode.ECB;
-                aes.Padding = PaddingMode.None;
-                ICryptoTransform block = aes.CreateEncryptor(key[0], null);
-                ushort[] result = new ushort[count];
-                for (int i = 0; i < count; i++)
-                {
-                    int offset = 2 * (ptr + i);
-                    byte[] counter = (byte[])key[1].Clone();
-                    counter[15] ^= (byte)(offset / 16);
-                    byte[] stream = block.TransformFinalBlock(counter, 0, 16);
-                    ushort pad = (ushort)(stream[offset % 16] << 8 | stream[offset % 16 + 1]);
-                    result[i] = (ushort)(bank[ptr + i] ^ pad);
-                }
-                return result;
-            }
         }
 
         private string Protect(Args a, bool on)
@@ -696,14 +635,6 @@ namespace Reader
                 throw new ReaderError("error.parser.illegal_value_type");
             hex = hex.PadLeft((hex.Length + 3) / 4 * 4, '0');
             return Enumerable.Range(0, hex.Length / 4).Select(i => Convert.ToUInt16(hex.Substring(4 * i, 4), 16)).ToArray();
-        }
-
-        private static byte[] Bytes(string hex)
-        {
-            hex = Bare(hex);
-            if (hex.Length % 2 != 0 || hex.Any(c => !Uri.IsHexDigit(c)))
-                throw new ReaderError("error.parser.illegal_value_type");
-            return Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(2 * i, 2), 16)).ToArray();
         }
 
         public static string Hex(ushort[] words, int start, int count)

@@ -20,6 +20,7 @@ namespace Reader
         public readonly ReaderDevice Device;
         public bool HttpServing;
         public string HttpError;
+        public string KeyError;
 
         private readonly ReaderSettings m_settings;
         private readonly List<TcpListener> m_listeners = new List<TcpListener>();
@@ -62,6 +63,8 @@ namespace Reader
             {
                 HttpError = e.Message;
             }
+            try { if (m_settings.DataFolder != null) ReaderKey.Make(m_settings.DataFolder); }
+            catch (Exception e) { KeyError = e.Message; }
             Device.Start();
         }
 
@@ -74,6 +77,7 @@ namespace Reader
                 foreach (TcpClient client in m_clients) client.Close();
             m_udp.Close();
             if (HttpServing) m_http.Close();
+            if (m_settings.DataFolder != null) ReaderKey.Stop(m_settings.DataFolder);
         }
 
         private static void Run(ThreadStart work)

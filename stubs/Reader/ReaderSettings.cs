@@ -1,8 +1,9 @@
 // Settings of the reader stand-in (stands in for the RFID reader device 002_Welrivio talks to): the
-// address it listens on, its ports (the library's own by default), the admin and secure-reader passwords and the pace of
-// its simulated tag field.
+// address it listens on, its ports (the library's own by default), the admin password, the pace of
+// its simulated tag field and its data folder (where it keeps its key; none, no key).
 using System;
 using System.Collections.Specialized;
+using System.IO;
 
 namespace Reader
 {
@@ -19,11 +20,11 @@ namespace Reader
         public int DiscoveryReplyPort = 50001;
         public int HttpPort = 80;
         public string AdminPassword = "readeradmin";
-        public string SecurePassword = "secure";
         // How often the reader runs an inventory round, and how long the visiting tag stays in (and
         // then out of) the field.
         public int FieldTickMs = 500;
         public int VisitorCycleMs = 3000;
+        public string DataFolder;
 
         public static ReaderSettings FromAppSettings(NameValueCollection values)
         {
@@ -39,9 +40,10 @@ namespace Reader
             s.DiscoveryReplyPort = Int(values["DiscoveryReplyPort"], s.DiscoveryReplyPort);
             s.HttpPort = Int(values["HttpPort"], s.HttpPort);
             s.AdminPassword = values["AdminPassword"] ?? s.AdminPassword;
-            s.SecurePassword = values["SecurePassword"] ?? s.SecurePassword;
             s.FieldTickMs = Int(values["FieldTickMs"], s.FieldTickMs);
             s.VisitorCycleMs = Int(values["VisitorCycleMs"], s.VisitorCycleMs);
+            if (values["DataFolder"] != null)
+                s.DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, values["DataFolder"]);
             return s;
         }
 

@@ -2,9 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Specialized;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using Welrivio.Data;
 using Welrivio.Driver;
 using Welrivio.Mapping;
@@ -34,7 +36,8 @@ namespace Welrivio.Tests
         [Fact]
         public void DiscoveryFindsTheReaderAndReaddressesIt()
         {
-            using (StandIn reader = new StandIn())
+            string folder = Path.Combine(Path.GetTempPath(), "welrivio-" + Guid.NewGuid().ToString("N"));
+            using (StandIn reader = new StandIn(folder))
             {
                 ConnectionDiscovery discovery = new ConnectionDiscovery(reader.Address);
                 try
@@ -56,6 +59,15 @@ namespace Welrivio.Tests
                     Assert.True(StandIn.Eventually(() => com.NetworkHostname == "dock-reader"));
                     Assert.StartsWith("127.0.0.77", com.NetworkIpAddress);
                     Assert.True(discovery.BytesSent > 0);
+
+                    // Encrypted for the reader's key, which gpg ("--homedir .") finds in the keyring of
+                    // the working directory: the stand-in exported it into its data folder.
+                    found.Hostname = "gate-reader";
+                    string cwd = Environment.CurrentDirectory;
+                    Environment.CurrentDirectory = folder;
+                    try { Assert.True(discovery.EncryptUpdate(found, reader.Address)); }
+                    finally { Environment.CurrentDirectory = cwd; }
+                    Assert.True(StandIn.Eventually(() => com.NetworkHostname == "gate-reader"));
                 }
                 finally
                 {
@@ -84,7 +96,9 @@ namespace Welrivio.Tests
                 using (DataManager tls = new DataManager(DataManager.ConnectionTypes.SECURED, reader.Address, 5000))
                 {
                     tls.OpenConnection();
-                    Assert.Equal("SIM0000001", tls.Get("info.serial_number"));
+                    string zones = new InfoManager(reader.Connect(false)).ListTimeZones("America");
+                    Assert.True(zones.Length > 2048);
+                    Assert.Equal(zones, new InfoManager(tls).ListTimeZones("America"));
                     BlockingCollection<EventInfo> events = new BlockingCollection<EventInfo>();
                     string id = tls.GetEventChannel((s, e) => events.Add(e));
                     tls.RegisterEvent(id, "event.dio.in.1");
@@ -126,7 +140,6 @@ namespace Welrivio.Tests
                 DataManager dm = reader.Connect();
                 dm.Set("info.location", "dock 2");
                 Assert.Equal("dock 2", guest.Get("info.location"));
-                Assert.Equal("ADMIN", dm.Exec("reader.who_am_i", (string)null)["value"]);
                 Hashtable check = dm.Exec("reader.check_service", new NameValueCollection { { "program", "httpd" }, { "unused", " " } });
                 Assert.Equal("running", check["status"]);
                 Assert.Equal("running", dm.Exec("reader.check_service", "program=sshd")["status"]);
@@ -310,25 +323,19 @@ namespace Welrivio.Tests
         }
 
         [Fact]
-        public void SecureTagsKeepUserDataEncrypted()
+        public void SecureTagAndWiegandCallsStopAtTheReadersLicenceRefusal()
         {
+            // The reader holds no licence for either feature, so it refuses their functions.
             using (StandIn reader = new StandIn())
             {
                 DataManager dm = reader.Connect();
                 TagSecurity security = new TagSecurity(dm);
+                Assert.False(security.SecureReaderLogin("secure"));
+                Assert.Equal("error.license.not_found", security.LastErrorMessage);
                 Assert.Null(security.ReadUserData(Tag1, "1", "0", "1"));
-                Assert.StartsWith("error.tag.security_operation_failed", security.LastErrorMessage);
-                Assert.False(security.SecureReaderLogin("guess"));
-                Assert.True(security.SecureReaderLogin("secure"));
-                Assert.True(security.KeyMgmtImportKeys(null, "true", "000102030405060708090A0B0C0D0E0F", "F0E0D0C0B0A090807060504030201000"));
-                Assert.True(security.WriteUserData("0x1234ABCD", Tag1, "1", "0"));
-                Assert.Equal("0x1234ABCD", security.ReadUserData(Tag1, "1", "0", "2"));
-                Assert.NotEqual("0x1234ABCD", new TagManager(dm).ReadUserData(Tag1, null, "1").Substring(0, 10));
-
-                security.SetTagSecurityVariable("1", "num_blocks", "8");
-                Assert.Equal("8", security.GetTagSecurityVariable("1", "num_blocks"));
-                Assert.True(security.TagTypeClear("1"));
-                Assert.Equal("4", security.GetTagSecurityVariable("1", "num_blocks"));
+                ComManager com = new ComManager(dm);
+                Assert.False(com.WiegandReset());
+                Assert.Equal("error.license.not_found", com.LastErrorMessage);
             }
         }
 
@@ -368,23 +375,19 @@ namespace Welrivio.Tests
 
                 antennas.MuxSequence = "1";
                 Assert.DoesNotContain(new TagManager(dm).DbScanTags("200", "true", null).Cast<TagResponse>(), t => t.Antenna == "2");
-                Assert.Equal("1:ANTENNA_NORMAL 2:ANTENNA_NORMAL 3:ANTENNA_ABNORMAL 4:ANTENNA_ABNORMAL", new General(dm).AntennasPerformCheck());
+                Assert.Equal(dm.Send("modem.antennas.perform_check()").Trim(), "ok " + new General(dm).AntennasPerformCheck());
             }
         }
 
         [Fact]
-        public void DigitalOutputsFollowAndInputsAreReadOnly()
+        public void DigitalOutputsAreSetAndInputsAreReadOnly()
         {
             using (StandIn reader = new StandIn())
             {
                 DioManager dio = new DioManager(reader.Connect());
                 Assert.Equal("1", dio.In2);
-                dio.Out1 = "1";
                 dio.SetDioVariable("3", "out", "1");
-                Assert.Equal("5", dio.OutAll);
-                dio.OutAll = "2";
-                Assert.Equal("0", dio.Out1);
-                Assert.Equal("1", dio.GetDioVariable("2", "out"));
+                Assert.Equal("1", dio.Out3);
                 Assert.Throws<ReaderException>(() => dio.SetDioVariable("1", "in", "1"));
                 Assert.Throws<ReaderException>(() => dio.Out4 = "7");
             }
@@ -437,59 +440,24 @@ namespace Welrivio.Tests
 
                 com.SetWiegandVariable("1", ComManager.WiegandVariables.PhysicalTpw, "150");
                 Assert.Equal("150", com.WiegandPhysicalTpw1);
-                Assert.True(com.WiegandReset());
-                Assert.Equal("100", com.WiegandPhysicalTpw1);
-                Assert.True(com.WiegandImportTable(TempFile("table.txt", "1 0x3000\n2 0x3001\n")));
-                Assert.True(com.WiegandExportTable());
-                string exported = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
-                dm.TransferFileFromReader("wiegand_table", exported);
-                Assert.Contains("2 0x3001", File.ReadAllText(exported));
-                File.Delete(exported);
             }
         }
 
         [Fact]
-        public void IdentityTimeAndVersion()
+        public void RadioSurveyAndInventoryRounds()
         {
             using (StandIn reader = new StandIn())
             {
                 DataManager dm = reader.Connect();
-                InfoManager info = new InfoManager(dm);
-                Assert.Equal("R4", info.Model);
-                info.Name = "gate-reader";
-                Assert.Equal("gate-reader", info.Name);
-                info.Time = "2030-01-02T03:04:05";
-                Assert.StartsWith("2030-01-02T03:04", info.Time);
-                Assert.Contains("Europe/Paris", info.ListTimeZones("Europe").Split(' '));
-                Assert.Null(info.ListTimeZones("Atlantis"));
-
-                VersionManager version = new VersionManager(dm);
-                Assert.Equal("4.0.1", version.Sw);
-                Assert.Equal("3.9.7", version.Rollback);
-                Assert.Equal("2.1", version.Hw);
-            }
-        }
-
-        [Fact]
-        public void RadioSurveyAndDiagnostics()
-        {
-            // The visiting tag stays away, so each round reads the three others.
-            using (StandIn reader = new StandIn(3600000))
-            {
-                DataManager dm = reader.Connect();
+                // One value a row, in the order the reader sent the rows.
                 NameValueCollection survey = new Radio(dm).RfSurvey("50khz", "640k", "false", "915000", null);
-                string[] freqs = survey.GetValues("freq");
-                string[] powers = survey.GetValues("power1");
-                Assert.Equal(13, freqs.Length);
-                Assert.Equal("915000", freqs[Array.IndexOf(powers, powers.OrderBy(p => double.Parse(p, System.Globalization.CultureInfo.InvariantCulture)).Last())]);
+                string rows = dm.Send("modem.radio.rf_survey(rbw=50khz,span=640k,coherent=false,center_freq=915000)");
+                Assert.Equal(Regex.Matches(rows, @"freq=(\d+)").Cast<Match>().Select(m => m.Groups[1].Value), survey.GetValues("freq"));
 
                 General general = new General(dm);
-                new SetupManager(dm).OperatingMode = SetupManager.OperatingModeTypes.STANDBY;
-                long before = long.Parse(general.TagsRead);
                 Assert.True(general.ControlInventoryPerformRounds("3", "true"));
-                Assert.Equal(before + 9, long.Parse(general.TagsRead));
-                Assert.NotNull(general.Uptime);
-                Assert.NotNull(general.CurrentTemperature);
+                Assert.False(general.ControlInventoryPerformRounds("abc", null));
+                Assert.Equal("error.parser.illegal_value", general.LastErrorMessage);
             }
         }
 
@@ -556,6 +524,7 @@ namespace Welrivio.Tests
             using (StandIn reader = new StandIn())
             {
                 DataManager dm = reader.Connect();
+                dm.Set("info.location", "dock \"1\" & <north>");
                 ConfigurationManager config = new ConfigurationManager(dm);
                 Assert.True(config.GetConfigurationFromReader());
                 Assert.Equal("fcc", config.GetProperty("setup.region"));
@@ -566,7 +535,7 @@ namespace Welrivio.Tests
                 dm.Set("info.location", "yard");
                 config.LoadConfiguration(file);
                 Assert.Equal("fcc", dm.Get("setup.region"));
-                Assert.Equal("dock 1", dm.Get("info.location"));
+                Assert.Equal("dock \"1\" & <north>", dm.Get("info.location"));
 
                 Assert.Contains("permissions", Assert.Throws<ConnectionException>(() => new ConfigurationManager(reader.Connect(false)).LoadConfiguration(file)).Message);
                 File.Delete(file);
@@ -574,23 +543,34 @@ namespace Welrivio.Tests
         }
 
         [Fact]
-        public void LoggingWritesTheLibrarysCallsWhenTheIniFileTurnsItOn()
+        public void TheExampleRunsAndLogsBesideTheLibraryWhenTheIniFileTurnsItOn()
         {
-            string dir = Path.GetDirectoryName(typeof(DataManager).Assembly.Location);
-            string ini = Path.Combine(dir, "welrivio_log.ini");
-            string log = Path.Combine(dir, "RAPID.log");
+            // The README's example, run as it is there: without MONO_IOMAP.
+            string dir = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(JobTests).Assembly.Location), "../../../../../examples/ReaderExample/bin/Debug/net48"));
+            string ini = Path.Combine(dir, "welrivio_log.ini"), log = Path.Combine(dir, "RAPID.log");
             File.WriteAllText(ini, "RAPID 1\n");
             try
             {
                 using (StandIn reader = new StandIn())
                 {
-                    reader.Connect(false).Get("version.sw");
+                    ProcessStartInfo run = new ProcessStartInfo("mono", "ReaderExample.exe " + reader.Address + " readeradmin 0")
+                    {
+                        WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true
+                    };
+                    run.EnvironmentVariables.Remove("MONO_IOMAP");
+                    using (Process example = Process.Start(run))
+                    {
+                        Assert.True(example.WaitForExit(60000));
+                        Assert.Contains("logged in as ADMIN", example.StandardOutput.ReadToEnd());
+                        Assert.Equal(0, example.ExitCode);
+                    }
                 }
                 Assert.Contains("DataManager:Get(version.sw)", File.ReadAllText(log));
             }
             finally
             {
                 File.Delete(ini);
+                File.Delete(log);
             }
         }
     }

@@ -20,7 +20,7 @@ namespace Welrivio.Tests
         public readonly string Address;
         readonly List<DataManager> opened = new List<DataManager>();
 
-        public StandIn(int visitorCycleMs = 400)
+        public StandIn(string dataFolder = null)
         {
             for (int attempt = 0; ; attempt++)
             {
@@ -31,7 +31,7 @@ namespace Welrivio.Tests
                     probe.Start();
                     int httpPort = ((IPEndPoint)probe.LocalEndpoint).Port;
                     probe.Stop();
-                    Server = new ReaderServer(new ReaderSettings { Address = Address, HttpPort = httpPort, FieldTickMs = 100, VisitorCycleMs = visitorCycleMs });
+                    Server = new ReaderServer(new ReaderSettings { Address = Address, HttpPort = httpPort, FieldTickMs = 100, VisitorCycleMs = 400, DataFolder = dataFolder });
                     Server.Start();
                     return;
                 }
