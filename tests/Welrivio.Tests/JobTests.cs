@@ -560,8 +560,8 @@ namespace Welrivio.Tests
                     run.EnvironmentVariables.Remove("MONO_IOMAP");
                     using (Process example = Process.Start(run))
                     {
-                        Assert.True(example.WaitForExit(60000));
                         Assert.Contains("logged in as ADMIN", example.StandardOutput.ReadToEnd());
+                        Assert.True(example.WaitForExit(60000));
                         Assert.Equal(0, example.ExitCode);
                     }
                 }
