@@ -166,40 +166,40 @@ namespace OBRADEX_SignaturePads
         void btnAbort_Click(object sender, System.EventArgs e)
         {
             retValue = DialogResult.Abort;
-            // Hide rather than Close keeps the form alive so the caller can still read retValue.
-            Hide();
+            // Close, not Hide: under Mono only a closed dialog enables the forms it disabled again.
+            Close();
         }
         void btnYes_Click(object sender, System.EventArgs e)
         {
             retValue = DialogResult.Yes;
-            Hide();
+            Close();
         }
 
         void btnOK_Click(object sender, System.EventArgs e)
         {
             retValue = DialogResult.OK;
-            Hide();
+            Close();
         }
 
         void btnCancel_Click(object sender, System.EventArgs e)
         {
             retValue = DialogResult.Cancel;
-            Hide();
+            Close();
         }
         void btnNo_Click(object sender, System.EventArgs e)
         {
             retValue = DialogResult.No;
-            Hide();
+            Close();
         }
         void btnRetry_Click(object sender, System.EventArgs e)
         {
             retValue = DialogResult.Retry;
-            Hide();
+            Close();
         }
         void btnIgnore_Click(object sender, System.EventArgs e)
         {
             retValue = DialogResult.Ignore;
-            Hide();
+            Close();
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace OBRADEX_SignaturePads
                 if (e.KeyCode == Keys.Return)
                 {
                     retValue = DialogResult.OK;
-                    Hide();
+                    Close();
                 }
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -25,15 +26,12 @@ namespace OBRADEX_SignaturePads.Tests
             Raise(pad, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, points[points.Length - 1].X, points[points.Length - 1].Y, 0));
         }
 
-        [Fact]
-        public void ReceiverSignatureOnThePadIsSavedAsThePackageJpeg()
+        // As ALVEVIO_Global.getSignatureFromUser opens it for a delivered package.
+        static frmEPad OpenPad(string appDir, string receiver)
         {
-            string appDir = Path.Combine(Path.GetTempPath(), "epad-" + Guid.NewGuid().ToString("N")) + "/";
             alvevioGlobal._mainAppDir = appDir;
             XmlDocument literals = new XmlDocument();
             literals.LoadXml("<LITERALS><literal id='227'>Package signature</literal></LITERALS>");
-
-            // As ALVEVIO_Global.getSignatureFromUser opens it for a delivered package.
             frmEPad form = new frmEPad();
             form.appTitle = "Belsatix";
             form.serverURL = "http://127.0.0.1:1/";
@@ -41,9 +39,17 @@ namespace OBRADEX_SignaturePads.Tests
             form.section = "packages";
             form.signatureImageName = "4711";
             form.signatureImageDirectory = "packagesSignature";
-            form.setSignatureData("Ana Souza", "Courier");
+            form.setSignatureData(receiver, "Courier");
             form.Show();
             Application.DoEvents();
+            return form;
+        }
+
+        [Fact]
+        public void ReceiverSignatureOnThePadIsSavedAsThePackageJpeg()
+        {
+            string appDir = Path.Combine(Path.GetTempPath(), "epad-" + Guid.NewGuid().ToString("N")) + "/";
+            frmEPad form = OpenPad(appDir, "Ana Souza");
             string jpeg = Path.Combine(appDir, "graphics", "packagesSignature", "4711.jpg");
             try
             {
@@ -73,6 +79,37 @@ namespace OBRADEX_SignaturePads.Tests
             }
             finally
             {
+                form.Close();
+                Directory.Delete(appDir, true);
+            }
+        }
+
+        [Fact]
+        public void SavingWithoutAReceiverAsksForOneAndThePadStaysUsable()
+        {
+            string appDir = Path.Combine(Path.GetTempPath(), "epad-" + Guid.NewGuid().ToString("N")) + "/";
+            frmEPad form = OpenPad(appDir, "");
+            // the user answers the program's message with OK
+            bool asked = false;
+            Timer user = new Timer { Interval = 100 };
+            user.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.OfType<frmMessageBox>().FirstOrDefault(f => f.Visible);
+                if (box == null) return;
+                asked = true;
+                Raise(box.Controls.Find("btnOK", true).Single(), "OnClick", EventArgs.Empty);
+            };
+            user.Start();
+            try
+            {
+                Raise(form.btnSave, "OnClick", EventArgs.Empty);
+                Assert.True(asked);
+                Assert.True(form.Visible);
+                Assert.True(form.Enabled);
+            }
+            finally
+            {
+                user.Dispose();
                 form.Close();
                 Directory.Delete(appDir, true);
             }
