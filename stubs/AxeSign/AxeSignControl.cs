@@ -2,7 +2,9 @@
 // COM or ActiveX exists here (AxHost cannot create its handle on Mono), so this is a managed on-screen
 // pad. It captures pointer strokes with the left button, reports IsSigned once a stroke is drawn,
 // saves the strokes as a BMP or JPEG of the size asked, keeps the signer details and the hash settings
-// as given (it does not hash anything) and raises DblClick.
+// as given (it does not hash anything). As the ActiveX control does, the pad is the connection-point
+// container of its event interface (eSign.__eSignControl) and raises DblClick on the sinks advised
+// there; the host receives it through 001's event provider and sink helper.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,18 +12,24 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using eSign;
 
 namespace AxeSign
 {
-    public class AxeSignControl : UserControl, ISupportInitialize
+    public class AxeSignControl : UserControl, ISupportInitialize, IConnectionPointContainer, IConnectionPoint
     {
         private const float INK_WIDTH = 2f;
+        private const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
 
         private readonly List<List<Point>> strokes = new List<List<Point>>();
         private List<Point> currentStroke;
         private string signerDetails = "";
+        private readonly Dictionary<int, __eSignControl> sinks = new Dictionary<int, __eSignControl>();
+        private int lastCookie;
+        private readonly __eSignControl_EventProvider padEvents;
 
         public event EventHandler DblClick;
 
@@ -31,6 +39,8 @@ namespace AxeSign
             BackColor = Color.White;
             BorderStyle = BorderStyle.FixedSingle;
             Cursor = Cursors.Cross;
+            padEvents = new __eSignControl_EventProvider(this);
+            padEvents.add_DblClick(() => DblClick?.Invoke(this, EventArgs.Empty));
         }
 
         /// <summary>
@@ -146,7 +156,54 @@ namespace AxeSign
         protected override void OnDoubleClick(EventArgs e)
         {
             base.OnDoubleClick(e);
-            DblClick?.Invoke(this, e);
+            foreach (__eSignControl sink in new List<__eSignControl>(sinks.Values))
+                sink.DblClick();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                padEvents.Dispose();
+            base.Dispose(disposing);
+        }
+
+        // The pad's one connection point, for its event interface.
+        public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
+        {
+            if (riid != typeof(__eSignControl).GUID)
+                throw new COMException("No such connection point", CONNECT_E_NOCONNECTION);
+            ppCP = this;
+        }
+
+        public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void GetConnectionInterface(out Guid pIID)
+        {
+            pIID = typeof(__eSignControl).GUID;
+        }
+
+        public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC)
+        {
+            ppCPC = this;
+        }
+
+        public void Advise(object pUnkSink, out int pdwCookie)
+        {
+            pdwCookie = ++lastCookie;
+            sinks[pdwCookie] = (__eSignControl)pUnkSink;
+        }
+
+        public void Unadvise(int dwCookie)
+        {
+            sinks.Remove(dwCookie);
+        }
+
+        public void EnumConnections(out IEnumConnections ppEnum)
+        {
+            throw new NotSupportedException();
         }
 
         protected override void OnPaint(PaintEventArgs e)

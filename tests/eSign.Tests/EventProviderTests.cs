@@ -1,57 +1,38 @@
 using System;
-using System.Collections.Generic;
-using System.Runtime.InteropServices.ComTypes;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AxeSign;
 using eSign;
 using Xunit;
 
 namespace eSign.Tests
 {
-    // The pad control's side of the connection: it keeps the sinks it is advised of and raises events on them.
-    class PadConnectionPoint : IConnectionPoint, IConnectionPointContainer
-    {
-        public readonly Dictionary<int, object> Sinks = new Dictionary<int, object>();
-        public Guid Asked;
-        int next = 100;
-
-        public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) { Asked = riid; ppCP = this; }
-        public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotSupportedException();
-        public void GetConnectionInterface(out Guid pIID) => throw new NotSupportedException();
-        public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC) => ppCPC = this;
-        public void Advise(object pUnkSink, out int pdwCookie) { pdwCookie = ++next; Sinks[pdwCookie] = pUnkSink; }
-        public void Unadvise(int dwCookie) => Sinks.Remove(dwCookie);
-        public void EnumConnections(out IEnumConnections ppEnum) => throw new NotSupportedException();
-
-        public void Raise(Action<__eSignControl> fire) { foreach (var s in new List<object>(Sinks.Values)) fire((__eSignControl)s); }
-    }
-
     public class EventProviderTests
     {
-        [Fact]
-        public void PadEventsReachTheirOwnHandlersUntilRemoved()
+        static void DoubleClick(Control pad)
         {
-            var pad = new PadConnectionPoint();
-            __eSignControl_Event events = new __eSignControl_EventProvider(pad);
-            int dblClicks = 0, signCompletes = 0;
-            __eSignControl_DblClickEventHandler onDblClick = () => dblClicks++;
-            events.add_DblClick(onDblClick);
-            events.add_SignComplete(() => signCompletes++);
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pad, new object[] { EventArgs.Empty });
+        }
 
-            Assert.Equal(typeof(__eSignControl).GUID, pad.Asked);
-            Assert.Equal(2, pad.Sinks.Count);
+        [Fact]
+        public void PadDblClickReachesTheHostsHandlerThroughTheSinkHelperUntilTheHostIsDisposed()
+        {
+            // As frmEPad hosts the pad and handles its double click.
+            AxeSignControl pad = new AxeSignControl();
+            int dblClicks = 0;
+            StackTrace route = null;
+            pad.DblClick += (s, e) => { dblClicks++; route = new StackTrace(); };
 
-            pad.Raise(s => s.DblClick());
-            pad.Raise(s => s.SignComplete());
-            pad.Raise(s => s.MouseMove());
+            DoubleClick(pad);
             Assert.Equal(1, dblClicks);
-            Assert.Equal(1, signCompletes);
+            Assert.Contains(route.GetFrames(), f => f.GetMethod().DeclaringType == typeof(__eSignControl_SinkHelper));
 
-            events.remove_DblClick(onDblClick);
-            Assert.Single(pad.Sinks);
-            pad.Raise(s => s.DblClick());
+            // disposing the host unadvises its sink helper at the pad's connection point
+            pad.Dispose();
+            DoubleClick(pad);
             Assert.Equal(1, dblClicks);
-
-            ((IDisposable)events).Dispose();
-            Assert.Empty(pad.Sinks);
         }
     }
 }
