@@ -258,6 +258,7 @@ namespace OBRADEX_Controls
             if (_itemHighlightedRed)
             {
                 lblHighlight.BackColor = Color.Red;
+                transparentControl.Invalidate();
             }
             else
             {
@@ -287,6 +288,8 @@ namespace OBRADEX_Controls
                     lblHighlight.BackColor = Color.Transparent;
                 }
             }
+            // The overlay shows the new look only once it paints again.
+            transparentControl.Invalidate();
         }
 
         private void SelectedColorScheme()

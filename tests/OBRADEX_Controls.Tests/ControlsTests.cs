@@ -24,6 +24,27 @@ namespace OBRADEX_Controls.Tests
             return form;
         }
 
+        // Waits until the control shows on the screen with (or without) red in it.
+        static bool ShowsRed(Control c, bool red)
+        {
+            using (Bitmap screen = new Bitmap(c.Width, c.Height))
+            using (Graphics g = Graphics.FromImage(screen))
+            {
+                for (DateTime until = DateTime.Now.AddSeconds(5); DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                {
+                    Application.DoEvents();
+                    g.CopyFromScreen(c.PointToScreen(Point.Empty), Point.Empty, c.Size);
+                    bool seen = false;
+                    for (int x = 0; x < c.Width && !seen; x++)
+                        for (int y = 0; y < c.Height && !seen; y++)
+                            seen = screen.GetPixel(x, y).ToArgb() == Color.Red.ToArgb();
+                    if (seen == red)
+                        return true;
+                }
+            }
+            return false;
+        }
+
         [Fact]
         public void StretchedButtonTakesItsWidthFromTheCaptionAtOnce()
         {
@@ -129,6 +150,22 @@ namespace OBRADEX_Controls.Tests
             Assert.Equal("deliveries", clicked.menuTarget);
             Assert.Equal("form", clicked.menuTargetType);
             Assert.Equal(4569, clicked.menuCaptionID);
+        }
+
+        [Fact]
+        public void MenuItemTurnsRedOnTheScreenWhileHighlightedAndBackAfter()
+        {
+            MainMenuItem menuItem = new MainMenuItem { Width = 250, Height = 45, IsMainMenuItem = true };
+            menuItem.MenuItemCaption = "Valet";
+            using (Form form = ShowForm(menuItem))
+            {
+                Assert.True(ShowsRed(menuItem, false));
+                // as frmMain does while valet requests wait, with the pointer elsewhere
+                menuItem.ItemHighlightedRed = true;
+                Assert.True(ShowsRed(menuItem, true));
+                menuItem.ItemHighlightedRed = false;
+                Assert.True(ShowsRed(menuItem, false));
+            }
         }
     }
 }
