@@ -84,7 +84,7 @@ namespace Belsatix.Forms
             this.lblCalleeName.Text = _calleeName;
             this.lblPhoneNumber.Text = ALVEVIO_Global.formatPhoneNumber(_phoneNumber);
 
-            // The timer starts disabled. Once enabled, it hides the form after 5000 ms and
+            // The timer starts disabled. Once enabled, it closes the form after 5000 ms and
             // disables itself.
             tmrTimeOut.Enabled = false;
             tmrTimeOut.Interval = 5000; // 5 seconds
@@ -95,7 +95,7 @@ namespace Belsatix.Forms
         private void wbTimeOut(object sender, EventArgs e)
         {
             tmrTimeOut.Enabled = false;
-            this.Hide();
+            this.Close();
         }
 
         private void wbCall_NavigationCompleted(object sender, CoreWebView2NavigationCompletedEventArgs e)
@@ -131,7 +131,7 @@ namespace Belsatix.Forms
             else if (title.ToUpper() == "ENDED")
             {
                 tmrTimeOut.Enabled = false;
-                this.Hide();
+                this.Close();
             }
 
         }
