@@ -243,6 +243,30 @@ namespace Belsatix.Tests
         }
 
         [Fact]
+        public void AVehicleDoneInTheAfternoonKeepsItsTimeOutInTwentyFourHourTime()
+        {
+            // the desk's clock between 15:00 and 16:00, whatever the hour here
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            int offset = (15 - DateTime.UtcNow.Hour + 24) % 24;
+            offset -= offset > 14 ? 24 : 0;
+            Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (offset > 0 ? "-" : "+") + Math.Abs(offset));
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                Table("valetRequests", Request(1, 3));
+                frmValet valet = Open<frmValet>(LogIn(), "valet");
+                Press(valet, 1, "btnDone");
+                DateTime timeOut = DateTime.ParseExact(Row("vehicles", "vehicleID", "1").GetAttribute("timeOut"), "yyyy-MM-dd HH:mm:ss", null);
+                Assert.InRange(timeOut, DateTime.Now.AddMinutes(-2), DateTime.Now);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
+        [Fact]
         public void TheReparkNoticeGoesByEMailWithoutAMobileAndWarnsWithoutEither()
         {
             Table("valetRequests", Request(1, 3, Guest + "emailCheckIn='carl@example.test'") + Request(2, 3, Guest + "emailCheckIn=''"));

@@ -356,9 +356,7 @@ namespace Belsatix.Classes
                 // CHECK OUT A VEHICLE
                 if ((newStatus == STATUS_SERVED) && (vehicleID > 0))
                 {
-                    // "hh" is the 12-hour clock with no AM/PM marker, so 2:30 PM is written as "…
-                    // 02:30:00". This is the same as 2:30 AM.
-                    if (saveFieldValueInTable("val_Vehicles", "timeOut", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"), "vehicleID", vehicleID.ToString()))
+                    if (saveFieldValueInTable("val_Vehicles", "timeOut", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "vehicleID", vehicleID.ToString()))
                     {
                         // REMOVE PARKING SPACE
                         if (saveFieldValueInTable("val_Vehicles", "parkingSpace", "", "vehicleID", vehicleID.ToString()))
