@@ -202,12 +202,7 @@ namespace Belsatix.Forms
                         {
                             userInfo = retrieveLiteral + " - " + ALVEVIO_Global.GetAttribute(n, "nameCheckIn", "");
 
-                            // vehicleInfo is not reset for each row. When this node is absent, the
-                            // text from the previous request carries over into this one.
-                            if (n.SelectSingleNode("vehicleInfoCheckIn") != null)
-                            {
-                                vehicleInfo = n.SelectSingleNode("vehicleInfoCheckIn").InnerText;
-                            }
+                            vehicleInfo = n.SelectSingleNode("vehicleInfoCheckIn")?.InnerText ?? "";
 
                             vehicleInfo = vehicleInfo != "" ? vehicleInfo + " " + vehicleLiteral + " " + license : vehicleLiteral + " " + license;
 
