@@ -1076,8 +1076,8 @@ namespace Belsatix
                                     valetForm.applySearch(searchText);
                                     break;
                                 default:
-                                    frmWebBrowser2 webBrowserForm = (frmWebBrowser2)ctrl;
-                                    webBrowserForm.applySearch(searchText);
+                                    // Gate access has no search.
+                                    (ctrl as frmWebBrowser2)?.applySearch(searchText);
                                     break;
                             }
                             // An empty search restores the placeholder unless the user is typing,
