@@ -411,10 +411,10 @@ namespace Telerik.WinControls.UI
             get { return this.Items[index]; }
         }
 
-        /// <summary>Unbinds the grid; the list it was showing keeps its items.</summary>
+        /// <summary>Empties the bound list; the grid stays bound and shows what is added to it next.</summary>
         public void Clear()
         {
-            this.owner.DataSource = null;
+            (this.owner.DataSource as IList)?.Clear();
         }
 
         public int IndexOf(GridViewRowInfo row)

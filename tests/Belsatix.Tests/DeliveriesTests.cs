@@ -318,6 +318,7 @@ namespace Belsatix.Tests
             string[] listed = Labels(grid);
             Assert.Contains("T1-00000201", listed);
             Assert.DoesNotContain("T1-00000203", listed);
+            Assert.EndsWith(": " + listed.Length, Ui.Field<Label>(form, "lblTotalPackages").Text);
             // Olga (201) has no way to be notified: she is listed but not sent to
             Assert.Equal("", grid.Rows.Single(r => r.Cells["control"].Value.ToString() == "T1-00000202").Cells["notifyToAddresses"].Value);
 

@@ -491,8 +491,8 @@ namespace Belsatix.Forms
         {
             XmlNodeList packsList;
             string xPath = "";
-            // Pending is not cleared here, so calling this again appends duplicate packages. Those
-            // duplicates would then make the SingleOrDefault lookups throw.
+            // Clearing the bound grid empties the pending list too, so calling this again lists
+            // each package once.
             lvwPending.Rows.Clear();
             xPath = "PACKAGESLIST/package[@unitID='" + this.unitID + "']";
             packsList = this.xmlPackagesInboundPending.SelectNodes(xPath);

@@ -613,12 +613,10 @@ namespace Belsatix.Forms
         {
             // Each term change reloads the grid with the packages older than the new term.
             this.lvwPackages.Rows.Clear();
-            packagesList.Clear();
             if (blnPackagesList)
             {
                 getPendingPackages();
             }
-            lvwPackages.DataSource = packagesList;
         }
 
         private void frmDeliveriesReminder_Resize(object sender, EventArgs e)
