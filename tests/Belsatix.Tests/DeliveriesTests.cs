@@ -383,5 +383,25 @@ namespace Belsatix.Tests
             Assert.Equal("RTR-1", Stored(label).SelectSingleNode("tracking").InnerText);
             Assert.Equal("1", Offline("xmlPackagesInboundPending.xml").SelectSingleNode("//package[@newPackageID='" + label + "']").Attributes["uploaded"].Value);
         }
+
+        [Fact]
+        public void AReplyThatIsNeitherSuccessNorFailureCountsAsATryThatIsKept()
+        {
+            OpenDesk();
+            Pending(0, "T1-00000305", "ODD-1");
+            deliveries.updateListOfPackages(false, "");
+            // a back office that answers with its XML error page
+            ALVEVIO_Global.setAppRegistry("Server", "Current MultiCommunity URL", desk.Server.Url + "gone/");
+            try
+            {
+                Ui.Synch();
+            }
+            finally
+            {
+                ALVEVIO_Global.setAppRegistry("Server", "Current MultiCommunity URL", "");
+            }
+            XmlNode waiting = Offline("xmlPackagesInboundPending.xml").SelectSingleNode("//package[@newPackageID='T1-00000305']");
+            Assert.Equal(new[] { "0", "3" }, new[] { waiting.Attributes["uploaded"].Value, waiting.Attributes["error"].Value });
+        }
     }
 }

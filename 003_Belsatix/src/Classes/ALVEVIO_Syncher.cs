@@ -458,10 +458,9 @@ namespace Belsatix.Classes
                             }
                             else
                             {
-                                // An unrecognised reply raises the error count, but the node is
-                                // not saved here. The count is written out by the next save of the
-                                // same document.
+                                // An unrecognised reply raises the error count.
                                 ALVEVIO_Global.SetAttribute(xmlPackages, postedPackage, "error", errorNumber.ToString());
+                                xmlPackages.Save(ALVEVIO_Global._offlineDir + synchingXMLDocName);
                             }
 
                             // Recursion happens after each reply, so the call chain grows by one
