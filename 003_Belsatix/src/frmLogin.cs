@@ -529,6 +529,7 @@ namespace Belsatix
             if (ALVEVIO_Global.getAppRegistry("Servers\\" + ALVEVIO_Global._communityID, "1", "0") == "1")
             {
                 txtUsername.Text = ALVEVIO_Global.deencryptString(ALVEVIO_Global.getAppRegistry("Servers\\" + ALVEVIO_Global._communityID, "2", ""));
+                txtPassword.PasswordChar = '●';
                 txtPassword.Text = ALVEVIO_Global.deencryptString(ALVEVIO_Global.getAppRegistry("Servers\\" + ALVEVIO_Global._communityID, "3", ""));
             }
 
