@@ -318,6 +318,7 @@ namespace Belsatix.Tests
             string[] listed = Labels(grid);
             Assert.Contains("T1-00000201", listed);
             Assert.DoesNotContain("T1-00000203", listed);
+            Assert.EndsWith(": " + listed.Length, Ui.Field<Label>(form, "lblTotalPackages").Text);
             // Olga (201) has no way to be notified: she is listed but not sent to
             Assert.Equal("", grid.Rows.Single(r => r.Cells["control"].Value.ToString() == "T1-00000202").Cells["notifyToAddresses"].Value);
 
@@ -381,6 +382,26 @@ namespace Belsatix.Tests
             Ui.Synch();
             Assert.Equal("RTR-1", Stored(label).SelectSingleNode("tracking").InnerText);
             Assert.Equal("1", Offline("xmlPackagesInboundPending.xml").SelectSingleNode("//package[@newPackageID='" + label + "']").Attributes["uploaded"].Value);
+        }
+
+        [Fact]
+        public void AReplyThatIsNeitherSuccessNorFailureCountsAsATryThatIsKept()
+        {
+            OpenDesk();
+            Pending(0, "T1-00000305", "ODD-1");
+            deliveries.updateListOfPackages(false, "");
+            // a back office that answers with its XML error page
+            ALVEVIO_Global.setAppRegistry("Server", "Current MultiCommunity URL", desk.Server.Url + "gone/");
+            try
+            {
+                Ui.Synch();
+            }
+            finally
+            {
+                ALVEVIO_Global.setAppRegistry("Server", "Current MultiCommunity URL", "");
+            }
+            XmlNode waiting = Offline("xmlPackagesInboundPending.xml").SelectSingleNode("//package[@newPackageID='T1-00000305']");
+            Assert.Equal(new[] { "0", "3" }, new[] { waiting.Attributes["uploaded"].Value, waiting.Attributes["error"].Value });
         }
     }
 }

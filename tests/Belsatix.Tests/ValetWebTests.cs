@@ -219,6 +219,24 @@ namespace Belsatix.Tests
             Assert.Equal("Search in Gate Access...", Ui.Field<TextBox>(main, "txtSearch").Text);
         }
 
+        [Fact]
+        public void ASearchInGateAccessEndsNothing()
+        {
+            frmMain main = LogIn("admin", "admin123", https: false);
+            frmGateAccess gate = Open<frmGateAccess>(main, "gateaccess");
+            // the user chooses Gate Access as the search scope and types
+            Ui.Click(main, "btnSearch");
+            Ui.Click(Ui.Field<Control>(main, "pnlSearchMenu").Controls.Cast<MainMenuItem>().Single(i => i.MenuItemCaptionID == 61200));
+            Ui.Field<TextBox>(main, "txtSearch").Text = "north gate";
+            Timer typing = Ui.Field<Timer>(main, "_typingTimer");
+            for (DateTime until = DateTime.Now.AddSeconds(10); typing.Enabled && DateTime.Now < until; )
+                Ui.Pump(100);
+
+            Assert.False(typing.Enabled);
+            Assert.Same(gate, Ui.Field<Control>(main, "pnlContent").Tag);
+            Assert.Equal("north gate", Ui.Field<TextBox>(main, "txtSearch").Text);
+        }
+
         // ---------------------------------------------------------------- rules
 
         [Fact]
@@ -240,6 +258,30 @@ namespace Belsatix.Tests
             Table("valetRequests", Request(1, 3) + Request(3, 3, Guest + "emailCheckIn=''"));
             Tick(valet);
             Assert.False(item.ItemHighlightedRed);
+        }
+
+        [Fact]
+        public void AVehicleDoneInTheAfternoonKeepsItsTimeOutInTwentyFourHourTime()
+        {
+            // the desk's clock between 15:00 and 16:00, whatever the hour here
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            int offset = (15 - DateTime.UtcNow.Hour + 24) % 24;
+            offset -= offset > 14 ? 24 : 0;
+            Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (offset > 0 ? "-" : "+") + Math.Abs(offset));
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                Table("valetRequests", Request(1, 3));
+                frmValet valet = Open<frmValet>(LogIn(), "valet");
+                Press(valet, 1, "btnDone");
+                DateTime timeOut = DateTime.ParseExact(Row("vehicles", "vehicleID", "1").GetAttribute("timeOut"), "yyyy-MM-dd HH:mm:ss", null);
+                Assert.InRange(timeOut, DateTime.Now.AddMinutes(-2), DateTime.Now);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
         }
 
         [Fact]
