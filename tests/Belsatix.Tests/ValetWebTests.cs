@@ -227,12 +227,8 @@ namespace Belsatix.Tests
             // the user chooses Gate Access as the search scope and types
             Ui.Click(main, "btnSearch");
             Ui.Click(Ui.Field<Control>(main, "pnlSearchMenu").Controls.Cast<MainMenuItem>().Single(i => i.MenuItemCaptionID == 61200));
-            Ui.Field<TextBox>(main, "txtSearch").Text = "north gate";
-            Timer typing = Ui.Field<Timer>(main, "_typingTimer");
-            for (DateTime until = DateTime.Now.AddSeconds(10); typing.Enabled && DateTime.Now < until; )
-                Ui.Pump(100);
+            Ui.Search(main, "north gate");
 
-            Assert.False(typing.Enabled);
             Assert.Same(gate, Ui.Field<Control>(main, "pnlContent").Tag);
             Assert.Equal("north gate", Ui.Field<TextBox>(main, "txtSearch").Text);
         }
