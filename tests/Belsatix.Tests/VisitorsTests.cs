@@ -227,7 +227,7 @@ namespace Belsatix.Tests
 
             XmlElement visit = OpenLog(3);
             Assert.Equal(new[] { "102", "23", "Mark Chen", "FIX100" }, new[] { "unitID", "userID", "personVisiting", "lastLicense" }.Select(visit.GetAttribute));
-            Assert.Equal(new[] { "email:mark.chen@example.test", "sms:+13055552003", "voice:+13055552003" }, Outbox(outbox).Select(m => m.Name + ":" + m.GetAttribute("to")));
+            Assert.Equal(new[] { "email:mark.chen@example.test", "sms:+13055552003" }, Outbox(outbox).Select(m => m.Name + ":" + m.GetAttribute("to")));
             Assert.Contains("Carl Fix", Outbox(outbox)[1].GetAttribute("msg"));
             Assert.Equal("LogOut", Ui.Field<Control>(visitors, "btnLogVisitorIn").Tag);
 

@@ -150,7 +150,7 @@ namespace Belsatix.Classes
                 ref  isPostCardService, visitingCommunity);
             string response = "";
             return sendNotification(_userID, _unitID, strTitle, strMessage, strHTMLMessage, 0, visitingUnitID.ToString(),
-                visitingUserID, visitorLogID.ToString(), visitingUser, visitingUnit, 2, false, true, false, true, visitingComplexID, isPostCardService, null, visitingCommunity, ref response);
+                visitingUserID, visitorLogID.ToString(), visitingUser, visitingUnit, 2, false, true, false, false, visitingComplexID, isPostCardService, null, visitingCommunity, ref response);
         }
 
         /// <summary>
