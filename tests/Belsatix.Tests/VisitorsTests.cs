@@ -91,6 +91,17 @@ namespace Belsatix.Tests
 
         XmlElement Stored(string table, string attribute, object value) => desk.Server.Store.First(table, attribute, value);
 
+        /// <summary>Adds a row to the store, its attributes given as name=value.</summary>
+        void AddRow(string table, string row, params string[] attributes)
+        {
+            lock (desk.Server.Store)
+            {
+                XmlElement added = desk.Server.Store.Add(table, row);
+                foreach (string a in attributes)
+                    added.SetAttribute(a.Split('=')[0], a.Split('=')[1]);
+            }
+        }
+
         System.Collections.Generic.List<XmlElement> Outbox(int after) => desk.Server.Store.Rows("outbox").Skip(after).ToList();
 
         int OutboxCount => desk.Server.Store.Rows("outbox").Count;
@@ -212,6 +223,21 @@ namespace Belsatix.Tests
         }
 
         [Fact]
+        public void AVisitorWhoDeclinesAParkingPassKeepsTheirVehicle()
+        {
+            AddRow("visitors", "visitor", "visitorID=52", "name=Olga", "lastName=Wheel", "vehicle1=Black Jeep Wrangler", "vehicle3=JEEP42");
+            AddRow("visitorPermissions", "permission", "permissionID=52", "visitorID=52", "unitID=201", "accessType=0", "approved=1");
+            Open("sysConfig.VISITOR_PARKING_PASS_ENABLED", "1", "settings.VISITOR_PARKING_PASS_ENABLED", "1");
+            Search("201");
+            Resident("Sam");
+            Visitor("Olga");
+            Ui.When<frmVisitorLogin>(l => Ui.Click(l, "btnLogin"), () => Ui.When<frmVisitorParkingPass>(p => Ui.Click(p, "btnCancel"), () => Desk("btnLogVisitorIn")));
+
+            Assert.Equal(new[] { "Black Jeep Wrangler", "JEEP42" }, new[] { "vehicle1", "vehicle3" }.Select(Stored("visitors", "visitorID", 52).GetAttribute));
+            Assert.Equal("JEEP42", OpenLog(52).GetAttribute("lastLicense"));
+        }
+
+        [Fact]
         public void CheckingAVisitorInNotifiesTheResidentAndCheckingOutClosesTheVisit()
         {
             Open("webConfig.TWILIO_USES_VOICE_NOTIFICATION", "1", "webConfig.TWILIO_CALL_FROM", "+13055550199");
@@ -226,7 +252,7 @@ namespace Belsatix.Tests
             }, () => Desk("btnLogVisitorIn"));
 
             XmlElement visit = OpenLog(3);
-            Assert.Equal(new[] { "102", "23", "Mark Chen", "FIX100" }, new[] { "unitID", "userID", "personVisiting", "lastLicense" }.Select(visit.GetAttribute));
+            Assert.Equal(new[] { "102", "23", "Mark Chen", "FIX100", "2" }, new[] { "unitID", "userID", "personVisiting", "lastLicense", "partyOf" }.Select(visit.GetAttribute));
             Assert.Equal(new[] { "email:mark.chen@example.test", "sms:+13055552003" }, Outbox(outbox).Select(m => m.Name + ":" + m.GetAttribute("to")));
             Assert.Contains("Carl Fix", Outbox(outbox)[1].GetAttribute("msg"));
             Assert.Equal("LogOut", Ui.Field<Control>(visitors, "btnLogVisitorIn").Tag);

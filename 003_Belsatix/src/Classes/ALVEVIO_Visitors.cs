@@ -511,7 +511,7 @@ namespace Belsatix.Classes
         
         /// <summary>
         /// Reads the visitor's parking pass from the server node. Without a node the pass is
-        /// invalid, with a 2-hour duration and empty plate and vehicle.
+        /// invalid, with a 2-hour duration, and the plate and vehicle are left as they were.
         /// </summary>
         public static void processParkingPass(XmlNode passNode, ref long parkingPassID, 
             ref bool parkingPassValid, ref int parkingPassDuration,
@@ -520,8 +520,6 @@ namespace Belsatix.Classes
             parkingPassValid = false;
             parkingPassID = 0;
             parkingPassDuration = 2;
-            parkingPassLicense = "";
-            parkingPassVehicle = "";
 
             DateTime passDateTime = DateTime.Now;
 

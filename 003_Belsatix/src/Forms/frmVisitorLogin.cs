@@ -201,8 +201,8 @@ namespace Belsatix.Forms
 
                 processParkingPass(parkingPassNode, ref _parkingPassID, ref _parkingPassValid, ref _parkingPassDuration, ref _visitorVehicleLicense, ref _visitorVehicle);
 
-                // processParkingPass may replace the vehicle and plate passed in by the caller, so
-                // the text boxes are refilled afterwards.
+                // processParkingPass may replace the vehicle and plate passed in by the caller with
+                // the pass's, so the text boxes are refilled afterwards.
                 txtVehicle.Text = _visitorVehicle;
                 txtLicensePlate.Text = _visitorVehicleLicense;
                 if (_parkingPassValid)
@@ -488,10 +488,10 @@ namespace Belsatix.Forms
                     _visitorVehicle = txtVehicle.Text.Trim();
                     _visitorVehicleLicense = txtLicensePlate.Text.Trim();
 
-                    // _partyOf is always 1 here. The value typed in txtPartyOf is read only by the
-                    // denied-entry path.
+                    if (!int.TryParse(txtPartyOf.Text, out _partyOf))
+                        _partyOf = 1;
                     if (logVisitorIn(_visitorID, _visitorName, _selectedUnitID, _selectedComplexID, _selectedVisitorTypeID, visitorType, _visitorAccessTypeID, selectedLocation, _selectedLocationID, _selectedResidentID, _selectedResident, _selectedUnit, _partyOf,
-                        false,
+                        chkNotifyEveryone.Checked,
                         blnWSNotifiesVisitor,
                         _selectedParkingSpaceID, _selectedParkingSpace, _parkingPassID, _parkingPassValid, _parkingPassDuration, _selectedComplex, _isProvider, _companyName, blnIsProcessServer, ref localLogInVisitorID, chkMustBeAccompanied.Checked, _visitorVehicle, _visitorVehicleLicense, false))
                     {
@@ -627,14 +627,18 @@ namespace Belsatix.Forms
                 
 
             }
-            // With one item or none, the selection is cleared; a lone "Other..." is therefore
-            // never selected automatically.
+            // With one item or none, the selection is cleared, and so is the resident of the unit
+            // chosen before; a lone "Other..." is therefore never selected automatically.
             if (lstResident.Items.Count > 1)
             {
                 lstResident.SelectedIndex = 0; // the first one is the 'Other...'
             }
             else
+            {
                 lstResident.SelectedIndex = -1;
+                _selectedResidentID = 0;
+                txtResident.Text = "";
+            }
         }
 
         // Loads the residents inside the given Unit
