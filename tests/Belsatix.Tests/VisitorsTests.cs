@@ -223,6 +223,36 @@ namespace Belsatix.Tests
         }
 
         [Fact]
+        public void RestrictionsChosenWithTheKeyboardAreSavedWithEntryInTheResidentsAbsence()
+        {
+            string today = DateTime.Today.ToString("yyyyMMdd");
+            AddRow("visitors", "visitor", "visitorID=51", "name=Vera", "lastName=Keys");
+            AddRow("visitorPermissions", "permission", "permissionID=51", "visitorID=51", "unitID=201", "accessType=1", "recurrence=1", "allowEntranceWithoutMyPresence=1",
+                "approved=1", "from=" + today + "0900", "to=" + today + "1700", "accessUntil=" + DateTime.Today.AddDays(30).ToString("yyyyMMdd") + "1700");
+            Open();
+            Search("201");
+            Resident("Sam");
+            Visitor("Vera");
+            Menu("visitorsMenu", 0);
+            frmVisitor edit = visitors.Controls.OfType<frmVisitor>().Single();
+            bool allowed = false;
+            Ui.When<frmVisitorRestrictions>(r =>
+            {
+                allowed = Ui.Field<CheckBox>(r, "chkAllowAccess").Visible && Ui.Field<CheckBox>(r, "chkAllowAccess").Checked;
+                ComboBox from = Ui.Field<ComboBox>(r, "lstFrom");
+                System.Drawing.Point at = from.PointToScreen(new System.Drawing.Point(10, from.Height / 2));
+                Ui.Xdotool("mousemove " + at.X + " " + at.Y + " click 1 sleep 0.3 key Up sleep 0.3 key Return");   // 08:45 AM
+                Ui.Pump();
+                Ui.Click(r, "btnSave");
+            }, () => Ui.Click(edit, "btnRestrictions"));
+            Ui.Click(edit, "btnCancel");
+
+            Assert.True(allowed);
+            XmlElement saved = Stored("visitorPermissions", "permissionID", 51);
+            Assert.Equal(new[] { today + "0845", "1" }, new[] { "from", "allowEntranceWithoutMyPresence" }.Select(saved.GetAttribute));
+        }
+
+        [Fact]
         public void AVisitorWhoDeclinesAParkingPassKeepsTheirVehicle()
         {
             AddRow("visitors", "visitor", "visitorID=52", "name=Olga", "lastName=Wheel", "vehicle1=Black Jeep Wrangler", "vehicle3=JEEP42");

@@ -33,10 +33,10 @@ namespace Belsatix.Forms
         bool blnLoading = false;
         bool blnVisitorsNeedApproval = ALVEVIO_Global.doVisitorsNeedApproval();
         /// <summary>
-        /// True when exactly one of the two settings is "1"; if both or neither are on, the
-        /// allow-access option is hidden.
+        /// True when both settings are "1", as the visitors grid shows the allow-entrance column;
+        /// otherwise the allow-access option is hidden.
         /// </summary>
-        bool blnAllowVisitorAccessToUnit = ((ALVEVIO_Global.getAppRegistry("Login", "UsesAllowVisitorAccess", "0") == "1") != (ALVEVIO_Global.getWebConfigAppSetting("ALLOW_OPEN_UNIT", "0") == "1"));
+        bool blnAllowVisitorAccessToUnit = ((ALVEVIO_Global.getAppRegistry("Login", "UsesAllowVisitorAccess", "0") == "1") && (ALVEVIO_Global.getWebConfigAppSetting("ALLOW_OPEN_UNIT", "0") == "1"));
         public System.DateTime datAccessFrom = System.DateTime.Now;
         public System.DateTime datAccessTo = System.DateTime.Now;
         public System.DateTime datAccessUntil = System.DateTime.Now;
@@ -251,8 +251,10 @@ namespace Belsatix.Forms
             // Only restricted access gets a text summary; other types return an empty string.
             if (intAccessType == 1)
             {
-                ALVEVIO_Global.item objF = (ALVEVIO_Global.item)lstFrom.SelectedItem;
-                ALVEVIO_Global.item objU = (ALVEVIO_Global.item)lstUntil.SelectedItem;
+                // The boxes' text, as saveRestrictions reads it: a time chosen with the keyboard
+                // can leave no item selected.
+                string strF = lstFrom.Text;
+                string strU = lstUntil.Text;
                 if (optThisTime.Checked)
                 {
                     strR = ALVEVIO_Global.getLiteral(1593) + " " + (ALVEVIO_Global.getLiteral(1927)).ToLower() + datAccessFrom.Date.ToLongDateString();               // El
@@ -315,10 +317,10 @@ namespace Belsatix.Forms
                     strR = strR + " " + ALVEVIO_Global.getLiteral(791).ToLower() + " " + datAccessFrom.Date.ToLongDateString();			// Desde
                     strR = strR + " " + ALVEVIO_Global.getLiteral(1970).ToLower() + " " + datAccessUntil.Date.ToLongDateString();			// Hasta
                     // para que no ponga las horas si son iguales
-                    if (objF.Name != objU.Name)
+                    if (strF != strU)
                     {
-                        strR = strR + " " + ALVEVIO_Global.getLiteral(2237).ToLower() + " " + objF.Name;	// Desde las                    
-                        strR = strR + " " + ALVEVIO_Global.getLiteral(2058).ToLower() + " " + objU.Name;	// Hasta las
+                        strR = strR + " " + ALVEVIO_Global.getLiteral(2237).ToLower() + " " + strF;	// Desde las                    
+                        strR = strR + " " + ALVEVIO_Global.getLiteral(2058).ToLower() + " " + strU;	// Hasta las
                     }
                 }
                 else
