@@ -27,6 +27,7 @@ namespace Telerik.WinControls.UI
         private int syncing;
         private bool mouseDown;
         private bool formatting;
+        private bool endingEdit;
         private bool readOnly;
         private bool autoSizeRows;
         private RadGridViewBeginEditMode beginEditMode = RadGridViewBeginEditMode.BeginEditOnKeystrokeOrF2;
@@ -820,10 +821,19 @@ namespace Telerik.WinControls.UI
         {
             GridViewRowInfo row = RowAt(e.RowIndex);
             GridViewDataColumn column = ColumnAt(e.ColumnIndex);
-            if (row == null || column == null)
+            if (row == null || column == null || this.endingEdit)
                 return;
-            if (this.CellEndEdit != null)
-                this.CellEndEdit(this, new GridViewCellEventArgs(row, column, column.GetValue(row.DataBoundItem)));
+            // once per edit, as the real grid raises it: not again for what the handler sets
+            this.endingEdit = true;
+            try
+            {
+                if (this.CellEndEdit != null)
+                    this.CellEndEdit(this, new GridViewCellEventArgs(row, column, column.GetValue(row.DataBoundItem)));
+            }
+            finally
+            {
+                this.endingEdit = false;
+            }
             if (e.RowIndex < this.grid.Rows.Count)
                 this.grid.InvalidateRow(e.RowIndex);
         }

@@ -478,6 +478,27 @@ namespace Belsatix.Tests
             Assert.Equal("(305) 555-6016", Row(Grid("lvwResidents"), "Eva").Cells["other"].Value);
         }
 
+        [Fact]
+        public void AnInlineEditIsSavedOnceAsTypedAndAFailedOneNamesItsColumn()
+        {
+            Open();
+            Search("perez");
+            var log = new System.IO.StringWriter();
+            desk.Server.Log = System.IO.TextWriter.Synchronized(log);
+            try { Edit("Luis", 0, "3055557777"); }
+            finally { desk.Server.Log = null; }
+            XmlElement luis = Stored("users", "userID", 22);
+            lock (desk.Server.Store)
+                luis.SetAttribute("userID", "922");     // gone from the back office meanwhile
+            System.Collections.Generic.List<string> failed;
+            try { failed = Ui.Answering(() => Edit("Luis", 1, "3055557778")); }
+            finally { lock (desk.Server.Store) luis.SetAttribute("userID", "22"); }
+
+            Assert.Single(log.ToString().Split('\n'), l => l.Contains("updateFieldValue"));
+            Assert.Equal(new[] { "3055557777", "3055552002" }, new[] { "phone", "cellPhone" }.Select(luis.GetAttribute));
+            Assert.Contains(Grid("lvwResidents").Columns["mobile"].HeaderText, failed.Single());
+        }
+
         /// <summary>Edit phone, mobile, office, other or e-mail (menu item 0..4) from the residents grid's menu.</summary>
         void Edit(string resident, int item, string value)
         {

@@ -275,9 +275,7 @@ namespace Belsatix.Forms
                 }
                 else
                 {
-                    // The error message always uses the phone column's header, whichever column
-                    // was edited.
-                    ALVEVIO_Global.showMessageBox(iconImage.iconError, ALVEVIO_Global.getLiteral(147), ALVEVIO_Global.getLiteral(4554).Replace("<FIELDNAME>", this.lvwResidents.CurrentRow.Cells["phone"].ColumnInfo.HeaderText), MessageBoxButtons.OK);
+                    ALVEVIO_Global.showMessageBox(iconImage.iconError, ALVEVIO_Global.getLiteral(147), ALVEVIO_Global.getLiteral(4554).Replace("<FIELDNAME>", e.Column.HeaderText), MessageBoxButtons.OK);
                 }
             }
         }
