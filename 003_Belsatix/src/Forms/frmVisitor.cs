@@ -434,13 +434,23 @@ namespace Belsatix.Forms
                     authorizedBy = (long)lblAuthorizedByName.Tag;
                 }
 
+                // The box shows a visitor's stored licence masked; left as shown, the stored one
+                // is sent back, not its mask.
+                string license = txtLicense.Text.Trim().ToUpper();
+                XmlDocument xmlVisitor = new XmlDocument();
+                string error = "";
+                if (_blnEditing && txtLicense.Text == _visitorDL && ALVEVIO_Global.getXMLFromServer(ALVEVIO_Global.getServerPathString("interfaces/concierge_portal") + "getVisitors.asp?fromContractor=0&visitorID=" + _visitorID, ref xmlVisitor, false, "", ref error) && xmlVisitor.SelectSingleNode("//VISITORSLIST/visitor") != null)
+                {
+                    license = ALVEVIO_Global.GetAttribute(xmlVisitor.SelectSingleNode("//VISITORSLIST/visitor"), "license", license);
+                }
+
                 // saveVisitor returns the record ID, and a non-positive result is treated as a
                 // failed save. The licence is upper-cased and the phone is unformatted before
                 // sending.
                 this._visitorID = ALVEVIO_Visitors.saveVisitor(this._visitorID,
                                                            txtName.Text.Trim(),
                                                            txtLastname.Text.Trim(),
-                                                           txtLicense.Text.Trim().ToUpper(),
+                                                           license,
                                                            txtVehicle.Text.Trim(),
                                                            txtLicensePlate.Text.Trim(),
                                                            lblAuthorizedByName.Text.Trim(),
@@ -758,9 +768,8 @@ namespace Belsatix.Forms
             {
                 changedToPermanentVisitor = formVisitorRestrictions.changedToPermanentVisitor;
             }
-            // This is set on every call, so a later dialog with no change resets the flag that
-            // btnCancel_Click checks.
-            _blnRestrictionsModified = formVisitorRestrictions.blnModified;
+            // Once a dialog saved a change, btnCancel_Click reloads the list, whatever later dialogs do.
+            _blnRestrictionsModified = _blnRestrictionsModified || formVisitorRestrictions.blnModified;
             visitorType = formVisitorRestrictions.intAccessType;
             visitingFrom = formVisitorRestrictions.datAccessFrom;
             visitingTo = formVisitorRestrictions.datAccessTo;

@@ -487,8 +487,9 @@ namespace Belsatix.Forms
                 string unitPhotoPath;
                 string unitPhotoFileName = "";
 
-                // Children and spouses are saved under their own folders using the bare ID;
-                // primary residents get a "U" prefix, for example U1234.jpg under users.
+                // Children, spouses and staff are saved under their own folders using the bare ID,
+                // where the photo is shown from; primary residents get a "U" prefix, for example
+                // U1234.jpg under users.
                 if ((bool)lvwResidents.CurrentRow.Cells["isChild"].Value)
                 {
                     unitPhotoFileName = lvwResidents.CurrentRow.Cells["residentID"].Value.ToString() + ".jpg";
@@ -499,6 +500,11 @@ namespace Belsatix.Forms
                 {
                     unitPhotoFileName = lvwResidents.CurrentRow.Cells["residentID"].Value.ToString() + ".jpg";
                     unitPhotoPath = "users/spouses";
+                }
+                else if ((bool)lvwResidents.CurrentRow.Cells["isStaff"].Value)
+                {
+                    unitPhotoFileName = lvwResidents.CurrentRow.Cells["residentID"].Value.ToString() + ".jpg";
+                    unitPhotoPath = "users/maidStaff";
                 }
                 else
                 {
@@ -707,7 +713,7 @@ namespace Belsatix.Forms
                                 if (directLogin)
                                 {
                                     bool visitorIsProvider = isProvider;
-                                    string visitorCompany = "";
+                                    string visitorCompany = item.Company;
                                     bool visitorIsSalesPerson = false;
                                     bool notesDO = false;
                                     int visitorLogInResult = 1;

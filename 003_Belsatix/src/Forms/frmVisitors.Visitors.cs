@@ -297,9 +297,7 @@ namespace Belsatix.Forms {
                 sVehicle3 = ALVEVIO_Global.GetAttribute(xmlVisitorNode, "vehicle3", "");
                 sContactPhone = ALVEVIO_Global.GetAttribute(xmlVisitorNode, "contactPhone", "");
                 dbLoaderName = ALVEVIO_Global.GetAttribute(xmlVisitorNode, "authorizedByName", "");
-                // This text is appended straight onto the type built by getVisitorType and the
-                // parking pass, with no separator added in front.
-                sVisitorType += (dbLoaderName != "" ? lit_OneTimeVisitor + " - " + lit_PreauthorizedBy + ": " + dbLoaderName : "");
+                sVisitorType += (dbLoaderName != "" ? " - " + lit_OneTimeVisitor + " - " + lit_PreauthorizedBy + ": " + dbLoaderName : "");
                 sNotes = "";
                 if(xmlVisitorNode.SelectSingleNode("notes") != null) {
                     sNotes = xmlVisitorNode.SelectSingleNode("notes").InnerText.Trim();

@@ -384,7 +384,7 @@ namespace Belsatix.Forms
 							if (accessType != 2)
 							{
 								long residentID = (long)lvwResidents.CurrentRow.Cells["residentID"].Value;
-								long unitID = (long)lvwResidents.CurrentRow.Cells["unitID"].Value;
+								long unitID = _residentUnitID;
 								if (visitor_phone != "")
 								{
 									// The phone number is sent unformatted and all three dates as
@@ -430,13 +430,14 @@ namespace Belsatix.Forms
 			{
 				if (v.VisitorID == (long)lvwVisitors.CurrentRow.Cells["visitorID"].Value)
 				{
-					// locationID 0, an empty note and a party of 1 are the starting values passed
-					// to the denied-entry form.
+					// The unit and location split as the check-in has them (a common area's row
+					// holds minus its location ID); an empty note and a party of 1 are the starting
+					// values passed to the denied-entry form.
 					frmVisitorDeniedEntry frm = new frmVisitorDeniedEntry()
 					{
 						visitorID = v.VisitorID,
-						unitID = (long)lvwResidents.CurrentRow.Cells["unitID"].Value,
-						locationID = 0,
+						unitID = _residentUnitID,
+						locationID = _residentLocationID,
 						userID = (long)lvwResidents.CurrentRow.Cells["residentID"].Value,
 						personVisiting = (lvwResidents.CurrentRow.Cells["name"].Value + " " + lvwResidents.CurrentRow.Cells["lastName"].Value).Trim(),
 						typeID = (int)v.VisitorTypeID,
