@@ -90,6 +90,17 @@ namespace Belsatix.Tests
 
         XmlElement Stored(string table, string attribute, object value) => desk.Server.Store.First(table, attribute, value);
 
+        /// <summary>Adds a row to the store, its attributes given as name=value.</summary>
+        void AddRow(string table, string row, params string[] attributes)
+        {
+            lock (desk.Server.Store)
+            {
+                XmlElement added = desk.Server.Store.Add(table, row);
+                foreach (string a in attributes)
+                    added.SetAttribute(a.Split('=')[0], a.Split('=')[1]);
+            }
+        }
+
         System.Collections.Generic.List<XmlElement> Outbox(int after) => desk.Server.Store.Rows("outbox").Skip(after).ToList();
 
         int OutboxCount => desk.Server.Store.Rows("outbox").Count;
@@ -211,6 +222,51 @@ namespace Belsatix.Tests
         }
 
         [Fact]
+        public void RestrictionsChosenWithTheKeyboardAreSavedWithEntryInTheResidentsAbsence()
+        {
+            string today = DateTime.Today.ToString("yyyyMMdd");
+            AddRow("visitors", "visitor", "visitorID=51", "name=Vera", "lastName=Keys");
+            AddRow("visitorPermissions", "permission", "permissionID=51", "visitorID=51", "unitID=201", "accessType=1", "recurrence=1", "allowEntranceWithoutMyPresence=1",
+                "approved=1", "from=" + today + "0900", "to=" + today + "1700", "accessUntil=" + DateTime.Today.AddDays(30).ToString("yyyyMMdd") + "1700");
+            Open();
+            Search("201");
+            Resident("Sam");
+            Visitor("Vera");
+            Menu("visitorsMenu", 0);
+            frmVisitor edit = visitors.Controls.OfType<frmVisitor>().Single();
+            bool allowed = false;
+            Ui.When<frmVisitorRestrictions>(r =>
+            {
+                allowed = Ui.Field<CheckBox>(r, "chkAllowAccess").Visible && Ui.Field<CheckBox>(r, "chkAllowAccess").Checked;
+                ComboBox from = Ui.Field<ComboBox>(r, "lstFrom");
+                System.Drawing.Point at = from.PointToScreen(new System.Drawing.Point(10, from.Height / 2));
+                Ui.Xdotool("mousemove " + at.X + " " + at.Y + " click 1 sleep 0.3 key Up sleep 0.3 key Return");   // 08:45 AM
+                Ui.Pump();
+                Ui.Click(r, "btnSave");
+            }, () => Ui.Click(edit, "btnRestrictions"));
+            Ui.Click(edit, "btnCancel");
+
+            Assert.True(allowed);
+            XmlElement saved = Stored("visitorPermissions", "permissionID", 51);
+            Assert.Equal(new[] { today + "0845", "1" }, new[] { "from", "allowEntranceWithoutMyPresence" }.Select(saved.GetAttribute));
+        }
+
+        [Fact]
+        public void AVisitorWhoDeclinesAParkingPassKeepsTheirVehicle()
+        {
+            AddRow("visitors", "visitor", "visitorID=52", "name=Olga", "lastName=Wheel", "vehicle1=Black Jeep Wrangler", "vehicle3=JEEP42");
+            AddRow("visitorPermissions", "permission", "permissionID=52", "visitorID=52", "unitID=201", "accessType=0", "approved=1");
+            Open("sysConfig.VISITOR_PARKING_PASS_ENABLED", "1", "settings.VISITOR_PARKING_PASS_ENABLED", "1");
+            Search("201");
+            Resident("Sam");
+            Visitor("Olga");
+            Ui.When<frmVisitorLogin>(l => Ui.Click(l, "btnLogin"), () => Ui.When<frmVisitorParkingPass>(p => Ui.Click(p, "btnCancel"), () => Desk("btnLogVisitorIn")));
+
+            Assert.Equal(new[] { "Black Jeep Wrangler", "JEEP42" }, new[] { "vehicle1", "vehicle3" }.Select(Stored("visitors", "visitorID", 52).GetAttribute));
+            Assert.Equal("JEEP42", OpenLog(52).GetAttribute("lastLicense"));
+        }
+
+        [Fact]
         public void CheckingAVisitorInNotifiesTheResidentAndCheckingOutClosesTheVisit()
         {
             Open("webConfig.TWILIO_USES_VOICE_NOTIFICATION", "1", "webConfig.TWILIO_CALL_FROM", "+13055550199");
@@ -225,8 +281,8 @@ namespace Belsatix.Tests
             }, () => Desk("btnLogVisitorIn"));
 
             XmlElement visit = OpenLog(3);
-            Assert.Equal(new[] { "102", "23", "Mark Chen", "FIX100" }, new[] { "unitID", "userID", "personVisiting", "lastLicense" }.Select(visit.GetAttribute));
-            Assert.Equal(new[] { "email:mark.chen@example.test", "sms:+13055552003", "voice:+13055552003" }, Outbox(outbox).Select(m => m.Name + ":" + m.GetAttribute("to")));
+            Assert.Equal(new[] { "102", "23", "Mark Chen", "FIX100", "2" }, new[] { "unitID", "userID", "personVisiting", "lastLicense", "partyOf" }.Select(visit.GetAttribute));
+            Assert.Equal(new[] { "email:mark.chen@example.test", "sms:+13055552003" }, Outbox(outbox).Select(m => m.Name + ":" + m.GetAttribute("to")));
             Assert.Contains("Carl Fix", Outbox(outbox)[1].GetAttribute("msg"));
             Assert.Equal("LogOut", Ui.Field<Control>(visitors, "btnLogVisitorIn").Tag);
 
@@ -414,6 +470,27 @@ namespace Belsatix.Tests
             Assert.Equal("3055556016", Stored("partners", "partnerID", 1).GetAttribute("pager"));
             Assert.Equal("paul.green@example.test", Stored("users", "userID", 26).GetAttribute("email"));
             Assert.Equal("(305) 555-6016", Row(Grid("lvwResidents"), "Eva").Cells["other"].Value);
+        }
+
+        [Fact]
+        public void AnInlineEditIsSavedOnceAsTypedAndAFailedOneNamesItsColumn()
+        {
+            Open();
+            Search("perez");
+            var log = new System.IO.StringWriter();
+            desk.Server.Log = System.IO.TextWriter.Synchronized(log);
+            try { Edit("Luis", 0, "3055557777"); }
+            finally { desk.Server.Log = null; }
+            XmlElement luis = Stored("users", "userID", 22);
+            lock (desk.Server.Store)
+                luis.SetAttribute("userID", "922");     // gone from the back office meanwhile
+            System.Collections.Generic.List<string> failed;
+            try { failed = Ui.Answering(() => Edit("Luis", 1, "3055557778")); }
+            finally { lock (desk.Server.Store) luis.SetAttribute("userID", "22"); }
+
+            Assert.Single(log.ToString().Split('\n'), l => l.Contains("updateFieldValue"));
+            Assert.Equal(new[] { "3055557777", "3055552002" }, new[] { "phone", "cellPhone" }.Select(luis.GetAttribute));
+            Assert.Contains(Grid("lvwResidents").Columns["mobile"].HeaderText, failed.Single());
         }
 
         /// <summary>Edit phone, mobile, office, other or e-mail (menu item 0..4) from the residents grid's menu.</summary>
