@@ -166,6 +166,33 @@ namespace Belsatix.Tests
         }
 
         /// <summary>
+        /// Runs the program as its own process (for what ends it with Environment.Exit) under the HOME
+        /// given; once a window of that name shows, the pointer clicks it at the point given. Returns
+        /// the exit code.
+        /// </summary>
+        public static int RunProgram(string home, string window, string point)
+        {
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "Belsatix.exe") { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(typeof(frmMain).Assembly.Location) };
+            start.EnvironmentVariables["HOME"] = home;
+            using (var program = System.Diagnostics.Process.Start(start))
+            {
+                try
+                {
+                    string id = Xdotool("search --sync --onlyvisible --name \"" + window + "\"").Split('\n').First();
+                    System.Threading.Thread.Sleep(1000);
+                    Xdotool("mousemove --window " + id + " " + point + " click 1");
+                    Assert.True(program.WaitForExit(20000));
+                    return program.ExitCode;
+                }
+                finally
+                {
+                    if (!program.HasExited)
+                        program.Kill();
+                }
+            }
+        }
+
+        /// <summary>
         /// Runs an action during which each form of type T that shows (a modal dialog too) is handed
         /// to the user's part, once.
         /// </summary>

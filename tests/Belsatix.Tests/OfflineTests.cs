@@ -66,6 +66,7 @@ namespace Belsatix.Tests
                     Ui.Until(() => ALVEVIO_Global.getAppRegistry(Key, "Last Update", "") != due, "a cycle of the cache", 60);
                 }
                 while (done != null && !done() && DateTime.Now < until);
+                Assert.True(done == null || done(), "the cache did not get there");
             }
             finally { check.Start(); }
         }
@@ -108,8 +109,6 @@ namespace Belsatix.Tests
             main = desk.LogIn();
             string[] docs = { "getXMLAllUsers.xml", "getUnitNotes.xml", "getVehicles.xml", "getVisitorLocations.xml", "getPreauthorizeStaff.xml" };
             Cycle(() => docs.All(doc => File.Exists(Dir + doc)));
-            foreach (string doc in docs)
-                Assert.True(File.Exists(Dir + doc), doc);
 
             // the back office changes a unit's note a minute later (its times go by the minute)
             DateTime changed = DateTime.Now.AddMinutes(1);

@@ -135,26 +135,8 @@ namespace Belsatix.Tests
             string key = home + "/.mono/registry/CurrentUser/software/jaldador/belsatix/communities/_default";
             Directory.CreateDirectory(key);
             File.WriteAllText(key + "/values.xml", "<values><value name=\"serverURL\" type=\"string\">" + desk.Server.Url + "</value></values>");
-            var start = new System.Diagnostics.ProcessStartInfo("mono", "Belsatix.exe") { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(typeof(frmMain).Assembly.Location) };
-            start.EnvironmentVariables["HOME"] = home;
-            using (var program = System.Diagnostics.Process.Start(start))
-            {
-                try
-                {
-                    Ui.Xdotool("search --sync --onlyvisible --name \"^A new version is available\"");
-                    string ok = Ui.Xdotool("search --sync --onlyvisible --name ^OK$").Split('\n').First();
-                    System.Threading.Thread.Sleep(500);
-                    Ui.Xdotool("mousemove --window " + ok + " 5 5 click 1");
-
-                    Assert.True(program.WaitForExit(20000));
-                    Assert.Equal(1, program.ExitCode);
-                }
-                finally
-                {
-                    if (!program.HasExited)
-                        program.Kill();
-                }
-            }
+            // OK on the message that announces it
+            Assert.Equal(1, Ui.RunProgram(home, "^OK$", "5 5"));
             Assert.Contains(">2.0.0.0<", File.ReadAllText(home + "/.mono/registry/CurrentUser/software/jaldador/belsatix/version/values.xml"));
         }
 

@@ -63,26 +63,8 @@ namespace Belsatix.Tests
             // on its first run, and the pointer clicks Cancel on the dialog's window.
             string home = desk.AppDir + "firstrun";
             System.IO.Directory.CreateDirectory(home);
-            var start = new System.Diagnostics.ProcessStartInfo("mono", "Belsatix.exe") { UseShellExecute = false, WorkingDirectory = System.IO.Path.GetDirectoryName(typeof(frmMain).Assembly.Location) };
-            start.EnvironmentVariables["HOME"] = home;
-            using (var program = System.Diagnostics.Process.Start(start))
-            {
-                try
-                {
-                    string window = Ui.Xdotool("search --sync --onlyvisible --name ^Server$").Split('\n').First();
-                    System.Threading.Thread.Sleep(1000);
-                    // the middle of Cancel, as Mono places the dialog's title bar window
-                    Ui.Xdotool("mousemove --window " + window + " 392 185 click 1");
-
-                    Assert.True(program.WaitForExit(20000));
-                    Assert.Equal(1, program.ExitCode);
-                }
-                finally
-                {
-                    if (!program.HasExited)
-                        program.Kill();
-                }
-            }
+            // the middle of Cancel, as Mono places the dialog's title bar window
+            Assert.Equal(1, Ui.RunProgram(home, "^Server$", "392 185"));
             Assert.DoesNotContain("http", System.IO.File.ReadAllText(home + "/.mono/registry/CurrentUser/software/jaldador/belsatix/communities/_default/values.xml"));
         }
 

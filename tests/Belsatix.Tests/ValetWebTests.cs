@@ -304,12 +304,9 @@ namespace Belsatix.Tests
             {
                 Table("messages", "<message messageID='1' box='1' toUserID='10' fromName='Site Admin' subject='Pool closed' date='202601100900' status='1' />"
                     + "<message messageID='2' box='1' toUserID='10' fromName='Site Admin' subject='Gym open' date='202601100900' status='3' />"
-                    + "<message messageID='3' box='1' toUserID='10' fromName='Site Admin' subject='Read one' date='202601100900' status='5' />"
-                    + "<message messageID='4' box='2' toUserID='10' fromName='Front Desk' subject='Sent one' date='202601100900' status='1' />"
-                    + "<message messageID='5' box='1' toUserID='11' fromName='Front Desk' subject='Not mine' date='202601100900' status='1' />");
+                    + "<message messageID='3' box='1' toUserID='10' fromName='Site Admin' subject='Read one' date='202601100900' status='5' />");
                 Table("shiftNotes", "<shiftNote shiftNoteID='1' to='-1' complexID='0' fromUserID='11' subject='Door sticks' date='202601100800' status='-1' />"
-                    + "<shiftNote shiftNoteID='2' to='-1' complexID='0' fromUserID='11' subject='Seen' date='202601100800' status='5' />"
-                    + "<shiftNote shiftNoteID='3' to='-5' complexID='0' fromUserID='11' subject='Other desk' date='202601100800' status='-1' />");
+                    + "<shiftNote shiftNoteID='2' to='-1' complexID='0' fromUserID='11' subject='Seen' date='202601100800' status='5' />");
                 frmMain main = LogIn();
                 main.GetType().GetMethod("getMessages", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
 

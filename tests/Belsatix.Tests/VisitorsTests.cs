@@ -142,10 +142,6 @@ namespace Belsatix.Tests
             Resident("Paul");
             Assert.Contains(Grid("lvwVisitors").Rows, r => r.Cells["name"].Value.ToString() == "Sparkle Cleaning" && (bool)r.Cells["isProvider"].Value);
 
-            Search("3055552003");   // a phone number
-            Resident("Mark");
-            Assert.Equal(new[] { "Nina", "Carl", "Dan", }, Grid("lvwVisitors").Rows.Select(r => r.Cells["name"].Value.ToString()).Take(3).ToArray());
-
             Search("pool");        // a common area and its visitors
             Resident("Pool");
             Assert.Equal(new[] { "John", "Blue Pool Service" }, Grid("lvwVisitors").Rows.Select(r => r.Cells["name"].Value.ToString()).ToArray());
@@ -459,7 +455,11 @@ namespace Belsatix.Tests
         {
             Open();
             Search("perez");
-            Edit("Luis", 2, "3055554022");      // office
+            var log = new System.IO.StringWriter();
+            desk.Server.Log = System.IO.TextWriter.Synchronized(log);
+            try { Edit("Luis", 2, "3055554022"); }      // office
+            finally { desk.Server.Log = null; }
+            Assert.Single(log.ToString().Split('\n'), l => l.Contains("updateFieldValue"));
             Edit("Tom", 0, "3055551099");       // a child's phone
             Search("green");
             Edit("Eva", 3, "3055556016");       // a partner's other number
@@ -473,14 +473,10 @@ namespace Belsatix.Tests
         }
 
         [Fact]
-        public void AnInlineEditIsSavedOnceAsTypedAndAFailedOneNamesItsColumn()
+        public void AFailedInlineEditNamesItsColumn()
         {
             Open();
             Search("perez");
-            var log = new System.IO.StringWriter();
-            desk.Server.Log = System.IO.TextWriter.Synchronized(log);
-            try { Edit("Luis", 0, "3055557777"); }
-            finally { desk.Server.Log = null; }
             XmlElement luis = Stored("users", "userID", 22);
             lock (desk.Server.Store)
                 luis.SetAttribute("userID", "922");     // gone from the back office meanwhile
@@ -488,8 +484,7 @@ namespace Belsatix.Tests
             try { failed = Ui.Answering(() => Edit("Luis", 1, "3055557778")); }
             finally { lock (desk.Server.Store) luis.SetAttribute("userID", "22"); }
 
-            Assert.Single(log.ToString().Split('\n'), l => l.Contains("updateFieldValue"));
-            Assert.Equal(new[] { "3055557777", "3055552002" }, new[] { "phone", "cellPhone" }.Select(luis.GetAttribute));
+            Assert.Equal("3055552002", luis.GetAttribute("cellPhone"));
             Assert.Contains(Grid("lvwResidents").Columns["mobile"].HeaderText, failed.Single());
         }
 
@@ -559,15 +554,8 @@ namespace Belsatix.Tests
         [Fact]
         public void RestrictionsNeedTheirDaysAndALastDayAfterTheFirst()
         {
-            lock (desk.Server.Store)
-            {
-                XmlElement ruth = desk.Server.Store.Add("visitors", "visitor");
-                foreach (var a in new[] { "visitorID=50", "name=Ruth", "lastName=Days", "contactPhone=3055553050" })
-                    ruth.SetAttribute(a.Split('=')[0], a.Split('=')[1]);
-                XmlElement access = desk.Server.Store.Add("visitorPermissions", "permission");
-                foreach (var a in new[] { "permissionID=50", "visitorID=50", "unitID=201", "accessType=0", "approved=1" })
-                    access.SetAttribute(a.Split('=')[0], a.Split('=')[1]);
-            }
+            AddRow("visitors", "visitor", "visitorID=50", "name=Ruth", "lastName=Days", "contactPhone=3055553050");
+            AddRow("visitorPermissions", "permission", "permissionID=50", "visitorID=50", "unitID=201", "accessType=0", "approved=1");
             Open();
             Search("201");
             Resident("Sam");

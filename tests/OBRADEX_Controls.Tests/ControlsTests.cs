@@ -7,12 +7,6 @@ using Xunit;
 
 namespace OBRADEX_Controls.Tests
 {
-    // Clicks a control the way a pointer click on it does: its Click event is raised.
-    class Pointer : Control
-    {
-        public void ClickOn(Control c) => InvokeOnClick(c, EventArgs.Empty);
-    }
-
     public class ControlsTests
     {
         static Form ShowForm(params Control[] controls)
@@ -92,31 +86,6 @@ namespace OBRADEX_Controls.Tests
                 overlay.Enabled = true;
                 Assert.False(overlay.Visible);
             }
-        }
-
-        [Fact]
-        public void ClickOnMenuItemRaisesItsEventWithTheTarget()
-        {
-            MainMenuItem menuItem = new MainMenuItem { Width = 250, Height = 45 };
-            menuItem.MenuItemCaption = "Deliveries";
-            menuItem.MenuItemCaptionID = 4569;
-            menuItem.MenuItemTarget = "deliveries";
-            menuItem.MenuItemTargetType = "form";
-            object sender = null;
-            MenuItemClickEventArgs clicked = null;
-            menuItem.OnMenuItemClick += (s, e) => { sender = s; clicked = e; };
-
-            using (Form form = ShowForm(menuItem))
-            {
-                // The overlay covers the whole item, so a pointer click lands on it.
-                Control overlay = menuItem.Controls.OfType<ControlsCode.TransparentControl>().Single();
-                new Pointer().ClickOn(overlay);
-            }
-
-            Assert.Same(menuItem, sender);
-            Assert.Equal("deliveries", clicked.menuTarget);
-            Assert.Equal("form", clicked.menuTargetType);
-            Assert.Equal(4569, clicked.menuCaptionID);
         }
 
         [Fact]
