@@ -193,8 +193,7 @@ namespace Belsatix.Tests
             frmMain main = LogIn();
             Ui.When<frmTwilioCall>(call =>
             {
-                Ui.Pump(1500);
-                Assert.Equal("Calling...", Ui.Field<Label>(call, "lblCalling").Text);
+                Ui.Until(() => Ui.Field<Label>(call, "lblCalling").Text == "Calling...", "the call page");
                 Ui.Click(call, "btnHangUp");
             }, () => ALVEVIO_Global.makePhoneCall(main, "Ana Perez", "(305) 555-2001"));
 
