@@ -107,6 +107,18 @@ namespace Belsatix.Tests
 
         XmlElement OpenLog(long visitorID) => desk.Server.Store.Where("visitorLogs", "visitorID", visitorID).LastOrDefault(l => l.GetAttribute("out") == "");
 
+        /// <summary>Opens one of Sam's (201) visitors for editing, hands the restrictions dialog to the user's part, and cancels the edit.</summary>
+        void Restrictions(string visitor, Action<frmVisitorRestrictions> user)
+        {
+            Search("201");
+            Resident("Sam");
+            Visitor(visitor);
+            Menu("visitorsMenu", 0);
+            frmVisitor edit = visitors.Controls.OfType<frmVisitor>().Single();
+            Ui.When(user, () => Ui.Click(edit, "btnRestrictions"));
+            Ui.Click(edit, "btnCancel");
+        }
+
         /// <summary>Checks the selected visitor out when the desk shows them in the premises.</summary>
         void EnsureOut(string name)
         {
@@ -225,13 +237,8 @@ namespace Belsatix.Tests
             AddRow("visitorPermissions", "permission", "permissionID=51", "visitorID=51", "unitID=201", "accessType=1", "recurrence=1", "allowEntranceWithoutMyPresence=1",
                 "approved=1", "from=" + today + "0900", "to=" + today + "1700", "accessUntil=" + DateTime.Today.AddDays(30).ToString("yyyyMMdd") + "1700");
             Open();
-            Search("201");
-            Resident("Sam");
-            Visitor("Vera");
-            Menu("visitorsMenu", 0);
-            frmVisitor edit = visitors.Controls.OfType<frmVisitor>().Single();
             bool allowed = false;
-            Ui.When<frmVisitorRestrictions>(r =>
+            Restrictions("Vera", r =>
             {
                 allowed = Ui.Field<CheckBox>(r, "chkAllowAccess").Visible && Ui.Field<CheckBox>(r, "chkAllowAccess").Checked;
                 ComboBox from = Ui.Field<ComboBox>(r, "lstFrom");
@@ -239,8 +246,7 @@ namespace Belsatix.Tests
                 Ui.Xdotool("mousemove " + at.X + " " + at.Y + " click 1 sleep 0.3 key Up sleep 0.3 key Return");   // 08:45 AM
                 Ui.Pump();
                 Ui.Click(r, "btnSave");
-            }, () => Ui.Click(edit, "btnRestrictions"));
-            Ui.Click(edit, "btnCancel");
+            });
 
             Assert.True(allowed);
             XmlElement saved = Stored("visitorPermissions", "permissionID", 51);
@@ -557,13 +563,8 @@ namespace Belsatix.Tests
             AddRow("visitors", "visitor", "visitorID=50", "name=Ruth", "lastName=Days", "contactPhone=3055553050");
             AddRow("visitorPermissions", "permission", "permissionID=50", "visitorID=50", "unitID=201", "accessType=0", "approved=1");
             Open();
-            Search("201");
-            Resident("Sam");
-            Visitor("Ruth");
-            Menu("visitorsMenu", 0);
-            frmVisitor edit = visitors.Controls.OfType<frmVisitor>().Single();
             var refused = new System.Collections.Generic.List<string>();
-            Ui.When<frmVisitorRestrictions>(r =>
+            Restrictions("Ruth", r =>
             {
                 Ui.Field<RadioButton>(r, "optRestricted").Checked = true;
                 Ui.Field<RadioButton>(r, "optTheseDays").Checked = true;
@@ -576,8 +577,7 @@ namespace Belsatix.Tests
                 Ui.Field<ComboBox>(r, "lstUntil").SelectedIndex = 67;                   // 05:00 PM
                 Ui.Field<DateTimePicker>(r, "dtAccessUntil").Value = DateTime.Today.AddDays(30);
                 Ui.Click(r, "btnSave");
-            }, () => Ui.Click(edit, "btnRestrictions"));
-            Ui.Click(edit, "btnCancel");
+            });
 
             Assert.Equal(2, refused.Count);
             Assert.Contains("You must select the days", refused[0]);
@@ -634,18 +634,12 @@ namespace Belsatix.Tests
             string pending = Row(Grid("lvwVisitors"), "Kim").Cells["restrictions"].Value.ToString();
             string code = PassCode(ALVEVIO_Global.visitorPassType.PASS_TYPE_PERMANENT_VISITOR, 0, 7, DateTime.Today.AddDays(30), 25);
             var refused = Scan(code);
-            Search("201");
-            Resident("Sam");
-            Visitor("Kim");
-            Menu("visitorsMenu", 0);
-            frmVisitor edit = visitors.Controls.OfType<frmVisitor>().Single();
             bool unconfirmed = false;
-            Ui.When<frmVisitorRestrictions>(r =>
+            Restrictions("Kim", r =>
             {
                 unconfirmed = Ui.Field<Label>(r, "lblUnconfirmed").Visible && Ui.Field<Control>(r, "btnSave").Enabled;
                 Ui.Click(r, "btnSave");
-            }, () => Ui.Click(edit, "btnRestrictions"));
-            Ui.Click(edit, "btnCancel");
+            });
 
             Assert.EndsWith(ALVEVIO_Global.getLiteral(3514), pending);
             Assert.Contains(ALVEVIO_Global.getLiteral(3442), refused.Single());
