@@ -63,7 +63,12 @@ namespace Belsatix.Tests
                 {
                     string due = DateTime.Now.AddMinutes(-11).ToString();
                     ALVEVIO_Global.setAppRegistry(Key, "Last Update", due);
-                    Ui.Until(() => ALVEVIO_Global.getAppRegistry(Key, "Last Update", "") != due, "a cycle of the cache", 60);
+                    Ui.Until(() =>
+                    {
+                        // as the paused check would: a server another caller found down is asked again
+                        if (!ALVEVIO_Global._isServerOK) ALVEVIO_Global.isServerOnline(false);
+                        return ALVEVIO_Global.getAppRegistry(Key, "Last Update", "") != due;
+                    }, "a cycle of the cache", 60);
                 }
                 while (done != null && !done() && DateTime.Now < until);
                 Assert.True(done == null || done(), "the cache did not get there");
