@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -231,10 +232,12 @@ namespace Reader
             // Identity and time.
             Command("info.list_time_zones", false, (s, a) =>
             {
-                // With no dir, the top-level entries: areas such as "America" and the plain ids.
+                // With no dir, the top-level entries of the zoneinfo folder: areas such as "America" and the
+                // plain ids such as "GMT" (its lower-case entries are its own tables and copies).
                 string dir = (a["dir"] ?? "").Trim('/');
-                string[] zones = TimeZoneInfo.GetSystemTimeZones().Select(z => dir.Length == 0 ? z.Id.Split('/')[0] : z.Id)
-                    .Where(id => dir.Length == 0 || id.StartsWith(dir + "/")).Distinct().OrderBy(id => id).ToArray();
+                string[] zones = (dir.Length == 0
+                    ? Directory.GetFileSystemEntries("/usr/share/zoneinfo").Select(Path.GetFileName).Where(name => char.IsUpper(name[0]))
+                    : TimeZoneInfo.GetSystemTimeZones().Select(z => z.Id).Where(id => id.StartsWith(dir + "/"))).OrderBy(id => id).ToArray();
                 if (zones.Length == 0) throw new ReaderError("error.file.open_failure");
                 return Ok(string.Join(" ", zones));
             });

@@ -82,6 +82,21 @@ namespace Welrivio.Tests
         [DllImport("libc")] static extern int close(int fd);
 
         [Fact]
+        public void TlsReplyWhoseEndMarkerFallsAcrossTwoReadsComesBackWhole()
+        {
+            using (StandIn reader = new StandIn())
+            using (DataManager tls = new DataManager(DataManager.ConnectionTypes.SECURED, reader.Address, 5000))
+            {
+                tls.OpenConnection();
+                new ReaderManager(tls).Login("admin", "readeradmin");
+                string location = new string('x', 1020);   // "ok " and "\r\n\r\n" make 1027 bytes: the marker ends in the second read
+                tls.Set("info.location", location);
+                Assert.Equal(location, tls.Get("info.location"));
+                Assert.Equal("4.0.1", tls.Get("version.sw"));
+            }
+        }
+
+        [Fact]
         public void ConnectsOverTcpTlsAndEmButNotOverSerialHere()
         {
             using (StandIn reader = new StandIn())

@@ -119,7 +119,7 @@ namespace Welrivio.Driver.Socket
                     // Build the whole response
                     inputData.Append(responseBlock);                      
 
-                } while ((responseBlock.IndexOf("\r\n\r\n") == -1) && (bytes != 0));
+                } while ((inputData.ToString().IndexOf("\r\n\r\n") == -1) && (bytes != 0));
 
                 Log.Logger.LogMessage("RAPID", "SslConnection:Send("+MaskCommand(command)+") - Parsing Response" + m_ipAddress);                       
 
