@@ -241,16 +241,19 @@ namespace Belsatix.Tests
             Restrictions("Vera", r =>
             {
                 allowed = Ui.Field<CheckBox>(r, "chkAllowAccess").Visible && Ui.Field<CheckBox>(r, "chkAllowAccess").Checked;
-                ComboBox from = Ui.Field<ComboBox>(r, "lstFrom");
-                System.Drawing.Point at = from.PointToScreen(new System.Drawing.Point(10, from.Height / 2));
-                Ui.Xdotool("mousemove " + at.X + " " + at.Y + " click 1 sleep 0.3 key Up sleep 0.3 key Return");   // 08:45 AM
-                Ui.Pump();
+                foreach (var choice in new[] { Tuple.Create("lstFrom", "Up"), Tuple.Create("lstUntil", "Down") })   // 08:45 AM, then 05:15 PM
+                {
+                    ComboBox box = Ui.Field<ComboBox>(r, choice.Item1);
+                    System.Drawing.Point at = box.PointToScreen(new System.Drawing.Point(10, box.Height / 2));
+                    Ui.Xdotool("mousemove " + at.X + " " + at.Y + " click 1 sleep 0.3 key " + choice.Item2 + " sleep 0.3 key Return");
+                    Ui.Pump();
+                }
                 Ui.Click(r, "btnSave");
             });
 
             Assert.True(allowed);
             XmlElement saved = Stored("visitorPermissions", "permissionID", 51);
-            Assert.Equal(new[] { today + "0845", "1" }, new[] { "from", "allowEntranceWithoutMyPresence" }.Select(saved.GetAttribute));
+            Assert.Equal(new[] { today + "0845", today + "1715", "1" }, new[] { "from", "to", "allowEntranceWithoutMyPresence" }.Select(saved.GetAttribute));
         }
 
         [Fact]

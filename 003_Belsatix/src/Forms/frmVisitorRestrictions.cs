@@ -635,11 +635,12 @@ namespace Belsatix.Forms
                 dtFrom.Value = dtFrom.Value.AddMinutes(-dtFrom.Value.Minute);
                 dtFrom.Value = dtFrom.Value.AddSeconds(-dtFrom.Value.Second);
                 
-                ALVEVIO_Global.item objF = (ALVEVIO_Global.item)lstFrom.SelectedItem;
-                if (objF != null)
+                // The box's text: a time chosen with the keyboard can leave no item selected.
+                System.DateTime timeF;
+                if (System.DateTime.TryParse(lstFrom.Text, out timeF))
                 {
-                    dtFrom.Value = dtFrom.Value.AddHours(System.DateTime.Parse(objF.Name).Hour);
-                    dtFrom.Value = dtFrom.Value.AddMinutes(System.DateTime.Parse(objF.Name).Minute);
+                    dtFrom.Value = dtFrom.Value.AddHours(timeF.Hour);
+                    dtFrom.Value = dtFrom.Value.AddMinutes(timeF.Minute);
                 }
             }
             else
