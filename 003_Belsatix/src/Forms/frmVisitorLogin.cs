@@ -636,6 +636,7 @@ namespace Belsatix.Forms
             else
             {
                 lstResident.SelectedIndex = -1;
+                lstResident.Text = "";
                 _selectedResidentID = 0;
                 txtResident.Text = "";
             }
