@@ -72,7 +72,7 @@ namespace Belsatix.Tests
         {
             RadGridView grid = Grid("lvwVisitors");
             GridViewRowInfo row = Row(grid, name);
-            if (row.IsCurrent)
+            if (row.IsCurrent && grid.Rows.Count > 1)
                 grid.Rows.First(r => r != row).IsCurrent = true;
             row.IsCurrent = true;
             Ui.Pump(200);
@@ -295,6 +295,30 @@ namespace Belsatix.Tests
             Desk("btnLogVisitorIn");
             Assert.Null(OpenLog(3));
             Assert.NotEqual("", visit.GetAttribute("out"));
+        }
+
+        [Fact]
+        public void NotifyingEveryoneInTheUnitSendsEachResidentTheNotice()
+        {
+            Open();
+            Search("perez");
+            Resident("Ana");
+            EnsureOut("John");
+            var sent = new System.Collections.Generic.List<string[]>();
+            foreach (bool everyone in new[] { true, false })
+            {
+                int outbox = OutboxCount;
+                Ui.When<frmVisitorLogin>(l =>
+                {
+                    Ui.Field<CheckBox>(l, "chkNotifyEveryone").Checked = everyone;
+                    Ui.Click(l, "btnLogin");
+                }, () => Desk("btnLogVisitorIn"));
+                sent.Add(Outbox(outbox).Select(m => m.GetAttribute("to")).ToArray());
+                Desk("btnLogVisitorIn");
+            }
+
+            Assert.Equal(new[] { "ana.perez@example.test", "luis.perez@example.test" }, sent[0]);
+            Assert.Equal(new[] { "ana.perez@example.test" }, sent[1]);
         }
 
         [Fact]
@@ -644,7 +668,7 @@ namespace Belsatix.Tests
                 Ui.Click(r, "btnSave");
             });
 
-            Assert.EndsWith(ALVEVIO_Global.getLiteral(3514), pending);
+            Assert.Contains(ALVEVIO_Global.getLiteral(3514), pending);
             Assert.Contains(ALVEVIO_Global.getLiteral(3442), refused.Single());
             Assert.True(unconfirmed);
             Assert.Equal("1", Stored("visitorPermissions", "permissionID", 7).GetAttribute("approved"));

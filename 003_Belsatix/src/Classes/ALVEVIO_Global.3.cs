@@ -93,7 +93,7 @@ namespace Belsatix.Classes
 
         public static bool notifyArrivingVisitor(long visitorLogID, long visitorID, string visitorName,
             string visitorType, long visitingUnitID, long visitingComplexID, string visitingUnit, long visitingUserID, string visitingUser, bool isContractor,
-            string companyName, string visitingCommunity)
+            string companyName, string visitingCommunity, bool notifyEveryone)
         {
             string strTextBody = "";
             string strTitle = "";
@@ -149,8 +149,33 @@ namespace Belsatix.Classes
                 visitorName, companyName, visitorType, strTextBody, visitingUnitID > 0, visitingComplexID,
                 ref  isPostCardService, visitingCommunity);
             string response = "";
-            return sendNotification(_userID, _unitID, strTitle, strMessage, strHTMLMessage, 0, visitingUnitID.ToString(),
-                visitingUserID, visitorLogID.ToString(), visitingUser, visitingUnit, 2, false, true, false, false, visitingComplexID, isPostCardService, null, visitingCommunity, ref response);
+            // The visited resident and, when everyone is notified, each resident of the unit, as
+            // loadListOfResidents lists them, gets the same notice.
+            List<long> toUserIDs = new List<long> { visitingUserID };
+            if (notifyEveryone)
+            {
+                if (!blnResidentsLoaded)
+                {
+                    loadResidentsXML();
+                }
+
+                foreach (XmlNode unitUser in xmlResidents.SelectNodes("//usersList/user[@unitID='" + visitingUnitID + "'][@status='0'][@userType!='1']"))
+                {
+                    long unitUserID = long.Parse(GetAttribute(unitUser, "userID", "0"));
+                    if (!toUserIDs.Contains(unitUserID))
+                    {
+                        toUserIDs.Add(unitUserID);
+                    }
+                }
+            }
+
+            bool notified = false;
+            foreach (long toUserID in toUserIDs)
+            {
+                notified = sendNotification(_userID, _unitID, strTitle, strMessage, strHTMLMessage, 0, visitingUnitID.ToString(),
+                    toUserID, visitorLogID.ToString(), visitingUser, visitingUnit, 2, false, true, false, false, visitingComplexID, isPostCardService, null, visitingCommunity, ref response) || notified;
+            }
+            return notified;
         }
 
         /// <summary>

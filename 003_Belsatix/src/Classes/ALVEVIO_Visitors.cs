@@ -272,7 +272,7 @@ namespace Belsatix.Classes
                         // The unit ID is preferred as the target, and the location ID is used when
                         // no unit is set.
                         ALVEVIO_Global.notifyArrivingVisitor(logID, _visitorID, _visitorName, _visitorType, (_unitID > 0 ? _unitID : _locationID), _complexID,
-                                                            _unit, _residentID, _resident, _isProvider, _company, ALVEVIO_Global._communityName);
+                                                            _unit, _residentID, _resident, _isProvider, _company, ALVEVIO_Global._communityName, _notifyEveryone && _unitID > 0);
                     }
                 }
 
