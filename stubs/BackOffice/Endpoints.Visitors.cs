@@ -45,8 +45,10 @@ namespace BackOffice
                 e.SetAttribute(name, v?.GetAttribute(name) ?? "");
             e.SetAttribute("lastname", v?.GetAttribute("lastName") ?? "");
             foreach (string name in new[] { "accessType", "recurrence", "when", "from", "to", "accessUntil", "approved",
-                         "allowEntranceWithoutMyPresence", "allowReceivePackages", "relationship", "authorizedByName" })
+                         "allowEntranceWithoutMyPresence", "allowReceivePackages", "relationship" })
                 e.SetAttribute(name, permission.GetAttribute(name));
+            // Who pre-authorised the visitor, as setVisitor stores it: the desk shows it and sends it back.
+            e.SetAttribute("authorizedByName", v?.GetAttribute("preAuthorizedBy") ?? "");
 
             XmlElement log = OpenLog(visitorID);
             e.SetAttribute("visitorIn", log == null ? "0" : "1");
@@ -196,7 +198,7 @@ namespace BackOffice
             SetAll(p, "permissionID", permissionID, "visitorID", visitorID, "unitID", unitID, "locationID", locationID,
                 "accessType", 0, "from", Now(), "to", "", "accessUntil", "", "recurrence", 0, "when", "",
                 "allowEntranceWithoutMyPresence", 0, "allowReceivePackages", 0, "relationship", "", "visitorSendNotification", 0,
-                "receiveResponseVisitor", 0, "approved", 1, "authorizedByName", "", "preauthorized", 0);
+                "receiveResponseVisitor", 0, "approved", 1, "preauthorized", 0);
             AddText(p, "notes", "");
             return p;
         }
