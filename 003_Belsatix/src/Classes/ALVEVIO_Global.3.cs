@@ -149,17 +149,12 @@ namespace Belsatix.Classes
                 visitorName, companyName, visitorType, strTextBody, visitingUnitID > 0, visitingComplexID,
                 ref  isPostCardService, visitingCommunity);
             string response = "";
-            // The visited resident and, when everyone is notified, each resident of the unit, as
-            // loadListOfResidents lists them, gets the same notice.
+            // The visited resident and, when everyone is notified, each resident of the unit gets
+            // the same notice.
             List<long> toUserIDs = new List<long> { visitingUserID };
             if (notifyEveryone)
             {
-                if (!blnResidentsLoaded)
-                {
-                    loadResidentsXML();
-                }
-
-                foreach (XmlNode unitUser in xmlResidents.SelectNodes("//usersList/user[@unitID='" + visitingUnitID + "'][@status='0'][@userType!='1']"))
+                foreach (XmlNode unitUser in getResidentsInUnit(visitingUnitID))
                 {
                     long unitUserID = long.Parse(GetAttribute(unitUser, "userID", "0"));
                     if (!toUserIDs.Contains(unitUserID))

@@ -498,18 +498,25 @@ namespace Belsatix.Classes
 
             return xmlNodeName;
         }
+        /// <summary>
+        /// The unit's residents: its active users (status 0) that are not userType 1.
+        /// </summary>
+        private static XmlNodeList getResidentsInUnit(long unitID)
+        {
+            if (!blnResidentsLoaded)
+            {
+                loadResidentsXML();
+            }
+
+            return xmlResidents.SelectNodes("//usersList/user[@unitID='" + unitID + "'][@status='0'][@userType!='1']");
+        }
         public static void loadListOfResidents(long unitID, ComboBox thisList, long residentID)
         {
             XmlNodeList unitsWithoutUsers = null;
             long newUnitID = 0;
             string newResident = "";
 
-            if (!blnResidentsLoaded)
-            {
-                loadResidentsXML();
-            }
-
-            unitsWithoutUsers = xmlResidents.SelectNodes("//usersList/user[@unitID='" + unitID + "'][@status='0'][@userType!='1']");
+            unitsWithoutUsers = getResidentsInUnit(unitID);
 
             foreach (XmlNode newUser in unitsWithoutUsers)
             {
