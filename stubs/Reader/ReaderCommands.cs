@@ -233,11 +233,14 @@ namespace Reader
             Command("info.list_time_zones", false, (s, a) =>
             {
                 // With no dir, the top-level entries of the zoneinfo folder: areas such as "America" and the
-                // plain ids such as "GMT" (its lower-case entries are its own tables and copies).
+                // plain ids such as "GMT" (its lower-case entries are its own tables and copies); with a dir,
+                // the ids of the zones in that area's folder, such as "America/Argentina/Salta".
+                const string zoneinfo = "/usr/share/zoneinfo/";
                 string dir = (a["dir"] ?? "").Trim('/');
                 string[] zones = (dir.Length == 0
-                    ? Directory.GetFileSystemEntries("/usr/share/zoneinfo").Select(Path.GetFileName).Where(name => char.IsUpper(name[0]))
-                    : TimeZoneInfo.GetSystemTimeZones().Select(z => z.Id).Where(id => id.StartsWith(dir + "/"))).OrderBy(id => id).ToArray();
+                    ? Directory.GetFileSystemEntries(zoneinfo).Select(Path.GetFileName).Where(name => char.IsUpper(name[0]))
+                    : Directory.Exists(zoneinfo + dir) ? Directory.GetFiles(zoneinfo + dir, "*", SearchOption.AllDirectories).Select(path => path.Substring(zoneinfo.Length))
+                    : new string[0]).OrderBy(id => id).ToArray();
                 if (zones.Length == 0) throw new ReaderError("error.file.open_failure");
                 return Ok(string.Join(" ", zones));
             });
