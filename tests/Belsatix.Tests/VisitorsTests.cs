@@ -257,6 +257,31 @@ namespace Belsatix.Tests
         }
 
         [Fact]
+        public void APermanentVisitorMadeScheduledIsSavedWithItsUntilTimeAndOpensAgain()
+        {
+            AddRow("visitors", "visitor", "visitorID=53", "name=Petra", "lastName=Stays");
+            AddRow("visitorPermissions", "permission", "permissionID=53", "visitorID=53", "unitID=201", "accessType=3", "recurrence=-1", "approved=1",
+                "from=190001010000", "to=500001010000", "accessUntil=500001010000");
+            Open();
+            Restrictions("Petra", r =>
+            {
+                Ui.Field<RadioButton>(r, "optRestricted").Checked = true;
+                Ui.Field<RadioButton>(r, "optEveryday").Checked = true;
+                Ui.Field<ComboBox>(r, "lstUntil").SelectedIndex = 67;                   // 05:00 PM
+                Ui.Click(r, "btnSave");
+            });
+            Assert.Equal(new[] { "1", "500001011700" }, new[] { "accessType", "accessUntil" }.Select(Stored("visitorPermissions", "permissionID", 53).GetAttribute));
+
+            DateTime shown = DateTime.MinValue;
+            Restrictions("Petra", r =>
+            {
+                shown = Ui.Field<DateTimePicker>(r, "dtAccessUntil").Value;
+                Ui.Click(r, "btnClose");
+            });
+            Assert.Equal(new DateTime(5000, 1, 1, 17, 0, 0), shown);
+        }
+
+        [Fact]
         public void AVisitorWhoDeclinesAParkingPassKeepsTheirVehicle()
         {
             AddRow("visitors", "visitor", "visitorID=52", "name=Olga", "lastName=Wheel", "vehicle1=Black Jeep Wrangler", "vehicle3=JEEP42");

@@ -118,9 +118,10 @@ namespace Belsatix.Forms
             btnCancel.ButtonCaption = ALVEVIO_Global.getLiteral(187);	// Cancelar
             btnClose.ButtonCaption = ALVEVIO_Global.getLiteral(235);	// Cerrar
 
-            // 1900 and 5000 are the dates used for access type 3, so the pickers must accept them.
+            // 1900 and 5000 are the dates used for access type 3, so the pickers must accept them,
+            // with any time of day on them.
             dtFrom.MinDate = System.DateTime.Parse("01/01/1900 00:00:00");
-            dtFrom.MaxDate = System.DateTime.Parse("01/01/5000 00:00:00");
+            dtFrom.MaxDate = System.DateTime.Parse("01/01/5000 23:59:59");
             dtFrom.Value = System.DateTime.Now;
             // Removes hours, minutes and seconds one at a time to leave midnight of today before
             // the From time is applied.
@@ -130,7 +131,7 @@ namespace Belsatix.Forms
             setAccessFromTime();
 
             dtAccessUntil.MinDate = System.DateTime.Parse("01/01/1900 00:00:00");
-            dtAccessUntil.MaxDate = System.DateTime.Parse("01/01/5000 00:00:00");
+            dtAccessUntil.MaxDate = System.DateTime.Parse("01/01/5000 23:59:59");
             dtAccessUntil.Value = dtFrom.Value;
             setAccessUntilTime();
             dtAccessUntil.Left = lblAccessUntil.Width + lblAccessUntil.Left + 5;
