@@ -392,7 +392,7 @@ namespace Welrivio.Driver
 				double versionArg = 0;
 				try
 				{
-					int dotIndex = wVersion.LastIndexOf('.');
+					int dotIndex = wVersion.IndexOf('.', wVersion.IndexOf('.') + 1);
 					if (dotIndex != -1)
 					{
 						// Cut off the build number for easier parsing
