@@ -84,7 +84,7 @@ namespace Welrivio.Driver.Socket
 
                 this.m_clientSocket = new System.Net.Sockets.Socket(remoteEP.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
 
-                    // Only the send timeout is set. Connect and the ReadLine below have no
+                    // Only the send timeout is set. Connect and the id read below have no
                     // timeout, so they can block until the reader answers or the socket fails.
                     this.m_clientSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.SendTimeout, 30000);
 
@@ -102,17 +102,14 @@ namespace Welrivio.Driver.Socket
                      */
                     Stream str = new NetworkStream(this.m_clientSocket);
 
-                    /* Create a reader on that stream
+                    /* Read the id line one byte at a time, so that no bytes after it
+                     * are held back from the asynchronous receive
                      */
-                    StreamReader reader = new StreamReader(str);
-
-                    /* Call ReadLine to get the reader's id back
-                     */
-                    string rspStr = reader.ReadLine();
+                    string rspStr = ReadIdLine(str);
 
                     // The first line is expected to look like "key=value". For example, "id = R17"
                     // gives the id "R17". A line with no '=' leaves the id empty. If the reader
-                    // closes before sending a line, ReadLine returns null, and the exception that
+                    // closes before sending a line, ReadIdLine returns null, and the exception that
                     // follows is rethrown as a ConnectionException.
                     string[] tokens = rspStr.Split(@"=".ToCharArray());
 
@@ -146,8 +143,8 @@ namespace Welrivio.Driver.Socket
                 // ConnectionException holding only the message.
                 throw new ConnectionException(ex.Message);
             }
-            // Receiving starts only after the id has been read. This way the StreamReader has
-            // already used up the id line before the asynchronous reads begin on the same socket.
+            // Receiving starts only after the id has been read. This way the id line has
+            // already been read before the asynchronous reads begin on the same socket.
             Receive();
 
         }
@@ -187,6 +184,21 @@ namespace Welrivio.Driver.Socket
             {
                 Welrivio.Log.Logger.LogMessage("RAPID", "SocketEvent:Receive() - Caught exception in event channel " + ChanId() + "e = " + e.Message);
             }
+        }
+
+        private static string ReadIdLine(Stream str)
+        {
+            StringBuilder sb = new StringBuilder();
+            int b;
+            while ((b = str.ReadByte()) != -1)
+            {
+                if (b == '\n')
+                {
+                    return sb.ToString().TrimEnd('\r');
+                }
+                sb.Append((char)b);
+            }
+            return sb.Length > 0 ? sb.ToString() : null;
         }
 
         private string ChanId()
@@ -241,10 +253,9 @@ namespace Welrivio.Driver.Socket
                     {
                         state.m_sb = new System.Text.StringBuilder();
                     }
-                    // This splits on each of the characters '\r' and '\n', not on the
-                    // four-character terminator. A message that spans several lines therefore
-                    // comes out as one event per line, and the empty pieces are skipped below.
-                    string[] events = content.Split("\r\n\r\n".ToCharArray());
+                    // This splits on the four-character terminator, so a message that spans
+                    // several lines comes out as one event, and the empty pieces are skipped below.
+                    string[] events = content.Split(new string[] { "\r\n\r\n" }, StringSplitOptions.None);
 
                     /* Throw new event every time such a message arrives...
                      */
@@ -257,7 +268,14 @@ namespace Welrivio.Driver.Socket
                             Welrivio.Mapping.EventInfo e = new Welrivio.Mapping.EventInfo();
                             e.Data = s;
                             e.IPAddress = this.m_ipAddress;
-                            this.EventFoundEvent(this, e);
+                            try
+                            {
+                                this.EventFoundEvent(this, e);
+                            }
+                            catch (Exception le)
+                            {
+                                Welrivio.Log.Logger.LogMessage("RAPID", "SocketEvent:ReceiveCallback() - Listener threw in event channel" + ChanId() + "e = " + le.Message);
+                            }
                         }
                     }
 

@@ -11,7 +11,7 @@ namespace Welrivio.Driver.Socket
     /// <summary>
     /// The event channel of a secured connection: the twin of SocketEvent over TLS. It connects,
     /// reads the reader's id from the first line, then keeps reading asynchronously and raises
-    /// EventFoundEvent once for each message line.
+    /// EventFoundEvent once for each message.
     /// </summary>
     internal class SslEvent : Welrivio.Driver.IEvent, IDisposable
     {
@@ -128,14 +128,21 @@ namespace Welrivio.Driver.Socket
                     content = content.Substring(0, pos);
                 }
 
-                foreach (string s in content.Split("\r\n".ToCharArray()))
+                foreach (string s in content.Split(new string[] { "\r\n\r\n" }, StringSplitOptions.None))
                 {
                     if (EventFoundEvent != null && s.Trim().Length > 0)
                     {
                         EventInfo e = new EventInfo();
                         e.Data = s;
                         e.IPAddress = m_ipAddress;
-                        EventFoundEvent(this, e);
+                        try
+                        {
+                            EventFoundEvent(this, e);
+                        }
+                        catch (Exception le)
+                        {
+                            Logger.LogMessage("RAPID", "SslEvent:ReceiveCallback() - Listener threw in event channel" + ChanId() + "e = " + le.Message);
+                        }
                     }
                 }
 
