@@ -105,7 +105,7 @@ namespace Welrivio.VB.Mapping {
                             // Double quotes are left in place.
                             pair[1] = pair[1].Substring(1);
                         }
-                        if (pair[1][pair[1].Length - 1] == '\'') {
+                        if ((pair[1].Length > 0) && (pair[1][pair[1].Length - 1] == '\'')) {
                             // Removes one trailing single quote. Inner quotes and the rest of the
                             // value are kept as received.
                             pair[1] = pair[1].Substring(0, pair[1].Length - 1);
