@@ -197,7 +197,7 @@ namespace Belsatix.Tests
                 Ui.Click(call, "btnHangUp");
             }, () => ALVEVIO_Global.makePhoneCall(main, "Ana Perez", "(305) 555-2001"));
 
-            Assert.Contains("3055552001", Row("phoneCalls", "callID", "1")?.GetAttribute("phoneNumber"));
+            Assert.Equal("+13055552001", Row("phoneCalls", "callID", "1")?.GetAttribute("phoneNumber"));
             Assert.Empty(Application.OpenForms.OfType<frmTwilioCall>());
             Assert.True(main.Enabled);
         }

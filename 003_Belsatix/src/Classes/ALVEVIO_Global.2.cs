@@ -358,8 +358,8 @@ namespace Belsatix.Classes
 
             string twilioCallURL = getWebConfigAppSetting("TWILIO_CALL_URL", "https://twiliodataprovider.example/");
             // "now" adds the current time so each call URL is different. DateTime.Now is formatted
-            // in the local culture and is not URL-encoded.
-            string uRL = twilioCallURL + "?PhoneNumber=" + phoneNumber + "&now=" + DateTime.Now;
+            // in the local culture and is URL-encoded.
+            string uRL = twilioCallURL + "?PhoneNumber=" + Uri.EscapeDataString(phoneNumber) + "&now=" + Uri.EscapeDataString(DateTime.Now.ToString());
             frmTwilioCall frm = new frmTwilioCall(uRL, calleeName, phoneNumber);
             // ShowDialog blocks until the call window closes. Close is called afterwards because a
             // dialog form is hidden, not disposed, when it is dismissed.
@@ -646,11 +646,10 @@ namespace Belsatix.Classes
                 string[] arrSubCData = strSubCData.Split(arrNodeSplit5, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i <= arrSubCData.GetUpperBound(0); i++)
                 {
-                    // Each block is "subName^^fields", and blocks are separated by "]][[". The "-
-                    // 1" drops the last character of the name before "^^", and then the skip of
-                    // name length + 2 starts one character into "^^". The text here only describes
-                    // what the code computes.
-                    string nodeSubName = arrSubCData[i].Substring(0, arrSubCData[i].IndexOf("^^") - 1);
+                    // Each block is "subName^^fields", and blocks are separated by "]][[". The
+                    // name is the text before "^^", and the skip of name length + 2 passes over
+                    // "^^". The text here only describes what the code computes.
+                    string nodeSubName = arrSubCData[i].Substring(0, arrSubCData[i].IndexOf("^^"));
                     arrSubCData[i] = arrSubCData[i].Substring(nodeSubName.Length + 2);
                     subNode = doc.CreateElement(nodeSubName);
                     strSplit = arrSubCData[i].Split(arrNodeSplit2, StringSplitOptions.RemoveEmptyEntries);
@@ -697,9 +696,12 @@ namespace Belsatix.Classes
                 }
             }
 
-            // The document is always saved after an append, so callers that also call Save write
-            // the file twice.
-            doc.Save(_offlineDir + xmlFile);
+            // The document is saved after an append when it has a file behind it, so callers that
+            // also call Save write the file twice.
+            if (xmlFile != "")
+            {
+                doc.Save(_offlineDir + xmlFile);
+            }
 
             newNode = node;
 
@@ -776,8 +778,12 @@ namespace Belsatix.Classes
             int thisOrdinal = 0;
             int enabled = 0;
 
-            // OpenSubKey returns null when the menu key is missing, and the foreach then throws.
+            // OpenSubKey returns null when the menu key is missing, and no menu item is found then.
             RegistryKey thisRegKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\JALDADOR\\Belsatix\\Main Menu");
+            if (thisRegKey == null)
+            {
+                return result;
+            }
             foreach (string subKeyName in thisRegKey.GetSubKeyNames())
             {
                 RegistryKey thisRegSubKey = thisRegKey.OpenSubKey(subKeyName);
