@@ -27,7 +27,7 @@ namespace Belsatix.Classes
         /// Offline package XML files are moved from the old install folder under Program Files into
         /// offline\&lt;communityID&gt; beside the executable. Only the 32-bit path is used when it
         /// exists, otherwise the x86 path. After the four known files are copied over any existing
-        /// copies, the whole old vendor folder is deleted. Any failure, for example missing write
+        /// copies, the old offline folder of that community is deleted. Any failure, for example missing write
         /// rights under Program Files, is swallowed, and the move is tried again on the next call.
         /// </summary>
         public static void moveFilesFromOldPath()
@@ -58,7 +58,7 @@ namespace Belsatix.Classes
                     if (File.Exists(fromDir32 + @"\xmlPackagesOutboundDelivered.xml"))
                         File.Copy(fromDir32 + @"\xmlPackagesOutboundDelivered.xml", toDir + @"\xmlPackagesOutboundDelivered.xml", true);
 
-                    Directory.Delete(fromDir1 + @"\Example Vendor\Belsatix", true);
+                    Directory.Delete(fromDir32, true);
                 }
                 catch
                 {
@@ -83,7 +83,7 @@ namespace Belsatix.Classes
                         File.Copy(fromDir64 + @"\xmlPackagesOutboundDelivered.xml",
                             toDir + @"\xmlPackagesOutboundDelivered.xml", true);
 
-                    Directory.Delete(fromDir2 + @"\Example Vendor\Belsatix", true);
+                    Directory.Delete(fromDir64, true);
                 }
                 catch
                 {
@@ -792,12 +792,14 @@ namespace Belsatix.Classes
             if (_serverURL == "")
             {
                 // These values are copied from the older "Default" key, which is then removed.
-                // They are not written under "_default" here, except that the server URL is stored
-                // once arg is true.
+                // The community ID and name are written under "_default" here, and the server URL
+                // is stored once arg is true.
                 _communityID = long.Parse(getAppRegistry("Communities\\Default", "projectID", "0"));
                 _communityName = getAppRegistry("Communities\\Default", "community", "Daltalin 4");
                 _serverURL = getAppRegistry("Communities\\Default", "serverURL", "");
 
+                setAppRegistry("Communities\\_default", "projectID", _communityID.ToString());
+                setAppRegistry("Communities\\_default", "community", _communityName);
                 deleteAppRegistryKey("Belsatix\\Communities", "Default");
             }
 
@@ -971,11 +973,11 @@ namespace Belsatix.Classes
                                     if (verifyLogin(userName, userPassword, true, ref userID))
                                     {
                                         // After a successful re-login the request is repeated into
-                                        // the same xmlDoc, and true is returned whatever that
-                                        // repeat call returns.
-                                        getXMLFromServer(xmlURL, ref xmlDoc, saveLocal, localFileName, ref errorMessage);
+                                        // the same xmlDoc, and the result of that repeat call is
+                                        // returned.
+                                        bool repeated = getXMLFromServer(xmlURL, ref xmlDoc, saveLocal, localFileName, ref errorMessage);
                                         loginRetries = 0;
-                                        return true;
+                                        return repeated;
                                     }
                                 }
                                 else
