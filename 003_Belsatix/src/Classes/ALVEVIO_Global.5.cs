@@ -810,7 +810,7 @@ namespace Belsatix.Classes
                 parentWidth = parent.Width;
                 parentHeight = parent.Bounds.Height;
                 int newTop = parentHeight / 2 - form.Height / 2;
-                form.Location = new Point(parentWidth / 2 - form.Width / 2, newTop < 0 ? newTop + parent.Parent.Top : newTop);
+                form.Location = new Point(parentWidth / 2 - form.Width / 2, newTop < 0 ? newTop + (parent.Parent != null ? parent.Parent.Top : 0) : newTop);
             }
             else
             {
