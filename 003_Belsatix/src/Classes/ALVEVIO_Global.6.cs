@@ -674,10 +674,10 @@ namespace Belsatix.Classes
             string bodyAWS = "";
             string phones = "";
 
-            message = message.Replace(Keys.Tab.ToString(), "\\t");
             message = message.Replace("\\", "\\\\");
-            message = message.Replace(Keys.LineFeed.ToString(), "\\n");
-            message = message.Replace(Keys.Return.ToString(), "\\r");
+            message = message.Replace("\t", "\\t");
+            message = message.Replace("\n", "\\n");
+            message = message.Replace("\r", "\\r");
             message = message.Replace("\"", "\\\"");
 
             phones = "";
@@ -729,10 +729,10 @@ namespace Belsatix.Classes
             string idDevices = "";
             string idDevicesOS = "";
 
-            message = message.Replace(Keys.Tab.ToString(), "\\t");
             message = message.Replace("\\", "\\\\");
-            message = message.Replace(Keys.LineFeed.ToString(), "\\n");
-            message = message.Replace(Keys.Return.ToString(), "\\r");
+            message = message.Replace("\t", "\\t");
+            message = message.Replace("\n", "\\n");
+            message = message.Replace("\r", "\\r");
             message = message.Replace("\"", "\\\"");
 
 
