@@ -384,6 +384,7 @@ namespace Belsatix.Classes
                             // after that site's last document.
                             break;
                         }
+                        wasUpdated = true;
                     }
                 }
             }
@@ -458,7 +459,8 @@ namespace Belsatix.Classes
                     //converting xmlAllUser.xml to a node to be appended into xmlCommunities with all communities in a community group
                     xmlU = null;
                     xmlU = new XmlDocument();
-                    xmlU.Load(filePath + "getXMLAllUsers.xml");
+                    if (System.IO.File.Exists(filePath + "getXMLAllUsers.xml"))
+                        xmlU.Load(filePath + "getXMLAllUsers.xml");
                     nodeU = null;
                     nodeU = xmlU.SelectSingleNode("//usersList");
                     if (nodeU != null)
@@ -481,7 +483,8 @@ namespace Belsatix.Classes
 
                     xmlU = null;
                     xmlU = new XmlDocument();
-                    xmlU.Load(filePath + "getVehicles.xml");
+                    if (System.IO.File.Exists(filePath + "getVehicles.xml"))
+                        xmlU.Load(filePath + "getVehicles.xml");
                     nodeU = null;
                     nodeU = xmlU.SelectSingleNode("//vehicles");
                     if (nodeU != null)
@@ -585,7 +588,7 @@ namespace Belsatix.Classes
                             // Deleting the vehicles file when its recorded update is older than
                             // this fixed point makes the missing-file check below download it
                             // again.
-                            if (lastLocalXMLUpdate < DateTime.Parse("4/22/2021 23:59"))
+                            if (lastLocalXMLUpdate < new DateTime(2021, 4, 22, 23, 59, 0))
                             {
                                 if (System.IO.File.Exists(ALVEVIO_Global._mainAppDir + "offline\\" + selCommunityID + "\\" + xmlName))
                                 {
