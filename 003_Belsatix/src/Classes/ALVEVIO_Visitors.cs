@@ -136,6 +136,7 @@ namespace Belsatix.Classes
             // else runs if the save fails.
             if (logInAndNotifyVisitor(notifyVisitorEntry, ref _logID))
             {
+                logID = _logID;
                 if (!blnLoggingInAndOut)
                 {
                     if (_usesVisitorParkingPasses && _parkingPassValid && _parkingSpaceID > 0)
