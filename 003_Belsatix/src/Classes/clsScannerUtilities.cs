@@ -112,6 +112,7 @@ namespace Belsatix.Classes
             scannedVisitorName = "";
             scannedVisitorLastname = "";
             scannedVisitorDL = "";
+            scannedVisitorImage = null;
 
             if (scanDocument(ref retError))
             {
@@ -375,7 +376,10 @@ namespace Belsatix.Classes
 
             FileStream fs = new FileStream(filePath, FileMode.Open);
 
-            Image img = Image.FromStream(fs);
+            MemoryStream ms = new MemoryStream();
+            fs.CopyTo(ms);
+            ms.Position = 0;
+            Image img = Image.FromStream(ms);
 
             fs.Close();
             fs = null;
