@@ -125,6 +125,10 @@ namespace Belsatix.Tests
             Ui.Field<DateTimePicker>(deliveries, "dtpDelivered").Value = DateTime.Now.AddDays(-1);
             Assert.Contains("T1-00000101", Labels(grid));
             Assert.DoesNotContain("W0-00000007", Labels(grid));
+            // a sync that ends meanwhile leaves the delivered list shown
+            ALVEVIO_Syncher.setServerSynchStatus(ALVEVIO_Syncher.SERVER_SYNCH_ON);
+            Ui.Synch();
+            Assert.Contains("T1-00000101", Labels(grid));
             Ui.Field<DateTimePicker>(deliveries, "dtpDelivered").Value = DateTime.Now.AddDays(-3);
             Assert.DoesNotContain("T1-00000101", Labels(grid));
 

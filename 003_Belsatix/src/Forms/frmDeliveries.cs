@@ -303,7 +303,15 @@ namespace Belsatix.Forms
                 // after the reload.
                 if (this.blnViewingInbound && lvwPackages.CurrentRow != null) { packControl = (string)lvwPackages.CurrentRow.Cells["control"].Value; }
                 // Passing true reloads from the local files only, with no server requests.
-                this.loadListOfPackages(loadPackagesXML(true), textToSearch, packControl, optByUnit.Checked, false);
+                XmlDocument pendingDoc = loadPackagesXML(true);
+                if (blnRefinedSearch)
+                {
+                    this.loadListOfPackages(xmlRefinedSearch, textToSearch, packControl, optByUnit.Checked, true);
+                }
+                else
+                {
+                    this.loadListOfPackages(blnViewingDelivered ? loadDeliveredPackagesXML() : pendingDoc, textToSearch, packControl, optByUnit.Checked, false);
+                }
             }
         }
 
@@ -636,8 +644,13 @@ namespace Belsatix.Forms
                         Params = "&inbound=1&outbound=0&filterBy=0&filterDate=" + dtpDelivered.Value.ToString("yyyyMMddHHmm");
                         blnPackagesInboundPendingLoaded = ALVEVIO_Global.getXMLFromServer(LoadURL + Params, ref xmlPackagesInboundPending, false, "", ref strError);
 
+                        if (!blnPackagesInboundPendingLoaded || xmlPackagesInboundPending.SelectSingleNode("//PACKAGESLIST") == null)
+                        {
+                            xmlPackagesInboundPending = new XmlDocument();
+                            blnPackagesInboundPendingLoaded = ALVEVIO_Global.getXMLFromOffline("xmlPackagesInboundPending.xml", ref xmlPackagesInboundPending);
+                        }
                         // if no packages found, the "empty" XML file is a string
-                        if (xmlPackagesInboundPending.SelectSingleNode("//PACKAGESLIST").InnerText.ToUpper() == "NO PACKAGES AVAILABLE.")
+                        else if (xmlPackagesInboundPending.SelectSingleNode("//PACKAGESLIST").InnerText.ToUpper() == "NO PACKAGES AVAILABLE.")
                         {
                             xmlPackagesInboundPending.SelectSingleNode("//PACKAGESLIST").InnerText = "";
                         }
@@ -687,7 +700,7 @@ namespace Belsatix.Forms
                         // The merged server-plus-local list overwrites the offline file. Later
                         // loads with loadLocalFiles set to true, and offline sessions, then read
                         // this merged state.
-                        xmlPackagesInboundPending.Save(ALVEVIO_Global._offlineDir + "xmlPackagesInboundPending.xml");
+                        if (xmlPackagesInboundPending.DocumentElement != null) xmlPackagesInboundPending.Save(ALVEVIO_Global._offlineDir + "xmlPackagesInboundPending.xml");
                     }
                     else
                     {
@@ -702,8 +715,13 @@ namespace Belsatix.Forms
                         Params = "&inbound=0&outbound=1&filterBy=0&filterDate=" + dtpDelivered.Value.ToString("yyyyMMddHHmm");
                         blnPackagesOutboundPendingLoaded = ALVEVIO_Global.getXMLFromServer(LoadURL + Params, ref xmlPackagesOutboundPending, false, "", ref strError);
 
+                        if (!blnPackagesOutboundPendingLoaded || xmlPackagesOutboundPending.SelectSingleNode("//PACKAGESLIST") == null)
+                        {
+                            xmlPackagesOutboundPending = new XmlDocument();
+                            blnPackagesOutboundPendingLoaded = ALVEVIO_Global.getXMLFromOffline("xmlPackagesOutboundPending.xml", ref xmlPackagesOutboundPending);
+                        }
                         // if no packages found, the "empty" XML file is a string
-                        if (xmlPackagesOutboundPending.SelectSingleNode("//PACKAGESLIST").InnerText.ToUpper() == "NO PACKAGES AVAILABLE.")
+                        else if (xmlPackagesOutboundPending.SelectSingleNode("//PACKAGESLIST").InnerText.ToUpper() == "NO PACKAGES AVAILABLE.")
                         {
                             xmlPackagesOutboundPending.SelectSingleNode("//PACKAGESLIST").InnerText = "";
                         }
@@ -732,7 +750,7 @@ namespace Belsatix.Forms
                                 if (NewPackageID != "")
                                 {
                                     //Check if the Outbound Pending Packages have been already downloaded
-                                    existing = xmlPackagesOutboundPending.SelectSingleNode("//PACKAGESLIST/package[@packageID='" + ALVEVIO_Global.GetAttribute(package, "packageID", "") + "']");
+                                    existing = xmlPackagesOutboundPending.SelectSingleNode("//PACKAGESLIST/package[@newPackageID='" + NewPackageID + "']");
                                     if (existing == null)
                                     {
                                         newNode = xmlPackagesOutboundPending.ImportNode(package, true);
@@ -751,7 +769,7 @@ namespace Belsatix.Forms
                             }
                         }
 
-                        xmlPackagesOutboundPending.Save(ALVEVIO_Global._offlineDir + "xmlPackagesOutboundPending.xml");
+                        if (xmlPackagesOutboundPending.DocumentElement != null) xmlPackagesOutboundPending.Save(ALVEVIO_Global._offlineDir + "xmlPackagesOutboundPending.xml");
                     }
                     else
                     {
