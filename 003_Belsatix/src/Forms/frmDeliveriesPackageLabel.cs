@@ -294,7 +294,7 @@ namespace Belsatix.Forms
             }
             else
             {
-                deleteTag(@"<BAR_CODE_TAG>" + Environment.NewLine);
+                deleteTag(@"<BAR_CODE_TAG>");
             }
             this.txtLabel.Focus();
         }
