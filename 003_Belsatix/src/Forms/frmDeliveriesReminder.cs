@@ -603,16 +603,17 @@ namespace Belsatix.Forms
                 }
             }
             // The template markers <X> become ^X^ to match the Replace calls in
-            // sendPackageReminder. COMMUNITYNAME was filled in before this, while still in angle
+            // sendPackageReminder. COMMUNITYNAME is filled in first, while still in angle
             // brackets.
             strReminderSubject = strReminderSubject.Replace("<", "^").Replace(">", "^");
+            strReminderBody = strReminderBody.Replace("<COMMUNITYNAME>", ALVEVIO_Global._communityName);
             strReminderBody = strReminderBody.Replace("<", "^").Replace(">", "^");
         }
 
         private void lstTerm_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Each term change reloads the grid with the packages older than the new term.
-            this.lvwPackages.Rows.Clear();
+            packagesList.Clear();
             if (blnPackagesList)
             {
                 getPendingPackages();
