@@ -57,9 +57,21 @@ namespace Belsatix.Forms
         private void videoCaptureDevice_NewFrame(object sender, NewFrameEventArgs eventArgs)
         {
             // Runs on the capture thread for every frame, so the frame is cloned because AForge
-            // reuses its buffer after the handler returns. Each clone replaces the previous image
-            // without disposing it.
-            imgCamera.Image = (System.Drawing.Image)eventArgs.Frame.Clone();
+            // reuses its buffer after the handler returns. Each clone is handed to the UI thread,
+            // where it replaces the previous image, which is then disposed.
+            System.Drawing.Image frame = (System.Drawing.Image)eventArgs.Frame.Clone();
+            imgCamera.BeginInvoke((Action)(() =>
+            {
+                if (blnSignedByFile)
+                {
+                    frame.Dispose();
+                    return;
+                }
+                System.Drawing.Image previous = imgCamera.Image;
+                imgCamera.Image = frame;
+                if (previous != null)
+                    previous.Dispose();
+            }));
         }
 
         public void setSignatureData(String forText, String fromText)
