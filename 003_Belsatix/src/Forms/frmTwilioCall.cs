@@ -68,7 +68,7 @@ namespace Belsatix.Forms
 
         private void btnHangUp_Click(object sender, EventArgs e)
         {
-            wbCall.CoreWebView2.ExecuteScriptAsync("f_hangup();");
+            wbCall.CoreWebView2?.ExecuteScriptAsync("f_hangup();");
             // Ends the dialog right after asking the page to hang up, without waiting for the
             // script to finish. Close, not Hide: under Mono only a closed dialog enables the
             // forms it disabled again.
