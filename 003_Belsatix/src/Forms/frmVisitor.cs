@@ -833,9 +833,9 @@ namespace Belsatix.Forms
             int intMultiCommunity = 0;
 
             ALVEVIO_Global.item itmUnit = (ALVEVIO_Global.item)this.lstUnits.SelectedItem;
-            this._visitingUnitID = itmUnit.Id;
-            this._visitingUnit = itmUnit.Name;
-            _unitNode = ALVEVIO_Global.GetUnitNode(_visitingUnitID);
+            this._visitingUnitID = itmUnit != null ? itmUnit.Id : 0;
+            this._visitingUnit = itmUnit != null ? itmUnit.Name : "";
+            _unitNode = itmUnit != null ? ALVEVIO_Global.GetUnitNode(_visitingUnitID) : null;
             
             this.lstResidents.Items.Clear();
             this._visitingUser = "";
