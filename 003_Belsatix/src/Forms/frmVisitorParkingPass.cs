@@ -53,7 +53,8 @@ namespace Belsatix.Forms
             lblLegend.Text = ALVEVIO_Global.getLiteral(4520).Replace("<VISITORNAME>", visitorName);
             txtVehicle.Text = visitorVehicle;
             txtLicense.Text = vehicleLicense;
-            lstDuration.SelectedIndex = 0;
+            if (lstDuration.SelectedIndex < 0)
+                lstDuration.SelectedIndex = 0;
             btnCancel.ButtonCaption = ALVEVIO_Global.getLiteral(189);
             btnAccept.ButtonCaption = ALVEVIO_Global.getLiteral(188);
             // In ask mode only the legend shows at first; the parking space fields show only for
@@ -183,6 +184,8 @@ namespace Belsatix.Forms
         private void lstDuration_SelectedIndexChanged(object sender, EventArgs e)
         {
             ALVEVIO_Global.item t = (ALVEVIO_Global.item)lstDuration.SelectedItem;
+            if (t == null)
+                return;
             // Id holds the duration in hours, so a two-day pass gives 48.
             passDuration = (int)t.Id;
         }
