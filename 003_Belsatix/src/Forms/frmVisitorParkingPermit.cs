@@ -114,12 +114,15 @@ namespace Belsatix.Forms
         /// </summary>
         private void dtUntilTime_ValueChanged( object sender, EventArgs e )
         {
-            // Hour is cleared before minute; each step reassigns Value, which fires
-            // dtUntilDate_ValueChanged but not this handler, so there is no loop.
-            dtUntilDate.Value = dtUntilDate.Value.AddHours( ( -dtUntilDate.Value.Hour ) );
-            dtUntilDate.Value = dtUntilDate.Value.AddMinutes( ( -dtUntilDate.Value.Minute ) );
-            dtUntilDate.Value = dtUntilDate.Value.AddHours( dtUntilTime.Value.Hour );
-            dtUntilDate.Value = dtUntilDate.Value.AddMinutes( dtUntilTime.Value.Minute );
+            // Hour is cleared before minute; the result, kept within MaxDate, is assigned once,
+            // which fires dtUntilDate_ValueChanged but not this handler, so there is no loop.
+            DateTime combined = dtUntilDate.Value.AddHours( ( -dtUntilDate.Value.Hour ) );
+            combined = combined.AddMinutes( ( -combined.Minute ) );
+            combined = combined.AddHours( dtUntilTime.Value.Hour );
+            combined = combined.AddMinutes( dtUntilTime.Value.Minute );
+            if ( combined > dtUntilDate.MaxDate )
+                combined = dtUntilDate.MaxDate;
+            dtUntilDate.Value = combined;
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
