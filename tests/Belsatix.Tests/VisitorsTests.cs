@@ -282,6 +282,24 @@ namespace Belsatix.Tests
         }
 
         [Fact]
+        public void AOneTimeVisitMovedToALaterDayIsSavedWhenClosingAsksForTheUnsavedChange()
+        {
+            string today = DateTime.Today.ToString("yyyyMMdd"), later = DateTime.Today.AddDays(3).ToString("yyyyMMdd");
+            AddRow("visitors", "visitor", "visitorID=54", "name=Omar", "lastName=Once");
+            AddRow("visitorPermissions", "permission", "permissionID=54", "visitorID=54", "unitID=201", "accessType=1", "recurrence=0", "approved=1",
+                "from=" + today + "0900", "to=" + today + "1700", "accessUntil=" + today + "1700");
+            Open();
+            System.Collections.Generic.List<string> asked = null;
+            Restrictions("Omar", r =>
+            {
+                Ui.Field<DateTimePicker>(r, "dtFrom").Value = DateTime.Today.AddDays(3);
+                asked = Ui.Answering(() => Ui.Click(r, "btnClose"), "btnYes");
+            });
+            Assert.Single(asked);
+            Assert.Equal(new[] { later + "0900", later + "1700" }, new[] { "from", "accessUntil" }.Select(Stored("visitorPermissions", "permissionID", 54).GetAttribute));
+        }
+
+        [Fact]
         public void AVisitorWhoDeclinesAParkingPassKeepsTheirVehicle()
         {
             AddRow("visitors", "visitor", "visitorID=52", "name=Olga", "lastName=Wheel", "vehicle1=Black Jeep Wrangler", "vehicle3=JEEP42");

@@ -180,8 +180,9 @@ namespace Belsatix.Forms
 
             if (blnIsRestricted)
             {
-                // Only restricted visitors need the last day to be on or after the From date.
-                if (dtAccessUntil.Value < dtFrom.Value)
+                // Only restricted visitors with a repeating schedule need the last day to be on or
+                // after the From date.
+                if (intRecurrence != 0 && dtAccessUntil.Value < dtFrom.Value)
                 {
                     strM = "Last day with the <VISITOR_TYPE> status for <VISITOR> cannot be a date previous to the From Date." + Environment.NewLine + Environment.NewLine;
                     strM = strM + "Please select a later date until <VISITOR> will keep the <VISITOR_TYPE> status, or change his/her status to Regular Visitor.";
@@ -220,7 +221,7 @@ namespace Belsatix.Forms
         private void btnClose_Click(object sender, EventArgs e)
         {
             // Asks only when there are unsaved changes; Cancel keeps the form open.
-            if (btnSave.Enabled & blnModified)
+            if (btnSave.Enabled)
             {
                 switch (ALVEVIO_Global.showMessageBox(ControlsCode.iconImage._25, this.windowTitleBar1.WindowTitle, ALVEVIO_Global.getLiteral(774).Replace("<NEWLINE>", Environment.NewLine), MessageBoxButtons.YesNoCancel))
                 {
@@ -852,9 +853,10 @@ namespace Belsatix.Forms
                     }
                     else if (System.DateTime.Parse(i.Name).AddMinutes(15) > System.DateTime.Parse(strU))
                     {
-                        // Uses the index already selected, not the loop position, to pick the next
-                        // entry.
-                        lstUntil.SelectedIndex = (lstUntil.SelectedIndex == (lstUntil.Items.Count - 1) ? lstUntil.SelectedIndex : (lstUntil.SelectedIndex + 1));
+                        // Uses the loop position to pick the next entry; the first slot is kept so
+                        // the end-of-day fallback below applies to it.
+                        int intIdx = lstUntil.Items.IndexOf(i);
+                        lstUntil.SelectedIndex = (intIdx == 0 || intIdx == (lstUntil.Items.Count - 1) ? intIdx : (intIdx + 1));
                         break;
                     }
                 }
@@ -980,6 +982,8 @@ namespace Belsatix.Forms
             if (lstUntil.SelectedIndex == 0)
                 lstUntil.SelectedIndex = lstUntil.Items.Count - 1;
 
+            datAccessFrom = dtFrom.Value;
+            datAccessUntil = (intRecurrence == 0 ? dtFrom.Value : dtAccessUntil.Value);
             strRestrictions = getRestrictions();
 
             lblUnconfirmed.Visible = _needsApproval;
