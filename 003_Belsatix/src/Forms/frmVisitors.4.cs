@@ -255,7 +255,7 @@ public partial class frmVisitors : Form
     public void clearVisitorPhoto()
     {
         picVisitor.Image = null;
-        picVisitor.Load();
+        picVisitor.ImageLocation = null;
     }
 
     private void frmVisitors_Show(object sender, EventArgs e)
