@@ -137,7 +137,7 @@ namespace Belsatix.Forms {
                     sRelationship = ALVEVIO_Global.GetAttribute(xmlVisitorNode, "relationship", "");
                     dbLoaderName = ALVEVIO_Global.GetAttribute(xmlVisitorNode, "preAuthorizeBy", "");
                     sVisitorType = lit_OneTimeVisitor + (dbLoaderName != "" ? " - " + lit_PreauthorizedBy + ": " + dbLoaderName : "");
-                    sNotes = xmlVisitorNode.SelectSingleNode("note").InnerText.Trim();
+                    sNotes = (xmlVisitorNode.SelectSingleNode("note") != null ? xmlVisitorNode.SelectSingleNode("note").InnerText.Trim() : "");
                     sVisitorType += (sNotes != "" ? " - " + sNotes : "");
                     // Rows from this list are marked as preauthorized for the unit and not as
                     // service providers. They carry no dates, recurrence or parking pass.
@@ -676,10 +676,10 @@ namespace Belsatix.Forms {
                 retDays = retDays.Trim();
                 // The leading comma from the first ", " is stripped, and the same check runs on
                 // the last character.
-                if(retDays.Substring(0, 1) == ",") {
+                if(retDays.StartsWith(",")) {
                     retDays = retDays.Substring(1);
                 }
-                if(retDays.Substring(retDays.Length - 1, 1) == ",") {
+                if(retDays.EndsWith(",")) {
                     retDays = retDays.Substring(0, retDays.Length - 1);
                 }
                 retDays = retDays.Trim();
