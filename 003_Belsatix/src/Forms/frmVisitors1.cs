@@ -426,6 +426,11 @@ namespace Belsatix.Forms
 
 		private void btnDeniedEntry_Click(object sender, EventArgs e)
 		{
+			if (lvwResidents.CurrentRow == null)
+			{
+				return;
+			}
+
 			foreach (visitor v in visitorItemsList)
 			{
 				if (v.VisitorID == (long)lvwVisitors.CurrentRow.Cells["visitorID"].Value)
