@@ -32,7 +32,7 @@ namespace Microsoft.Web.WebView2.WinForms
         // field values set by script on the page shown, by element id
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();
 
-        public event EventHandler CoreWebView2Ready;
+        public event EventHandler CoreWebView2InitializationCompleted;
         public event EventHandler<CoreWebView2NavigationStartingEventArgs> NavigationStarting;
         public event EventHandler<CoreWebView2NavigationCompletedEventArgs> NavigationCompleted;
 
@@ -83,7 +83,7 @@ namespace Microsoft.Web.WebView2.WinForms
             if (CoreWebView2 == null)
             {
                 CoreWebView2 = new CoreWebView2(this);
-                CoreWebView2Ready?.Invoke(this, EventArgs.Empty);
+                CoreWebView2InitializationCompleted?.Invoke(this, EventArgs.Empty);
             }
             return Task.FromResult(true);
         }

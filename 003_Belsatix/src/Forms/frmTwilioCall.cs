@@ -34,7 +34,7 @@ namespace Belsatix.Forms
 
         async void InitializeWebView2Async(string tempDir = "")
         {
-            wbCall.CoreWebView2Ready += wbCall_CoreWebView2Ready;
+            wbCall.CoreWebView2InitializationCompleted += wbCall_CoreWebView2Ready;
             wbCall.NavigationStarting += EnsureHttps;
 
             if (string.IsNullOrEmpty(tempDir))

@@ -66,7 +66,7 @@ namespace Belsatix.Forms
         }
         private async void InitializeWebView2Async(string tempDir = "")
         {
-            wbContent.CoreWebView2Ready += wbContent_CoreWebView2Ready;
+            wbContent.CoreWebView2InitializationCompleted += wbContent_CoreWebView2Ready;
             wbContent.NavigationStarting += EnsureHttps;
             if (string.IsNullOrEmpty(tempDir)) tempDir = Application.StartupPath;
             // The user data folder defaults to the application folder, which must be writable.
