@@ -510,7 +510,7 @@ namespace Belsatix.Classes
         {
             XmlNodeList packNodeList = null;
             string strUrl = "";
-            var packID = (long)0;
+            long packID = 0;
             var packTmpID = "";
             string strComplexID = "";
             string strLocation = "";
@@ -692,16 +692,16 @@ namespace Belsatix.Classes
         /// </summary>
         private static void finishSynchingPackage(XmlNode thisPack, long tmpID)
         {
-            var packID = (long)0;
+            long packID = 0;
             string packTmpID = "";
             string packSignature = "";
             XmlNodeList unitUsersNodes = null;
             string packSize;
-            var packComplexID = (long)0;
-            var packUnitID = (long)0;
-            var packToID = (long)0;
-            var packStorageLocationID = (long)0;
-            var packToUserID = (long)0;
+            long packComplexID = 0;
+            long packUnitID = 0;
+            long packToID = 0;
+            long packStorageLocationID = 0;
+            long packToUserID = 0;
             string packCourier = "";
             string packFrom = "";
             string packTo;
@@ -1131,7 +1131,7 @@ namespace Belsatix.Classes
             var strHTMLBody = "";
             var doDeleteBackground = false;
             var strCommunityWebsite = "";
-            var packPropertyManagerID = (long)0;
+            long packPropertyManagerID = 0;
             var strPropertyManagerName = "";
             var strUnitPrivacyPolicy = "";
             var strFarewellMsging = "";

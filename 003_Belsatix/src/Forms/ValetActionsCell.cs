@@ -21,13 +21,13 @@ namespace Belsatix.Forms
         RadButtonElement btnAccept;
         RadButtonElement btnDone;
         RadButtonElement btnRepark;
-        string LIT_GUEST = Belsatix.Classes.ALVEVIO_Global.getLiteral((long)1487); //guest
-        string LIT_RESIDENT = Belsatix.Classes.ALVEVIO_Global.getLiteral((long)1701); //resident
-        string LIT_SMS_REPARK_NOTICE = Belsatix.Classes.ALVEVIO_Global.getLiteral((long)4755);
-        string LIT_REPARK_NOTICE = Belsatix.Classes.ALVEVIO_Global.getLiteral((long)4754); //Repark Notice
-        string LIT_NOTICE_SENT = Belsatix.Classes.ALVEVIO_Global.getLiteral((long)4758);
-        string LIT_NOTICE_NOT_SENT = Belsatix.Classes.ALVEVIO_Global.getLiteral((long)4759); //Unable to send repark notice. 
-        string LIT_NO_MOBILE_EMAIL = Belsatix.Classes.ALVEVIO_Global.getLiteral((long)4757);
+        string LIT_GUEST = Belsatix.Classes.ALVEVIO_Global.getLiteral(1487); //guest
+        string LIT_RESIDENT = Belsatix.Classes.ALVEVIO_Global.getLiteral(1701); //resident
+        string LIT_SMS_REPARK_NOTICE = Belsatix.Classes.ALVEVIO_Global.getLiteral(4755);
+        string LIT_REPARK_NOTICE = Belsatix.Classes.ALVEVIO_Global.getLiteral(4754); //Repark Notice
+        string LIT_NOTICE_SENT = Belsatix.Classes.ALVEVIO_Global.getLiteral(4758);
+        string LIT_NOTICE_NOT_SENT = Belsatix.Classes.ALVEVIO_Global.getLiteral(4759); //Unable to send repark notice. 
+        string LIT_NO_MOBILE_EMAIL = Belsatix.Classes.ALVEVIO_Global.getLiteral(4757);
 
         public ValetActionsCell(GridViewColumn column, GridRowElement row) : base(column, row)
         {
@@ -45,17 +45,17 @@ namespace Belsatix.Forms
             this.panel.Alignment = ContentAlignment.MiddleCenter;
             this.panel.Orientation = Orientation.Vertical;
             this.btnAccept = new RadButtonElement();
-            this.btnAccept.Text = Belsatix.Classes.ALVEVIO_Global.getLiteral((long)245); //Accept
+            this.btnAccept.Text = Belsatix.Classes.ALVEVIO_Global.getLiteral(245); //Accept
             this.btnAccept.TextAlignment = ContentAlignment.MiddleCenter;
             this.btnAccept.Click += btnAccept_Click;
             this.panel.Children.Add(this.btnAccept);
             this.btnDone = new RadButtonElement();
-            this.btnDone.Text = Belsatix.Classes.ALVEVIO_Global.getLiteral((long)4654); //Done
+            this.btnDone.Text = Belsatix.Classes.ALVEVIO_Global.getLiteral(4654); //Done
             this.btnDone.TextAlignment = ContentAlignment.MiddleCenter;
             this.btnDone.Click += btnDone_Click;
             this.panel.Children.Add(this.btnDone);
             this.btnRepark = new RadButtonElement();
-            this.btnRepark.Text = Belsatix.Classes.ALVEVIO_Global.getLiteral((long)4754); //Repark Notice
+            this.btnRepark.Text = Belsatix.Classes.ALVEVIO_Global.getLiteral(4754); //Repark Notice
             this.btnRepark.TextAlignment = ContentAlignment.MiddleCenter;
             this.btnRepark.Click += btnRepark_Click;
             this.panel.Children.Add(this.btnRepark);
@@ -166,7 +166,7 @@ namespace Belsatix.Forms
             Object oRow = value;
             // Null and DBNull become 0 so Convert.ToInt32 does not throw; a pending row is
             // therefore only one whose value is exactly -1.
-            if (oRow is DBNull || oRow == null) oRow = (int)0;
+            if (oRow is DBNull || oRow == null) oRow = 0;
             int STATUS_ID = Convert.ToInt32(oRow);
             if (STATUS_ID == -1)
             {

@@ -40,7 +40,7 @@ namespace Belsatix.Forms
             this.lvwUsers.ViewCellFormatting += viewCellFormatting;
 
             // Asignar al título del formulario su correspondiente caption
-            this.windowTitleBar1.WindowTitle = Belsatix.Classes.ALVEVIO_Global.getLiteral((long)22111);
+            this.windowTitleBar1.WindowTitle = Belsatix.Classes.ALVEVIO_Global.getLiteral(22111);
             this.windowTitleBar1.WindowIcon = ControlsCode.iconImage.iconUserCard;
 
             // Eventos de la caja de texto de búsqueda y los botones de seleccionar y cerrar
@@ -57,7 +57,7 @@ namespace Belsatix.Forms
             this.blnCancelled = false;
 
             // Prepara la caja de texto
-            this.lblSearch.Text = Belsatix.Classes.ALVEVIO_Global.getLiteral((long)117);
+            this.lblSearch.Text = Belsatix.Classes.ALVEVIO_Global.getLiteral(117);
 
             // Adiconar a la lista de usuarios el evento al seleccionar uno
             this.lvwUsers.DoubleClick += LvwUsers_DoubleClick;
@@ -80,15 +80,15 @@ namespace Belsatix.Forms
             // Agregar columnas
 
             this.lvwUsers.MasterTemplate.Columns.Add("userID", "userID", "UserID");
-            this.lvwUsers.MasterTemplate.Columns.Add("name", Belsatix.Classes.ALVEVIO_Global.getLiteral((long)118), "Name");
+            this.lvwUsers.MasterTemplate.Columns.Add("name", Belsatix.Classes.ALVEVIO_Global.getLiteral(118), "Name");
 
-            this.lvwUsers.MasterTemplate.Columns.Add("lastname", Belsatix.Classes.ALVEVIO_Global.getLiteral((long)119), "Lastname");
+            this.lvwUsers.MasterTemplate.Columns.Add("lastname", Belsatix.Classes.ALVEVIO_Global.getLiteral(119), "Lastname");
 
             this.lvwUsers.MasterTemplate.Columns.Add("complexID", "complexID", "ComplexID");
-            this.lvwUsers.MasterTemplate.Columns.Add("complex", Belsatix.Classes.ALVEVIO_Global.getLiteral((long)121), "Complex");
+            this.lvwUsers.MasterTemplate.Columns.Add("complex", Belsatix.Classes.ALVEVIO_Global.getLiteral(121), "Complex");
 
             this.lvwUsers.MasterTemplate.Columns.Add("unitID", "unitID", "UnitID");
-            this.lvwUsers.MasterTemplate.Columns.Add("unit", Belsatix.Classes.ALVEVIO_Global.getLiteral((long)1485), "Unit");
+            this.lvwUsers.MasterTemplate.Columns.Add("unit", Belsatix.Classes.ALVEVIO_Global.getLiteral(1485), "Unit");
 
             // Esconder las columnas de ID
             this.lvwUsers.Columns["userID"].IsVisible = false;
@@ -115,8 +115,8 @@ namespace Belsatix.Forms
             this.lvwUsers.Refresh();
 
             // Preparar etiquetas de los botones Seleccionar y Cancelar
-            btnSelect.ButtonCaption = ALVEVIO_Global.getLiteral((long)3965);
-            btnCancel.ButtonCaption = ALVEVIO_Global.getLiteral((long)187);
+            btnSelect.ButtonCaption = ALVEVIO_Global.getLiteral(3965);
+            btnCancel.ButtonCaption = ALVEVIO_Global.getLiteral(187);
 
             this.blnLoading = false;
 

@@ -484,7 +484,7 @@ namespace Belsatix.Forms
                     this.Cursor = Cursors.WaitCursor;
 
                     string selectedLocation = _selectedUnit;
-                    long localLogInVisitorID = (long)0;
+                    long localLogInVisitorID = 0;
                     _visitorVehicle = txtVehicle.Text.Trim();
                     _visitorVehicleLicense = txtLicensePlate.Text.Trim();
 
