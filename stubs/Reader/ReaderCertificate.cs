@@ -1,16 +1,60 @@
 // The reader stand-in's TLS identity (stands in for the certificate an RFID reader serves on its
-// secured ports): a self-signed certificate for "reader stand-in" with its key, as a PKCS#12 file
-// without password. The library accepts any certificate, so nothing checks who signed it.
+// secured ports): a certificate for the stand-in's address, made at start and signed with the key
+// kept below (a PKCS#12 file without password, whose own certificate is not served), and put into
+// this user's Mono trust store as <subject hash>.0, so the library, which checks the certificate
+// and its name, trusts the stand-in as a machine trusts its real reader. "O=reader stand-in" in
+// the subject keeps its hash apart from the back-office stand-in's certificate for 127.0.0.1.
 using System;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using Mono.Security.X509;
+using Mono.Security.X509.Extensions;
 
 namespace Reader
 {
     static class ReaderCertificate
     {
-        public static X509Certificate2 Load()
+        public static X509Certificate2 Load(string address)
         {
-            return new X509Certificate2(Convert.FromBase64String(string.Concat(Pfx)), "");
+            RSA key = (RSA)new X509Certificate2(Convert.FromBase64String(string.Concat(Pfx)), "").PrivateKey;
+            X509CertificateBuilder builder = new X509CertificateBuilder(3);
+            builder.SerialNumber = Guid.NewGuid().ToByteArray();
+            builder.SerialNumber[0] &= 0x7f;
+            builder.IssuerName = builder.SubjectName = "CN=" + address + ", O=reader stand-in";
+            builder.NotBefore = DateTime.UtcNow.AddDays(-1);
+            builder.NotAfter = DateTime.UtcNow.AddYears(20);
+            builder.SubjectPublicKey = key;
+            builder.Hash = "SHA256";
+            builder.Extensions.Add(new SubjectAltNameExtension(null, null, new[] { address }, null));
+            byte[] certificate = builder.Sign(key);
+
+            string trust = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "new-certs", "Trust");
+            Directory.CreateDirectory(trust);
+            File.WriteAllText(Path.Combine(trust, SubjectHash(address) + ".0"), "-----BEGIN CERTIFICATE-----\n"
+                + Convert.ToBase64String(certificate, Base64FormattingOptions.InsertLineBreaks) + "\n-----END CERTIFICATE-----\n");
+
+            PKCS12 pfx = new PKCS12();
+            pfx.Password = "";
+            pfx.AddCertificate(new Mono.Security.X509.X509Certificate(certificate));
+            pfx.AddPkcs8ShroudedKeyBag(key);
+            return new X509Certificate2(pfx.GetBytes(), "");
+        }
+
+        /// <summary>OpenSSL's hash of the subject: SHA-1 of its canonical encoding, first four bytes.</summary>
+        private static string SubjectHash(string address)
+        {
+            byte[] name = Rdn(3, address).Concat(Rdn(10, "reader stand-in")).ToArray();
+            return BitConverter.ToUInt32(SHA1.Create().ComputeHash(name), 0).ToString("x8");
+        }
+
+        /// <summary>One name attribute (2.5.4.attribute) as OpenSSL's canonical encoding has it: a lower-case UTF8String.</summary>
+        private static byte[] Rdn(byte attribute, string value)
+        {
+            byte[] v = Encoding.UTF8.GetBytes(value.ToLowerInvariant());
+            return new byte[] { 0x31, (byte)(v.Length + 9), 0x30, (byte)(v.Length + 7), 0x06, 0x03, 0x55, 0x04, attribute, 0x0C, (byte)v.Length }.Concat(v).ToArray();
         }
 
         private static readonly string[] Pfx =

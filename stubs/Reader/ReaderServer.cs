@@ -39,7 +39,7 @@ namespace Reader
         public void Start()
         {
             m_running = true;
-            m_certificate = ReaderCertificate.Load();
+            m_certificate = ReaderCertificate.Load(m_settings.Address);
             IPAddress address = IPAddress.Parse(m_settings.Address);
             Listen(address, m_settings.CommandPort, c => ServeCommands(c, false));
             Listen(address, m_settings.EmCommandPort, c => ServeCommands(c, false));

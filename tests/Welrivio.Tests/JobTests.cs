@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
 using Welrivio.Data;
 using Welrivio.Driver;
@@ -118,6 +119,13 @@ namespace Welrivio.Tests
                     tls.RegisterEvent(id, "event.dio.in.1");
                     Assert.True(new ReaderManager(tls).EventsTrigger("'event.dio.in.1 value=1'"));
                     Assert.Equal("1", StandIn.Next(events, e => e.Type == EventInfo.EventTypes.DIO_IN_1).GetParameter("value"));
+
+                    // Once this machine no longer trusts the reader's certificate, both channels refuse it.
+                    string trust = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "new-certs", "Trust");
+                    foreach (string file in Directory.GetFiles(trust).Where(f => new X509Certificate2(f).GetNameInfo(X509NameType.SimpleName, false) == reader.Address))
+                        File.Delete(file);
+                    Assert.Null(tls.GetEventChannel((s, e) => { }));
+                    Assert.Throws<ConnectionException>(() => new DataManager(DataManager.ConnectionTypes.SECURED, reader.Address, 5000).OpenConnection());
                 }
 
                 NameValueCollection em = new NameValueCollection { { "type", "socketem" }, { "ipaddress", reader.Address + "/reader-1" }, { "timeout", "5000" } };
@@ -472,7 +480,9 @@ namespace Welrivio.Tests
                 ReaderManager manager = new ReaderManager(dm);
                 Assert.True(manager.UpgradeFirmware(TempFile("4.2.0.bin", "image")));
                 Assert.True(manager.RollbackFirmware());
-                Assert.True(manager.UpdateComponent(TempFile("modem.bin", "image")));
+                string modem = TempFile("modem.bin", "");
+                File.WriteAllBytes(modem, new byte[] { 0x7F, 0x45, 0x4C, 0x46, 0x0D, 0x0A, 0x00, 0xFF, 0x80, 0x0A, 0xC3 });
+                Assert.True(manager.UpdateComponent(modem));
 
                 Assert.False(manager.LicenseImport(TempFile("reader.lic", "FEATURE all")));
                 Assert.Contains("error.license.not_found", manager.LastErrorMessage);
@@ -481,6 +491,8 @@ namespace Welrivio.Tests
                 string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
                 dm.TransferFileFromReader("update_log", log);
                 Assert.Contains("modem.bin", File.ReadAllText(log));
+                dm.TransferFileFromReader("modem.bin", log);
+                Assert.Equal(File.ReadAllBytes(modem), File.ReadAllBytes(log));
                 Assert.Contains("Error", Assert.Throws<ConnectionException>(() => dm.TransferFileFromReader("nothing.bin", log + "2")).Message);
                 Assert.False(File.Exists(log + "2"));
                 File.Delete(log);

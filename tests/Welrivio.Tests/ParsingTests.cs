@@ -72,6 +72,10 @@ namespace Welrivio.Tests
             Assert.Equal(EventInfo.ErrorCodes.MDM_OVERTEMP_FAULT, new EventInfo { Data = "event.error.hw id=3, text=mdm_overtemp_fault" }.GetErrorCode());
             Assert.Equal(EventInfo.ErrorCodes.NO_ERROR_CODE, new EventInfo { Data = "event.error.hw text=melted" }.GetErrorCode());
 
+            EventInfo antenna = new EventInfo { Data = "event.status.antenna_state_change antenna=2, previous_state=connected, current_state=disconnected" };
+            Assert.Equal("connected", antenna.GetParameter(EventInfo.EventStatusAntennaStateChangeParams.PreviousState));
+            Assert.Equal("disconnected", antenna.GetParameter(EventInfo.EventStatusAntennaStateChangeParams.CurrentState));
+
             EventInfo unknown = new EventInfo { Data = "event.tag.teleport tag_id=1" };
             Assert.Equal(EventInfo.EventTypes.INVALID, unknown.Type);
             Assert.Null(EventInfo.GetEventName(unknown.Type));

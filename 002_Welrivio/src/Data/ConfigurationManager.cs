@@ -354,6 +354,7 @@ namespace Welrivio.Data
                     data += response ;
                 }
             }
+            streamReader.Close();
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;

@@ -614,8 +614,8 @@ namespace Welrivio.Data
 				// Get the responses
 				s = wr.GetResponse().GetResponseStream();
 
-				// Read the responses
-				sr = new System.IO.StreamReader(s);
+				// Read the responses. Latin-1 maps each byte to one char, so the bytes come through as sent.
+				sr = new System.IO.StreamReader(s, System.Text.Encoding.GetEncoding(28591), false);
 
 				// Determine where the file will be written.
 				string ofile = filename;
@@ -625,21 +625,23 @@ namespace Welrivio.Data
 					ofile = outputfile;
 				}
 
-				// Read the responses line by line.
+				// Read the responses block by block.
 				// If we get an error, throw it
 				String line = "";
+				char[] block = new char[4096];
 				bool bFirstLine = true;
 				while(line != null)
 				{
-					line = sr.ReadLine();
+					int read = sr.ReadBlock(block, 0, block.Length);
+					line = read > 0 ? new String(block, 0, read) : null;
 					if(line != null)
 					{
-						// The output file is created only after a first line that does not start
+						// The output file is created only after a first block that does not start
 						// with "Error". An error reply or an empty body therefore never creates or
 						// truncates the output file.
 						if (bFirstLine) {
 
-							// Error check the first line of the file
+							// Error check the first block of the file
 							if (line.StartsWith("Error")) 
 							{
 								// We try to catch and handle these errors here
@@ -654,14 +656,12 @@ namespace Welrivio.Data
 
 								// Open the output file
 								fs = new System.IO.FileStream(ofile, System.IO.FileMode.Create);
-								// Content is copied as text line by line. Line endings become the
-								// platform default, and a missing final newline gains one.
-								sw = new System.IO.StreamWriter(fs);
+								sw = new System.IO.StreamWriter(fs, System.Text.Encoding.GetEncoding(28591));
 							}
 						}
-						// sw is never null here, because the first non-null line either throws or
+						// sw is never null here, because the first non-null block either throws or
 						// opens the writer.
-						sw.WriteLine(line);
+						sw.Write(line);
 					}
 				}
 

@@ -64,19 +64,18 @@ namespace Welrivio.Driver
 				info.RedirectStandardOutput = true;
 
 				m_process = Process.Start(info);
-				// All input is written and stdin is closed before the output is read, so gpg sees
-				// end of input and can finish.
-				m_process.StandardInput.Write(message);
-				m_process.StandardInput.Flush();
-				m_process.StandardInput.Close();
-
-				// stdout and stderr are drained on separate threads so that neither pipe can fill
-				// up and block gpg while the other is being read.
+				// stdout and stderr are drained on separate threads, started before the input is
+				// written, so that no pipe can fill up and block gpg while this thread writes.
 				Thread outputProcess = new Thread(new ThreadStart(StandardOutputReader));
 				Thread errorProcess = new Thread(new ThreadStart(StandardErrorReader));
 
 				outputProcess.Start();
 				errorProcess.Start();
+
+				// All input is written and stdin is closed, so gpg sees end of input and can finish.
+				m_process.StandardInput.Write(message);
+				m_process.StandardInput.Flush();
+				m_process.StandardInput.Close();
 
 				// Wait at most 10 seconds for gpg to finish its job
 				if (m_process.WaitForExit(10000))

@@ -502,8 +502,8 @@ namespace Welrivio.Mapping
         public static class EventStatusAntennaStateChangeParams
         {
             public static string Antenna = "antenna";
-            public static string PreviousState = "previous state";
-            public static string CurrentState = "current state";
+            public static string PreviousState = "previous_state";
+            public static string CurrentState = "current_state";
         }
 
         //PARAMS: event.status.antenna_transition

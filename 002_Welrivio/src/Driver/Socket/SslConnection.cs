@@ -213,7 +213,7 @@ namespace Welrivio.Driver.Socket
 
         private static bool OnCertificateValidation(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
-            return true;
+            return sslPolicyErrors == SslPolicyErrors.None;
         }
 	}
 }

@@ -35,7 +35,7 @@ namespace Welrivio.Driver.Socket
                 m_tcpClient = new TcpClient(ipaddress, port);
                 m_tcpClient.SendTimeout = 30000;
 
-                // Every certificate is accepted, as on the command channel.
+                // The certificate is checked as on the command channel.
                 m_sslStream = new SslStream(m_tcpClient.GetStream(), false, new RemoteCertificateValidationCallback(OnCertificateValidation));
                 m_sslStream.AuthenticateAsClient(ipaddress);
 
@@ -174,7 +174,7 @@ namespace Welrivio.Driver.Socket
 
         private static bool OnCertificateValidation(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
-            return true;
+            return sslPolicyErrors == SslPolicyErrors.None;
         }
     }
 }

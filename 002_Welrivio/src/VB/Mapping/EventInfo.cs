@@ -768,11 +768,11 @@ namespace Welrivio.VB.Mapping {
             /// <summary>
             /// Previous state of antenna
             /// </summary>
-            public static string PreviousState = "previous state";
+            public static string PreviousState = "previous_state";
             /// <summary>
             /// Current state of antenna
             /// </summary>
-            public static string CurrentState = "current state";
+            public static string CurrentState = "current_state";
         }
 
         /// <summary>
