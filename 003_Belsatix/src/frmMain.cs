@@ -844,7 +844,7 @@ namespace Belsatix
                         // In this branch the cached visitorsForm, deliveriesForm and valetForm are
                         // assumed to be the forms found by Tag. Anything else found is a
                         // frmWebBrowser2, or frmGateAccess, which has nothing to restore.
-                        switch (contentTarget)
+                        switch (contentTarget.ToLower())
                         {
                             case "visitors":
                                 setSearchModule(21207);

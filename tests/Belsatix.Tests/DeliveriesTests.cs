@@ -292,6 +292,28 @@ namespace Belsatix.Tests
         }
 
         [Fact]
+        public void APackageWithoutARecipientIsDeliveredWithTheSignature()
+        {
+            OnFile("T1-00000401", 102, 23, "", DateTime.Now.AddDays(-1));
+            frmDeliveries deliveries = OpenDesk();
+            ALVEVIO_Global.packageSignatureDeviceType = ALVEVIO_Global.SIGNATURE_DEVICE_PAD;
+            ALVEVIO_Global.blnHasPackageSignatureDevice = true;
+            typeof(frmEPad).Assembly.GetType("OBRADEX_SignaturePads.alvevioGlobal").GetField("_mainAppDir").SetValue(null, ALVEVIO_Global._mainAppDir);
+            Ui.Field<RadGridView>(deliveries, "lvwPackages").Rows.Single(r => r.Cells["control"].Value.ToString() == "T1-00000401").IsCurrent = true;
+
+            Ui.Click(deliveries, "btnDeliverPackage");
+            frmDeliverPackage form = Child<frmDeliverPackage>(deliveries);
+            Ui.When<frmEPad>(pad =>
+            {
+                Ui.Field<TextBox>(pad, "txtReceivedBy").Text = "Rita Gomez";
+                Sign(pad);
+            }, () => Ui.Click(form, "btnDeliver"));
+            Ui.Synch();
+
+            Assert.Equal("1", Stored("T1-00000401").GetAttribute("status"));
+        }
+
+        [Fact]
         public void SynchingNotifiesTheResidentsOfANewPackageAndMarksItNotified()
         {
             frmDeliveries deliveries = OpenDesk();

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using Belsatix.Classes;
 using Belsatix.Forms;
 using OBRADEX_Controls;
@@ -89,6 +90,22 @@ namespace Belsatix.Tests
 
             Assert.Null(main);
             Assert.Contains(messages, m => m.Contains(ALVEVIO_Global.getLiteral(104)));
+        }
+
+        [Fact]
+        public void AUserOfNoComplexLogsIn()
+        {
+            lock (desk.Server.Store)
+            {
+                XmlElement user = desk.Server.Store.Add("users", "user");
+                foreach (XmlAttribute a in desk.Server.Store.First("users", "userName", "frontdesk").Attributes)
+                    user.SetAttribute(a.Name, a.Value);
+                user.SetAttribute("userName", "nightdesk");
+                user.SetAttribute("complexID", "99");
+            }
+            frmMain main = desk.LogIn("nightdesk");
+
+            Assert.NotNull(main);
         }
 
         [Fact]

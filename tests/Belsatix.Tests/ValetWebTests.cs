@@ -79,7 +79,7 @@ namespace Belsatix.Tests
 
         static MainMenuItem Item(frmMain main, string target)
         {
-            return Ui.Field<Control>(main, "mainMenu").Controls.Cast<MainMenuItem>().Single(i => i.MenuItemTarget.Contains(target));
+            return Ui.Field<Control>(main, "mainMenu").Controls.Cast<MainMenuItem>().Single(i => i.MenuItemTarget.ToLower().Contains(target));
         }
 
         T Open<T>(frmMain main, string target) where T : Form
@@ -205,7 +205,12 @@ namespace Belsatix.Tests
         [Fact]
         public void AFormItemThatIsNoModuleOpensGateAccess()
         {
-            frmMain main = LogIn("admin", "admin123", https: false);
+            // the back office may name a form target in capitals
+            XmlElement visitorsItem = desk.Server.Store.Where("permissions", "profileID", 21).Single(p => p.GetAttribute("target") == "visitors");
+            visitorsItem.SetAttribute("target", "Visitors");
+            frmMain main;
+            try { main = LogIn("admin", "admin123", https: false); }
+            finally { visitorsItem.SetAttribute("target", "visitors"); }
             frmGateAccess gate = Open<frmGateAccess>(main, "gateaccess");
 
             Assert.True(gate.Visible);
@@ -216,6 +221,8 @@ namespace Belsatix.Tests
             Ui.Click(Item(main, "gateaccess"));
             Assert.Same(gate, Ui.Field<Control>(main, "pnlContent").Tag);
             Assert.Equal("Search in Gate Access...", Ui.Field<TextBox>(main, "txtSearch").Text);
+            Ui.Click(Item(main, "visitors"));
+            Assert.IsType<frmVisitors>(Ui.Field<Control>(main, "pnlContent").Tag);
         }
 
         [Fact]
@@ -253,6 +260,11 @@ namespace Belsatix.Tests
             Table("valetRequests", Request(1, 3) + Request(3, 3, Guest + "emailCheckIn=''"));
             Tick(valet);
             Assert.False(item.ItemHighlightedRed);
+
+            // a request served at another desk is gone from the list
+            Table("valetRequests", Request(1, 3));
+            Tick(valet);
+            Assert.Equal(new long[] { 1 }, Grid(valet).Rows.Select(r => (long)r.Cells["requestID"].Value));
         }
 
         [Fact]

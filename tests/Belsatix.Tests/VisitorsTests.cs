@@ -591,7 +591,16 @@ namespace Belsatix.Tests
                 Visitor("Carl");
                 Menu("visitorsMenu", 0);
                 frmVisitor edit = visitors.Controls.OfType<frmVisitor>().Single();
-                Ui.When<frmCamera>(Snap, () => Ui.Click(edit, "btnPhoto"));
+                Ui.When<frmCamera>(camera =>
+                {
+                    // an upload that fails keeps the camera open and running for another try
+                    ALVEVIO_Global.setAppRegistry("Server", "Current MultiCommunity URL", "http://127.0.0.1:9/");
+                    try { Assert.NotEmpty(Ui.Answering(() => Snap(camera))); }
+                    finally { ALVEVIO_Global.setAppRegistry("Server", "Current MultiCommunity URL", ""); }
+                    Snap(camera);
+                    if (camera.Visible)
+                        Ui.Click(camera, "btnCancel");
+                }, () => Ui.Click(edit, "btnPhoto"));
                 Assert.Equal(new[] { 320, 480 }, new[] { Ui.Field<PictureBox>(edit, "picVisitor").Image.Width, Ui.Field<PictureBox>(edit, "picVisitor").Image.Height });
                 Assert.NotNull(desk.Server.Store.FindFile("graphics/visitors/V-3.jpg"));
             }

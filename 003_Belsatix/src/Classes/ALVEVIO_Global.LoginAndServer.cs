@@ -177,11 +177,11 @@ namespace Belsatix.Classes
                                     }
                                 }
 
-                                if (communityIDs.Substring(0, 1) == ",")
+                                if (communityIDs.StartsWith(","))
                                 {
                                     communityIDs = communityIDs.Substring(1, communityIDs.Length - 1);
                                 }
-                                if (communityIDs.Substring(communityIDs.Length - 1, 1) == ",")
+                                if (communityIDs.EndsWith(","))
                                 {
                                     communityIDs = communityIDs.Substring(0, communityIDs.Length - 1);
                                 }
@@ -398,9 +398,9 @@ namespace Belsatix.Classes
                                     loginRetries++;
                                     if (verifyLogin(user, pwd, true, ref retError))
                                     {
-                                        saveXMLInServer(pageURL, pageName, requestParameters, ref saveNode, ref errorMessage,true);
+                                        bool repeated = saveXMLInServer(pageURL, pageName, requestParameters, ref saveNode, ref errorMessage,true);
                                         loginRetries = 0;
-                                        return true;
+                                        return repeated;
                                     }
                                 }
                                 else

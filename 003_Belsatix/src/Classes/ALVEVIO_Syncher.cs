@@ -1045,7 +1045,7 @@ namespace Belsatix.Classes
                     }
 
                   //before writing, delete the nodes set to be deleted
-                  foreach (XmlNode xmlPackages2 in xmlPackagesSynch.SelectNodes("//PACKAGESLIST/package[@delivered='1' or @delete='1']"))
+                  foreach (XmlNode xmlPackages2 in xmlPackagesSynch.SelectNodes("//PACKAGESLIST/package[@delivered='1' or @delete='1']").Cast<XmlNode>().ToList())
                   {
                     try
                     {

@@ -127,9 +127,8 @@ namespace Belsatix.Classes
             _isProvider = isProvider;
             _company = companyName;
 
-            // The result is true when the setting is anything other than "1", so a missing setting
-            // (default "0") counts as using long-term parking.
-            _usesLongTermParking = ALVEVIO_Global.getWebConfigAppSetting("USES_LONG_TERM_PARKING", "0") != "1";
+            // A missing setting (default "0") counts as not using long-term parking.
+            _usesLongTermParking = ALVEVIO_Global.getWebConfigAppSetting("USES_LONG_TERM_PARKING", "0") == "1";
             _accessTypeID = accessTypeID;
 
             // The log entry must be saved first. Its logID is printed on the badges, and nothing

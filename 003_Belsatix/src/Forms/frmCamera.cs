@@ -70,8 +70,10 @@ namespace Belsatix.Forms
         private void videoCaptureDevice_NewFrame(object sender, AForge.Video.NewFrameEventArgs eventArgs)
         {
             // AForge reuses the frame bitmap once the handler returns, so the preview must keep
-            // its own copy. The handler runs on the capture thread.
-            imgCamera.Image = (Bitmap)eventArgs.Frame.Clone();
+            // its own copy. The handler runs on the capture thread, so the preview is changed on
+            // the form's thread, where the frame it replaces is released.
+            Bitmap frame = (Bitmap)eventArgs.Frame.Clone();
+            imgCamera.BeginInvoke((MethodInvoker)delegate { Image shown = imgCamera.Image; imgCamera.Image = frame; shown?.Dispose(); });
         }
 
         /// <summary>
@@ -129,10 +131,11 @@ namespace Belsatix.Forms
                     {
                         string uploadResult = "";
                         // When the upload fails, the form stays open with blnCancelled unchanged,
-                        // and the local JPEG is kept.
+                        // the local JPEG is kept, and capture starts again for another try.
                         if(!ALVEVIO_Global.uploadFile(_tempImageDir + _photoFileName, _imageDirectory, ref uploadResult))
                         {
                             ALVEVIO_Global.showMessageBox(iconImage.icoError, windowTitleBar1.WindowTitle, uploadResult, MessageBoxButtons.OK);
+                            videoCaptureDevice.Start();
                             return;
                         }
                     }

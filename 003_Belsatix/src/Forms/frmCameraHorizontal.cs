@@ -69,8 +69,10 @@ namespace Belsatix.Forms
         private void videoCaptureDevice_NewFrame(object sender, AForge.Video.NewFrameEventArgs eventArgs)
         {
             // The frame is cloned because AForge reuses its bitmap after the handler, which runs
-            // on the capture thread.
-            imgCamera.Image = (Bitmap)eventArgs.Frame.Clone();
+            // on the capture thread; the preview takes it on the form's thread and releases the
+            // frame it replaces.
+            Bitmap frame = (Bitmap)eventArgs.Frame.Clone();
+            imgCamera.BeginInvoke((MethodInvoker)delegate { Image shown = imgCamera.Image; imgCamera.Image = frame; shown?.Dispose(); });
         }
 
         private void btnCancel_Click(object semder, EventArgs e)
@@ -122,10 +124,11 @@ namespace Belsatix.Forms
                     {
                         string uploadResult = "";
                         // A failed upload shows the server message and keeps the form open. The
-                        // JPEG already written stays on disk.
+                        // JPEG already written stays on disk, and capture starts again.
                         if (!ALVEVIO_Global.uploadFile(_tempImageDir + _photoFileName, _imageDirectory, ref uploadResult))
                         {
                             ALVEVIO_Global.showMessageBox(iconImage.icoError, windowTitleBar1.WindowTitle, uploadResult, MessageBoxButtons.OK);
+                            videoCaptureDevice.Start();
                             return;
                         }
                     }              

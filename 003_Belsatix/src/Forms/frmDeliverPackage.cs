@@ -373,9 +373,8 @@ namespace Belsatix.Forms
                         from = lvwDelivered.Rows[i].Cells["from"].Value.ToString();
                         to = lvwDelivered.Rows[i].Cells["to"].Value.ToString();
                         // A recipient name that starts with a digit gets a leading "-" before it
-                        // is passed on for the signature. to.Substring(0, 1) throws if the "to"
-                        // cell is empty.
-                        to = ALVEVIO_Global.IsNumeric(to.Substring(0, 1)) == true ? "-" + to : to;
+                        // is passed on for the signature.
+                        to = to != "" && ALVEVIO_Global.IsNumeric(to.Substring(0, 1)) == true ? "-" + to : to;
                         packageID = lvwDelivered.Rows[i].Cells["packageID"].Value.ToString();
                         // With several packages, the one signature is keyed as "MULTI_" plus the
                         // first row's packageID, so it is not mistaken for a single-package

@@ -46,12 +46,12 @@ namespace Belsatix.Forms
                 bool requestExists = false;
 
                 // A null list means nothing has loaded yet, so a full load is forced only when the
-                // server returned at least one request. An empty list that now has requests is
-                // also forced to reload, because the per-request comparison below cannot see
-                // additions to an empty list.
+                // server returned at least one request. A list whose count differs from the server's
+                // is also forced to reload, because the per-request comparison below cannot see
+                // additions to an empty list, nor requests gone from the server.
                 if (requestsList != null)
                 {
-                    if(requestsList.Count == 0 && xmlResponse.SelectNodes("//*/request").Count > 0)
+                    if(requestsList.Count != xmlResponse.SelectNodes("//*/request").Count)
                         forceRefresh = true;
                 }
                 else
@@ -62,10 +62,9 @@ namespace Belsatix.Forms
                 // reloads.
                 pendingRequests = xmlResponse.SelectNodes("//*/request[@status='-1']").Count > 0;
 
-                // Change detection only walks the server's requests looking for one that is new or
-                // whose status differs from the cached one. A request that disappeared from the
-                // server is not detected here, so the grid keeps showing it until some other
-                // change or a forced refresh.
+                // Change detection walks the server's requests looking for one that is new or whose
+                // status differs from the cached one; a request gone from the server was caught by
+                // the count above.
                 if (!forceRefresh)
                 {
                     //No need to refresh all requests but we need to check the status of each and reload the grid if anything changed.
@@ -481,7 +480,8 @@ namespace Belsatix.Forms
                 {
                     using (System.IO.Stream stream = response.GetResponseStream())
                     {
-                        return Image.FromStream(stream);
+                        using (Image image = Image.FromStream(stream))
+                            return new Bitmap(image);
                     }
                 }
             }

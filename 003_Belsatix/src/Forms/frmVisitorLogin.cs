@@ -508,9 +508,11 @@ namespace Belsatix.Forms
 
         private void lstResident_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Throws when the selection is cleared to -1, which lstUnits_SelectedIndexChanged does
-            // when it finds at most one resident.
+            // The selection is cleared to -1 when the list is emptied, and by
+            // lstUnits_SelectedIndexChanged when it finds at most one resident.
             item i = (item)lstResident.SelectedItem;
+            if (i == null)
+                return;
             _selectedResidentID = i.Id;
             if (_selectedResidentID == 0)
             {
