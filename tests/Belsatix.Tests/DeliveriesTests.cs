@@ -241,6 +241,16 @@ namespace Belsatix.Tests
             }
         }
 
+        /// <summary>The signature device as the Peripherals settings give it.</summary>
+        static void SignWith(int device)
+        {
+            ALVEVIO_Global.packageSignatureDeviceType = device;
+            ALVEVIO_Global.packageSignatureDevice = "Front desk device";
+            ALVEVIO_Global.blnHasPackageSignatureDevice = true;
+            // the pad's library keeps its own idea of the program's folder, which the desk has moved
+            typeof(frmEPad).Assembly.GetType("OBRADEX_SignaturePads.alvevioGlobal").GetField("_mainAppDir").SetValue(null, ALVEVIO_Global._mainAppDir);
+        }
+
         static void Sign(frmEPad pad)
         {
             Control surface = Ui.Field<Control>(pad, "AxeSignControl1");
@@ -260,11 +270,7 @@ namespace Belsatix.Tests
         {
             frmDeliveries deliveries = OpenDesk();
             string one = Receive(deliveries, 102, "Wine Club", "DLV-" + device + "A"), two = Receive(deliveries, 102, "Wine Club", "DLV-" + device + "B");
-            ALVEVIO_Global.packageSignatureDeviceType = device;
-            ALVEVIO_Global.packageSignatureDevice = "Front desk device";
-            ALVEVIO_Global.blnHasPackageSignatureDevice = true;
-            // the pad's library keeps its own idea of the program's folder, which the desk has moved
-            typeof(frmEPad).Assembly.GetType("OBRADEX_SignaturePads.alvevioGlobal").GetField("_mainAppDir").SetValue(null, ALVEVIO_Global._mainAppDir);
+            SignWith(device);
             RadGridView grid = Ui.Field<RadGridView>(deliveries, "lvwPackages");
             grid.Rows.Single(r => r.Cells["control"].Value.ToString() == one).IsCurrent = true;
 
@@ -296,9 +302,7 @@ namespace Belsatix.Tests
         {
             OnFile("T1-00000401", 102, 23, "", DateTime.Now.AddDays(-1));
             frmDeliveries deliveries = OpenDesk();
-            ALVEVIO_Global.packageSignatureDeviceType = ALVEVIO_Global.SIGNATURE_DEVICE_PAD;
-            ALVEVIO_Global.blnHasPackageSignatureDevice = true;
-            typeof(frmEPad).Assembly.GetType("OBRADEX_SignaturePads.alvevioGlobal").GetField("_mainAppDir").SetValue(null, ALVEVIO_Global._mainAppDir);
+            SignWith(ALVEVIO_Global.SIGNATURE_DEVICE_PAD);
             Ui.Field<RadGridView>(deliveries, "lvwPackages").Rows.Single(r => r.Cells["control"].Value.ToString() == "T1-00000401").IsCurrent = true;
 
             Ui.Click(deliveries, "btnDeliverPackage");
