@@ -329,6 +329,15 @@ namespace Belsatix.Tests
             XmlElement mail = desk.Server.Store.Rows("outbox").Last(m => m.GetAttribute("to") == "ana.perez@example.test");
             Assert.Contains("Tracking: SYN-1", mail.SelectSingleNode("plainText").InnerText);
             Assert.Equal(1, Ui.Field<RadGridView>(deliveries, "lvwPackages").Rows.Single(r => r.Cells["control"].Value.ToString() == label).Cells["notified"].Value);
+
+            // A push names each device by the community, then the user and the device in six digits each.
+            string devices = ALVEVIO_Global._offlineDir + "mobileDevices.xml";
+            File.WriteAllText(devices, "<MOBILEDEVICES><device userID=\"101\" deviceID=\"7\" deviceAPI=\"android\" deviceEnabled=\"1\"/></MOBILEDEVICES>");
+            string ids = "", systems = "";
+            try { ALVEVIO_Global.getUserDeviceIDs("101", ref ids, ref systems); }
+            finally { File.Delete(devices); }
+            Assert.Equal(ALVEVIO_Global._communityID + "000101000007", ids);
+            Assert.Equal("android", systems);
         }
 
         [Fact]

@@ -67,7 +67,8 @@ namespace Belsatix.Tests
                     {
                         // as the paused check would: a server another caller found down is asked again
                         if (!ALVEVIO_Global._isServerOK) ALVEVIO_Global.isServerOnline(false);
-                        return ALVEVIO_Global.getAppRegistry(Key, "Last Update", "") != due;
+                        // a read that misses the value while the cycle saves the key gives (and keeps) the stamp set
+                        return ALVEVIO_Global.getAppRegistry(Key, "Last Update", due) != due;
                     }, "a cycle of the cache", 60);
                 }
                 while (done != null && !done() && DateTime.Now < until);

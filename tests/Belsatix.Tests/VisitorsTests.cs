@@ -521,6 +521,7 @@ namespace Belsatix.Tests
             Assert.Equal(new[] { "Carmen Ruiz:(407) 555-1201", "Jorge Perez:" },
                 Ui.Field<ListView>(info, "lvwContacts").Items.Cast<ListViewItem>().Select(i => i.Text + ":" + i.SubItems[2].Text));
             Assert.Equal("Call before sending anyone up", Ui.Field<TextBox>(info, "txtHome").Text);
+            Assert.Equal("Water is shut off while away" + Environment.NewLine + "Return in May: Enter by the side gate", Ui.Field<TextBox>(info, "txtAway").Text);
             Assert.Equal("Coastal Insurance", Ui.Field<Label>(info, "lblInsurance").Text);
             Ui.Click(info, "btnClose");
             Assert.False(visitors.transparentBG.Visible);

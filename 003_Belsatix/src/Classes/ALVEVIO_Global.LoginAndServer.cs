@@ -880,7 +880,7 @@ namespace Belsatix.Classes
         }
         public static string dbNewLineToScreenNewLine(string dbString)
         {
-            return dbString.Replace(Keys.Return.ToString(), Environment.NewLine).Replace("^BR^",Environment.NewLine);
+            return dbString.Replace(((char)Keys.Return).ToString(), Environment.NewLine).Replace("^BR^",Environment.NewLine);
         }
     }
 }

@@ -981,8 +981,8 @@ namespace Belsatix.Classes
 
                             if (deviceID != "" && deviceAPI != "")
                             {
-                                communityFiller = string.Format("{0:000000}", userID);
-                                deviceID = string.Format("{0:000000}", deviceID);
+                                communityFiller = userID.PadLeft(6, '0');
+                                deviceID = deviceID.PadLeft(6, '0');
                                 deviceIDs += "," + _communityID + communityFiller + deviceID;
                                 deviceOSs += "," + deviceAPI;
                             }
