@@ -206,11 +206,15 @@ namespace Belsatix.Tests
         public void AFormItemThatIsNoModuleOpensGateAccess()
         {
             // the back office may name a form target in capitals
-            XmlElement visitorsItem = desk.Server.Store.Where("permissions", "profileID", 21).Single(p => p.GetAttribute("target") == "visitors");
-            visitorsItem.SetAttribute("target", "Visitors");
+            XmlElement visitorsItem;
+            lock (desk.Server.Store)
+            {
+                visitorsItem = desk.Server.Store.Where("permissions", "profileID", 21).Single(p => p.GetAttribute("target") == "visitors");
+                visitorsItem.SetAttribute("target", "Visitors");
+            }
             frmMain main;
             try { main = LogIn("admin", "admin123", https: false); }
-            finally { visitorsItem.SetAttribute("target", "visitors"); }
+            finally { lock (desk.Server.Store) visitorsItem.SetAttribute("target", "visitors"); }
             frmGateAccess gate = Open<frmGateAccess>(main, "gateaccess");
 
             Assert.True(gate.Visible);
